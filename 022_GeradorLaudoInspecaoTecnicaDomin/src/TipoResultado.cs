@@ -1,0 +1,12 @@
+namespace GeradorLaudoInspecaoTecnicaDominio
+{
+    public enum TipoResultado
+    {
+        /// <summary>
+        /// Starts at 1, so default(TipoResultado) is 0 and names no member.
+        /// </summary>
+        APROVADO = 1,
+        REPROVADO = 2
+
+    }
+}
