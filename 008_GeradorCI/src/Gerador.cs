@@ -7,7 +7,7 @@ using System.IO;
 using System.Drawing;
 using System.Drawing.Imaging;
 using GeradorCI.Properties;
-using GeradorCIDominio.Enums;
+using static GeradorCIDominio.Enums;
 using GeradorCIDominio;
 
 namespace GeradorCI
@@ -160,17 +160,17 @@ namespace GeradorCI
         {
             switch (e)
             {
-                case VisualizacaoRNC.AprovadoComRnc:
+                case VisualizacaoRNC.Aprovado:
                     if (status)
                         return true;
                     return false;
-                case VisualizacaoRNC.ReprovadoComRnc:
+                case VisualizacaoRNC.Reprovado:
                     if (status)
                         return false;
                     return true;
-                case VisualizacaoRNC.TodosComRnc:
+                case VisualizacaoRNC.Todos:
                     return true;
-                case VisualizacaoRNC.NenhumComRnc:
+                case VisualizacaoRNC.Desativar:
                     return false;
                 default:
                     return false;
@@ -212,16 +212,16 @@ namespace GeradorCI
             entradaCi.PropriedadesDocumento.SuprimirDeclaracaoRecebimento = !SuprimirDeclaracaoRecebimento(entradaCi);
 
             // The table image is re-encoded as JPEG bytes on each call. Any value other than the
-            // 10 and 15 day tables, including the 20 day one, gets reinspecoes1.
+            // SomenteInspetor and Parachoques tables, including Padrao, gets reinspecoes1.
             switch (entradaCi.PropriedadesDocumento.TabelaReinspecao)
             {
-                case TabelaReinspecao.tabelaSuspensao20Dias:
+                case TabelaReinspecao.Padrao:
                     entradaCi.Inspecao.FotoTabelaReinspecao = GetBytesFromImage(Resources.reinspecoes1);
                     break;
-                case TabelaReinspecao.tabelaSuspensao10Dias:
+                case TabelaReinspecao.SomenteInspetor:
                     entradaCi.Inspecao.FotoTabelaReinspecao = GetBytesFromImage(Resources.reinspecoes2);
                     break;
-                case TabelaReinspecao.tabelaSuspensao15Dias:
+                case TabelaReinspecao.Parachoques:
                     entradaCi.Inspecao.FotoTabelaReinspecao = GetBytesFromImage(Resources.reinspecoes3);
                     break;
                 default:

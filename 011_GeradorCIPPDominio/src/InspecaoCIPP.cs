@@ -91,6 +91,8 @@ namespace GeradorCIPPDominio
         public string TanqueNumeroEquipamento { get; set; }
         public string TanqueFamilia { get; set; }
         public bool CIPP2020 { get; set; }
+        public bool MostrarAssinaturaRTVersoCIPP { get; set; }
+        public bool MostrarAssinaturaInspetorVersoCIPP { get; set; }
 
         private string _dataInspecao;
         public string DataInspecao

@@ -15,6 +15,7 @@ namespace GeradorCIPPDominio
         public string RNCQuebraOndas { get; set; }
         public string RNCAnteparas { get; set; }
         public string RNCObservacao { get; set; }
+        public string RNCNaoAplicavel { get; set; }
         public bool RNCPortaria1282022 { get; set; }
         /// <summary>
         /// Assigning "07/2023" stores "07/23", while "NA" is stored unchanged.

@@ -6,6 +6,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using GeradorCIV.Dominio;
+using GeradorCIDominio;
 using Microsoft.Reporting.WinForms;
 
 namespace GeradorCIV

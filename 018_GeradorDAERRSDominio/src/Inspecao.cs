@@ -10,7 +10,7 @@ namespace GeradorDAERRSDominio
         /// <summary>
         /// Raw image bytes; nothing here checks the format or the size.
         /// </summary>
-        public Byte[] LogoDaer { get; set; }
+        public Byte[] LogoSolvotra { get; set; }
         public String NumeroCertificado { get; set; }
         public String InformacoesAdicionais { get; set; }
         public String NomeEngenheiro { get; set; }

@@ -5,8 +5,8 @@ namespace GeradorLaudoInspecaoTecnicaDominio
         /// <summary>
         /// Starts at 1, so default(TipoResultado) is 0 and names no member.
         /// </summary>
-        APROVADO = 1,
-        REPROVADO = 2
+        Aprovado = 1,
+        Reprovado = 2
 
     }
 }

@@ -1,0 +1,11 @@
+namespace GeradorCIV.Dominio
+{
+    /// <summary>
+    /// Owner section of the CIV reports (dataset bdsDadosProprietario). GeraCIV replaces an empty
+    /// or blank CEP with the exemption text.
+    /// </summary>
+    public class DadosProprietario
+    {
+        public string CEP { get; set; }
+    }
+}

@@ -1,0 +1,16 @@
+using ZenvaTro.OIC.Controles.Formularios;
+using OrgaoNegocio = ZenvaTro.OIC.Negocio.Orgao;
+
+namespace ZenvaTro.OIC.CertificadosMELMELIN
+{
+    /// <summary>
+    /// Janela principal do módulo MEL/MELIN: o menu abre as telas do programa.
+    /// </summary>
+    public class FormPainelMELMELIN : FormPainel
+    {
+        public FormPainelMELMELIN()
+        {
+            Text = "ZenvaTro - Certificados MEL/MELIN - " + OrgaoNegocio.Instancia.NomeFantasia;
+        }
+    }
+}

@@ -1,0 +1,56 @@
+using System;
+using ZenvaTro.OIC.Negocio.Enums;
+using ZenvaTro.OIC.Negocio.Persistencia;
+
+namespace ZenvaTro.OIC.Negocio
+{
+    /// <summary>O organismo de inspeção desta instalação.</summary>
+    public class Orgao
+    {
+        private static Orgao _instancia;
+
+        public static Orgao Instancia
+        {
+            get { return _instancia ?? (_instancia = Carregar()); }
+        }
+
+        public int Codigo { get; set; }
+        public TipoOrgao Tipo { get; set; }
+        public string RazaoSocial { get; set; }
+        public string NomeFantasia { get; set; }
+        public string CNPJ { get; set; }
+        public string Endereco { get; set; }
+        public string CEP { get; set; }
+        public string Telefone { get; set; }
+        public string Email { get; set; }
+
+        private static Orgao Carregar()
+        {
+            var orgao = new Orgao();
+            var dados = Banco.Consultar("SELECT * FROM Orgao");
+            if (dados.Rows.Count > 0)
+            {
+                var linha = dados.Rows[0];
+                orgao.Codigo = Convert.ToInt32(linha["Codigo"]);
+                orgao.Tipo = (TipoOrgao)Convert.ToInt32(linha["Tipo"]);
+                orgao.RazaoSocial = linha["RazaoSocial"] as string;
+                orgao.NomeFantasia = linha["NomeFantasia"] as string;
+                orgao.CNPJ = linha["CNPJ"] as string;
+                orgao.Endereco = linha["Endereco"] as string;
+                orgao.CEP = linha["CEP"] as string;
+                orgao.Telefone = linha["Telefone"] as string;
+                orgao.Email = linha["Email"] as string;
+            }
+            return orgao;
+        }
+
+        /// <summary>Grava o organismo como o único desta instalação.</summary>
+        public void Grava()
+        {
+            Banco.Executar("DELETE FROM Orgao");
+            Banco.Executar("INSERT INTO Orgao (Codigo, Tipo, RazaoSocial, NomeFantasia, CNPJ, Endereco, CEP, Telefone, Email) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8)",
+                Codigo, (int)Tipo, RazaoSocial, NomeFantasia, CNPJ, Endereco, CEP, Telefone, Email);
+            _instancia = null;
+        }
+    }
+}

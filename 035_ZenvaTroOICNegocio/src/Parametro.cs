@@ -1,0 +1,43 @@
+using System;
+using System.Data;
+using System.Reflection;
+using ZenvaTro.OIC.Negocio.Persistencia;
+
+namespace ZenvaTro.OIC.Negocio
+{
+    /// <summary>
+    /// Parâmetros do programa, gravados no banco local como pares nome/valor (uma linha por propriedade).
+    /// </summary>
+    public class Parametro
+    {
+        private static Parametro _instancia;
+
+        public static Parametro Instancia
+        {
+            get { return _instancia ?? (_instancia = Carregar()); }
+        }
+
+        /// <summary>Pergunta se continua imprimindo entre as vias de um documento.</summary>
+        public bool MostrarContinuarImprimindo { get; set; }
+
+        private static Parametro Carregar()
+        {
+            var parametro = new Parametro();
+            foreach (DataRow linha in Banco.Consultar("SELECT Nome, Valor FROM Parametro").Rows)
+            {
+                PropertyInfo propriedade = typeof(Parametro).GetProperty((string)linha["Nome"]);
+                if (propriedade != null && linha["Valor"] != DBNull.Value)
+                    propriedade.SetValue(parametro, Convert.ChangeType(linha["Valor"], propriedade.PropertyType));
+            }
+            return parametro;
+        }
+
+        /// <summary>Grava todos os parâmetros.</summary>
+        public void Alterar()
+        {
+            foreach (PropertyInfo propriedade in typeof(Parametro).GetProperties(BindingFlags.Public | BindingFlags.Instance))
+                Banco.Executar("INSERT OR REPLACE INTO Parametro (Nome, Valor) VALUES (@p0, @p1)", propriedade.Name, Convert.ToString(propriedade.GetValue(this)));
+            _instancia = null;
+        }
+    }
+}

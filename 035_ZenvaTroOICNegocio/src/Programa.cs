@@ -1,0 +1,154 @@
+using System;
+using System.IO;
+using System.Linq;
+using ZenvaTro.OIC.Negocio.Persistencia;
+using ZenvaTro.OIC.Servicos.UGC;
+using ZenvaTro.OIC.Uteis.exception;
+
+namespace ZenvaTro.OIC.Negocio
+{
+    /// <summary>
+    /// Identificação da instalação (serial e código do organismo) e rotinas de início do programa.
+    /// </summary>
+    public class Programa
+    {
+        #region Estrutura do banco
+
+        /// <summary>Scripts do banco local, um por versão, aplicados em ordem por AtualizarBanco.</summary>
+        private static readonly string[] Versoes =
+        {
+            "CREATE TABLE Programa (Serial TEXT, CodOrgao INTEGER);" +
+            "CREATE TABLE Orgao (Codigo INTEGER PRIMARY KEY, Tipo INTEGER, RazaoSocial TEXT, NomeFantasia TEXT, CNPJ TEXT, Endereco TEXT, CEP TEXT, Telefone TEXT, Email TEXT);" +
+            "CREATE TABLE Parametro (Nome TEXT PRIMARY KEY, Valor TEXT);" +
+            "CREATE TABLE Usuario (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, CodUGC INTEGER UNIQUE, Nome TEXT, CPF TEXT, CREA TEXT, NumeroDENATRAN INTEGER);" +
+            "CREATE TABLE Maquina (Nome TEXT PRIMARY KEY, UltimoAcesso TEXT);"
+        };
+
+        #endregion
+
+        private static Programa _instancia;
+
+        public static Programa Instancia
+        {
+            get { return _instancia ?? (_instancia = Carregar()); }
+        }
+
+        /// <summary>Chamados quando o servidor não responde, esgota o tempo ou o banco falha; true tenta de novo.</summary>
+        public static Func<bool> TentarNovamenteIndisponivel { get; set; }
+        public static Func<bool> TentarNovamenteTempoEsgotado { get; set; }
+        public static Func<bool> TentarNovamenteTestarBD { get; set; }
+
+        /// <summary>Falso depois de uma falha ao abrir o banco local.</summary>
+        public static bool BancoRodando { get; private set; }
+
+        public string Serial { get; private set; }
+        public int CodOrgao { get; private set; }
+        public bool Offline { get; set; }
+        public int CodigoUsuarioPortal { get; set; }
+
+        private static Programa Carregar()
+        {
+            var dados = Banco.Consultar("SELECT Serial, CodOrgao FROM Programa");
+            var programa = new Programa();
+            if (dados.Rows.Count > 0)
+            {
+                programa.Serial = dados.Rows[0]["Serial"] as string;
+                programa.CodOrgao = dados.Rows[0]["CodOrgao"] == DBNull.Value ? 0 : Convert.ToInt32(dados.Rows[0]["CodOrgao"]);
+            }
+            return programa;
+        }
+
+        /// <summary>Abre o banco local; numa falha pergunta se tenta de novo e, se não, encerra o programa.</summary>
+        public static void TestarBD()
+        {
+            while (true)
+            {
+                try
+                {
+                    using (Banco.AbrirConexao()) { }
+                    BancoRodando = true;
+                    return;
+                }
+                catch (Exception ex)
+                {
+                    BancoRodando = false;
+                    Uteis.LogClass.Escreve(ex.ToString());
+                    if (TentarNovamenteTestarBD == null || !TentarNovamenteTestarBD())
+                        throw new FinalizaProgramaException("Não foi possível abrir o banco de dados local.");
+                }
+            }
+        }
+
+        /// <summary>Cria o banco local ou aplica os scripts das versões que ele ainda não tem.</summary>
+        public static void AtualizarBanco()
+        {
+            Banco.Executar("CREATE TABLE IF NOT EXISTS Versao (Numero INTEGER)");
+            int versao = Convert.ToInt32(Banco.Escalar("SELECT COALESCE(MAX(Numero), 0) FROM Versao"));
+            for (int i = versao; i < Versoes.Length; i++)
+            {
+                Banco.Executar(Versoes[i]);
+                Banco.Executar("INSERT INTO Versao (Numero) VALUES (@p0)", i + 1);
+            }
+            _instancia = null;
+        }
+
+        /// <summary>
+        /// Copia os drivers do leitor biométrico de 64 bits (pasta drivers\x64 do programa) para a pasta
+        /// compartilhada; sobrescrever substitui os que já estão lá.
+        /// </summary>
+        public static void CopiarDrivers64Bits(bool sobrescrever)
+        {
+            string origem = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "drivers", "x64");
+            if (!Environment.Is64BitOperatingSystem || !Directory.Exists(origem))
+                return;
+            string destino = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonProgramFiles), "zenvatro", "drivers");
+            Directory.CreateDirectory(destino);
+            foreach (string arquivo in Directory.GetFiles(origem))
+            {
+                string alvo = Path.Combine(destino, Path.GetFileName(arquivo));
+                if (sobrescrever || !File.Exists(alvo))
+                    File.Copy(arquivo, alvo, true);
+            }
+        }
+
+        /// <summary>Grava a identificação da instalação; usado por FormOrganismo depois da senha UGC.</summary>
+        public static void GravarIdentificacao(string serial, int codOrgao)
+        {
+            Banco.Executar("DELETE FROM Programa");
+            Banco.Executar("INSERT INTO Programa (Serial, CodOrgao) VALUES (@p0, @p1)", serial, codOrgao);
+            _instancia = null;
+        }
+
+        /// <summary>Confere a senha de liberação com o portal UGC.</summary>
+        public static bool ValidarSenhaUGC(string senha)
+        {
+            return WSEnvioUGC.ValidarSenhaUGC(senha);
+        }
+
+        /// <summary>Identifica a instalação nas chamadas ao portal.</summary>
+        public static void ConfigurarIdentificacao()
+        {
+            WSEnvioUGC.Serial = Instancia.Serial;
+            WSEnvioUGC.CodOrgao = Instancia.CodOrgao;
+        }
+
+        /// <summary>Registra esta máquina e o horário do acesso.</summary>
+        public static void GravaMaquina()
+        {
+            Banco.Executar("INSERT OR REPLACE INTO Maquina (Nome, UltimoAcesso) VALUES (@p0, @p1)", Environment.MachineName, DateTime.Now.ToString("s"));
+        }
+
+        /// <summary>Envia o erro ao portal; uma falha no envio vai só para o log local.</summary>
+        public static void LogarErro(Exception ex)
+        {
+            try
+            {
+                WSEnvioUGC.LogarErro(ex.ToString());
+            }
+            catch (Exception falha)
+            {
+                Uteis.LogClass.Escreve(falha.ToString());
+            }
+        }
+    }
+}

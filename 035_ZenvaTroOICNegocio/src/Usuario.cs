@@ -1,0 +1,40 @@
+using System;
+using ZenvaTro.OIC.Negocio.Persistencia;
+using ZenvaTro.OIC.Servicos.UGC;
+
+namespace ZenvaTro.OIC.Negocio
+{
+    /// <summary>Usuário do programa: quem já entrou pelo portal fica conhecido no banco local.</summary>
+    public class Usuario
+    {
+        public int Codigo { get; set; }
+        public int? CodUGC { get; set; }
+        public string Nome { get; set; }
+        public string CPF { get; set; }
+        public string CREA { get; set; }
+        public long? NumeroDENATRAN { get; set; }
+
+        /// <summary>
+        /// Entra no portal com login e senha; guarda o usuário no banco local e o código dele em
+        /// Programa.Instancia.CodigoUsuarioPortal. Devolve null quando o portal recusa.
+        /// </summary>
+        public static Usuario Logar(string login, string senha)
+        {
+            UsuarioPortal portal = WSEnvioUGC.Autenticar(login, senha);
+            if (portal == null)
+                return null;
+            Banco.Executar("INSERT OR REPLACE INTO Usuario (Codigo, CodUGC, Nome, CPF, CREA, NumeroDENATRAN) VALUES ((SELECT Codigo FROM Usuario WHERE CodUGC = @p0), @p0, @p1, @p2, @p3, @p4)",
+                portal.Codigo, portal.Nome, portal.CPF, portal.CREA, portal.NumeroDENATRAN);
+            Programa.Instancia.CodigoUsuarioPortal = portal.Codigo;
+            return new Usuario
+            {
+                Codigo = Convert.ToInt32(Banco.Escalar("SELECT Codigo FROM Usuario WHERE CodUGC = @p0", portal.Codigo)),
+                CodUGC = portal.Codigo,
+                Nome = portal.Nome,
+                CPF = portal.CPF,
+                CREA = portal.CREA,
+                NumeroDENATRAN = portal.NumeroDENATRAN
+            };
+        }
+    }
+}

@@ -1,0 +1,42 @@
+// Stand-in for the UGC portal: the portal's records are kept in its own SQLite file, named by the
+// appSettings key "PortalArquivo" of the running program (default: portal.db beside the program).
+// Its registries (users, ...) are filled by the portal's administrators writing rows into these
+// tables; the stand-in answers only from what is stored.
+using System;
+using System.Configuration;
+using System.IO;
+using Mono.Data.Sqlite;
+
+namespace ZenvaTro.OIC.Servicos
+{
+    public static class Portal
+    {
+        public static string Arquivo { get; set; } = ConfigurationManager.AppSettings["PortalArquivo"]
+            ?? Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "portal.db");
+
+        private const string Esquema =
+            "CREATE TABLE IF NOT EXISTS UsuarioPortal (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, CodOrgao INTEGER, Login TEXT, Senha TEXT, Nome TEXT, CPF TEXT, CREA TEXT, NumeroDENATRAN INTEGER);" +
+            "CREATE TABLE IF NOT EXISTS ErroPrograma (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, Data TEXT, Serial TEXT, CodOrgao INTEGER, Erro TEXT);" +
+            "CREATE TABLE IF NOT EXISTS Orgao (Codigo INTEGER PRIMARY KEY, Nome TEXT);" +
+            "CREATE TABLE IF NOT EXISTS ReclamacaoInmetro (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, CodOrgao INTEGER, NumeroProtocolo TEXT UNIQUE, DataHoraCadastro TEXT, NomeReclamante TEXT, CPF TEXT, CNPJ TEXT, Descricao TEXT, Situacao INTEGER, CodUsuarioCadastrante INTEGER);" +
+            "CREATE TABLE IF NOT EXISTS ReclamacaoInmetroHistorico (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, NumeroProtocolo TEXT, DataHoraCadastro TEXT, Descricao TEXT, Situacao INTEGER, CodUsuarioCadastrante INTEGER);";
+
+        /// <summary>Abre o arquivo do portal, criando as tabelas que faltam.</summary>
+        public static SqliteConnection Abrir()
+        {
+            var conexao = new SqliteConnection("Data Source=" + Arquivo);
+            conexao.Open();
+            using (var comando = new SqliteCommand(Esquema, conexao))
+                comando.ExecuteNonQuery();
+            return conexao;
+        }
+
+        public static SqliteCommand Comando(SqliteConnection conexao, string sql, params object[] valores)
+        {
+            var comando = new SqliteCommand(sql, conexao);
+            for (int i = 0; i < valores.Length; i++)
+                comando.Parameters.AddWithValue("@p" + i, valores[i] ?? DBNull.Value);
+            return comando;
+        }
+    }
+}
