@@ -21,7 +21,7 @@ namespace GeradorReclamacaoInmetro
             // Setting a type as DataSource gives the binding its item schema while the list stays
             // empty until Gerar adds rows.
             bdsReclamacaoInmetro.DataSource = typeof(EntradaReclamacaoInmetro);
-            bdsHistorico.DataSource = typeof(List<ReclamacaoInmetroHistorico>);
+            bdsHistorico.DataSource = typeof(ReclamacaoInmetroHistorico);
         }
 
         public void Gerar(LocalReport localReport, EntradaReclamacaoInmetro entrada)

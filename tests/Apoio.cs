@@ -1,0 +1,150 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Mono.Data.Sqlite;
+using ZenvaTro.OIC.Negocio;
+using ZenvaTro.OIC.Negocio.Enums;
+using ZenvaTro.OIC.Negocio.Persistencia;
+using ZenvaTro.OIC.Servicos;
+
+namespace ZenvaTro.OIC.Testes
+{
+    /// <summary>Bancos temporários, janelas de mensagem e o programa rodando em outro processo.</summary>
+    public static class Apoio
+    {
+        /// <summary>Pasta nova com o banco local (esquema atual) e o arquivo do portal; aponta o programa para eles.</summary>
+        public static string NovaPasta()
+        {
+            string pasta = Path.Combine(Path.GetTempPath(), "zenvatro-teste-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(pasta);
+            Banco.StringConexao = "Data Source=" + Path.Combine(pasta, "zenvatro.db");
+            Portal.Arquivo = Path.Combine(pasta, "portal.db");
+            Programa.TestarBD();
+            Programa.AtualizarBanco();
+            return pasta;
+        }
+
+        /// <summary>Identificação de uma instalação ativada: serial, organismo e o mesmo código nos dois.</summary>
+        public static void Identificar(int codigo = 10, TipoOrgao tipo = TipoOrgao.MELMELIN, string serial = "SERIAL-10", int? codigoPrograma = null)
+        {
+            Banco.Executar("DELETE FROM Orgao");
+            Banco.Executar("INSERT INTO Orgao (Codigo, Tipo, NomeFantasia, CNPJ) VALUES (@p0, @p1, 'Inspeções Teste', '11222333000181')", codigo, (int)tipo);
+            Banco.Executar("DELETE FROM Programa");
+            Banco.Executar("INSERT INTO Programa (Serial, CodOrgao) VALUES (@p0, @p1)", serial, codigoPrograma ?? codigo);
+            typeof(Orgao).GetField("_instancia", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            Programa.AtualizarBanco();
+            Programa.ConfigurarIdentificacao();
+        }
+
+        /// <summary>Usuário cadastrado no portal pelos administradores dele.</summary>
+        public static void CadastrarUsuarioPortal(string login, string senha, string nome, int codOrgao = 10)
+        {
+            using (var conexao = Portal.Abrir())
+            using (var comando = Portal.Comando(conexao, "INSERT INTO UsuarioPortal (CodOrgao, Login, Senha, Nome, CPF) VALUES (@p0, @p1, @p2, @p3, '52998224725')", codOrgao, login, senha, nome))
+                comando.ExecuteNonQuery();
+        }
+
+        /// <summary>
+        /// Roda a ação respondendo cada caixa de mensagem com "resposta"; devolve os textos mostrados.
+        /// </summary>
+        public static List<string> Mensagens(Action acao, DialogResult resposta = DialogResult.OK)
+        {
+            var textos = new List<string>();
+            var relogio = new System.Windows.Forms.Timer { Interval = 100 };
+            relogio.Tick += (s, e) =>
+            {
+                foreach (Form janela in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (janela.Visible && janela.GetType().Name == "MessageBoxForm")
+                    {
+                        textos.Add((string)janela.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(janela));
+                        janela.DialogResult = resposta;
+                    }
+                }
+            };
+            relogio.Start();
+            try { acao(); }
+            finally { relogio.Stop(); relogio.Dispose(); }
+            return textos;
+        }
+
+        /// <summary>Caminho do programa compilado (032).</summary>
+        public static string Executavel
+        {
+            get
+            {
+                string pasta = Path.GetDirectoryName(typeof(Apoio).Assembly.Location);
+                while (!File.Exists(Path.Combine(pasta, "ZenvaTro.OIC.CertificadosMELMELIN.slnx")))
+                    pasta = Path.GetDirectoryName(pasta.TrimEnd(Path.DirectorySeparatorChar));
+                return Directory.GetFiles(Path.Combine(pasta, "032_ZenvaTroOICCertificadosMELMELIN", "bin"), "ZenvaTro.OIC.CertificadosMELMELIN.exe", SearchOption.AllDirectories).First();
+            }
+        }
+
+        /// <summary>Inicia o programa com a pasta como diretório de trabalho (o App.config aponta o banco e o portal para ela).</summary>
+        public static Process IniciarPrograma(string pasta)
+        {
+            var inicio = new ProcessStartInfo("mono", "\"" + Executavel + "\"") { WorkingDirectory = pasta, UseShellExecute = false };
+            inicio.EnvironmentVariables["MONO_IOMAP"] = "all";
+            return Process.Start(inicio);
+        }
+
+        /// <summary>Espera uma janela com esse título aparecer (xdotool); true se apareceu.</summary>
+        public static bool EsperarJanela(string titulo, int segundos = 20)
+        {
+            for (int i = 0; i < segundos * 4; i++)
+            {
+                if (Xdotool("search --onlyvisible --name \"" + titulo + "\"").Trim().Length > 0)
+                    return true;
+                Thread.Sleep(250);
+            }
+            return false;
+        }
+
+        /// <summary>Ativa a janela com esse título e digita nela: texto e teclas separados por espaço em "teclas".</summary>
+        public static void Digitar(string titulo, string texto, string teclas = "Return")
+        {
+            string janela = Xdotool("search --onlyvisible --name \"" + titulo + "\"").Split('\n')[0].Trim();
+            Xdotool("windowactivate --sync " + janela);
+            Thread.Sleep(300);
+            if (texto.Length > 0)
+                Xdotool("type --delay 30 \"" + texto + "\"");
+            Xdotool("key --delay 100 " + teclas);
+            Thread.Sleep(500);
+        }
+
+        private static string Xdotool(string argumentos)
+        {
+            var inicio = new ProcessStartInfo("xdotool", argumentos) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
+            using (var processo = Process.Start(inicio))
+            {
+                string saida = processo.StandardOutput.ReadToEnd();
+                processo.WaitForExit();
+                return saida;
+            }
+        }
+
+        /// <summary>Espera o processo terminar; true se terminou dentro do prazo (senão o encerra).</summary>
+        public static bool Terminou(Process processo, int segundos = 15)
+        {
+            if (processo.WaitForExit(segundos * 1000))
+                return true;
+            processo.Kill();
+            return false;
+        }
+
+        public static object Consultar(string pasta, string sql)
+        {
+            using (var conexao = new SqliteConnection("Data Source=" + Path.Combine(pasta, "zenvatro.db")))
+            {
+                conexao.Open();
+                using (var comando = new SqliteCommand(sql, conexao))
+                    return comando.ExecuteScalar();
+            }
+        }
+    }
+}

@@ -1,0 +1,25 @@
+using GeradorDeclaracaoGNV;
+using GeradorDeclaracaoGNVDominio;
+using Xunit;
+
+namespace ZenvaTro.OIC.Testes.Geradores
+{
+    public class DeclaracaoGNVTestes
+    {
+        [Fact]
+        public void DeclaracaoTrazOsDadosDaEntrada()
+        {
+            string texto = Leitor.Texto(new Gerador().GerarPDF(new Declaracao
+            {
+                Codigo = 318, NomeCondutor = "João Zanetti", Placa = "ABC1D23", Motivo = "Selo extraviado",
+                DiaInspecao = "05", MesInspecao = "março", AnoInspecao = "2024", Empresa = "Inspeções Sul Ltda"
+            }));
+            Assert.Equal("rptDeclaracaoSeloGNV", Leitor.Relatorio(texto));
+            Assert.Equal(new[] { "ABC1D23" }, Leitor.Valores(texto, "BdsDeclaracao", "Placa"));
+            Assert.Contains("NomeCondutor: João Zanetti", texto);
+            Assert.Contains("Motivo: Selo extraviado", texto);
+            Assert.Contains("MesInspecao: março", texto);
+            Assert.Contains("Codigo: 318", texto);
+        }
+    }
+}
