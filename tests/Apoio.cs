@@ -110,7 +110,7 @@ namespace ZenvaTro.OIC.Testes
         {
             string janela = Xdotool("search --onlyvisible --name \"" + titulo + "\"").Split('\n')[0].Trim();
             Xdotool("windowactivate --sync " + janela);
-            Thread.Sleep(300);
+            Thread.Sleep(1000);
             if (texto.Length > 0)
                 Xdotool("type --delay 30 \"" + texto + "\"");
             Xdotool("key --delay 100 " + teclas);

@@ -198,13 +198,13 @@ namespace GeradorCI
             // created in the constructor keep the rows added by earlier calls on the same
             // instance.
             bdsItensInspecionados1 = new BindingSource();
-            bdsItensInspecionados1.DataSource = typeof(List<Inconformidade>);
+            bdsItensInspecionados1.DataSource = typeof(Inconformidade);
             bdsItensInspecionados2 = new BindingSource();
-            bdsItensInspecionados2.DataSource = typeof(List<Inconformidade>);
+            bdsItensInspecionados2.DataSource = typeof(Inconformidade);
             bdsItensInspecionados3 = new BindingSource();
-            bdsItensInspecionados3.DataSource = typeof(List<Inconformidade>);
+            bdsItensInspecionados3.DataSource = typeof(Inconformidade);
             bdsItensInspecionados4 = new BindingSource();
-            bdsItensInspecionados4.DataSource = typeof(List<Inconformidade>);
+            bdsItensInspecionados4.DataSource = typeof(Inconformidade);
 
             // The flag takes the negation of MostrarDeclaracaoRecebimento's result. It is true
             // when the receipt declaration must not be shown, which is the meaning the report

@@ -82,10 +82,10 @@ namespace GeradorCIV
             bdsItensInspecionados4.DataSource = typeof(List<Inconformidade>);
 
             bdsMargemTopoSegundaViaFrente = new BindingSource();
-            bdsMargemTopoSegundaViaFrente.DataSource = typeof(List<EspacoEntreVias>);
+            bdsMargemTopoSegundaViaFrente.DataSource = typeof(EspacoEntreVias);
 
             bdsMargemTopoSegundaViaVerso = new BindingSource();
-            bdsMargemTopoSegundaViaVerso.DataSource = typeof(List<EspacoEntreVias>);
+            bdsMargemTopoSegundaViaVerso.DataSource = typeof(EspacoEntreVias);
         }
 
         /// <summary>
@@ -273,16 +273,16 @@ namespace GeradorCIV
             bdsOpacidade.DataSource = typeof(Opacidade);
 
             bdsItensInspecionados1 = new BindingSource();
-            bdsItensInspecionados1.DataSource = typeof(List<Inconformidade>);
+            bdsItensInspecionados1.DataSource = typeof(Inconformidade);
 
             bdsItensInspecionados2 = new BindingSource();
-            bdsItensInspecionados2.DataSource = typeof(List<Inconformidade>);
+            bdsItensInspecionados2.DataSource = typeof(Inconformidade);
 
             bdsItensInspecionados3 = new BindingSource();
-            bdsItensInspecionados3.DataSource = typeof(List<Inconformidade>);
+            bdsItensInspecionados3.DataSource = typeof(Inconformidade);
 
             bdsItensInspecionados4 = new BindingSource();
-            bdsItensInspecionados4.DataSource = typeof(List<Inconformidade>);
+            bdsItensInspecionados4.DataSource = typeof(Inconformidade);
 
             bdsDadosInspecao.Add(entrada.DadosInspecao);
             bdsDadosOIVA.Add(entrada.DadosOIVA);

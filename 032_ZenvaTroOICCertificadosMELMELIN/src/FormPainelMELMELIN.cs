@@ -1,3 +1,5 @@
+using ZenvaTro.OIC.CertificadosMELMELIN.Relatorios;
+using ZenvaTro.OIC.CertificadosMELMELIN.Rotinas;
 using ZenvaTro.OIC.Controles.Formularios;
 using OrgaoNegocio = ZenvaTro.OIC.Negocio.Orgao;
 
@@ -11,6 +13,8 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN
         public FormPainelMELMELIN()
         {
             Text = "ZenvaTro - Certificados MEL/MELIN - " + OrgaoNegocio.Instancia.NomeFantasia;
+            AdicionaTela("Rotinas", "Cadastro de Reclamação/Apelação Inmetro", () => new FormCadastrarReclamacaoInmetro());
+            AdicionaTela("Consultas", "Consultar Reclamação/Apelação Inmetro", () => new FormRelatorioReclamacaoInmetro());
         }
     }
 }

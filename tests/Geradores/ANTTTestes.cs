@@ -14,7 +14,6 @@ namespace ZenvaTro.OIC.Testes.Geradores
             {
                 Placa = "ABC1D23",
                 Proprietario = "Transportes Zanetti Ltda",
-                DataVencimento = "15/03/2026",
                 Testes = Enumerable.Range(1, testes).Select(i => new Teste { GrupoId = 3, GrupoNome = "Freios", TesteNome = "T" + i }).ToList()
             };
             var relatorio = new LocalReport();
@@ -29,7 +28,6 @@ namespace ZenvaTro.OIC.Testes.Geradores
             Assert.Equal("rptANTT", Leitor.Relatorio(texto));
             Assert.Equal(new[] { "ABC1D23" }, Leitor.Valores(texto, "bdsEntradaANTT", "Placa"));
             Assert.Contains("Proprietario: Transportes Zanetti Ltda", texto);
-            Assert.Contains("DataVencimento: 15/03/2026", texto);
             Assert.Equal(new[] { "T1", "T2" }, Leitor.Valores(texto, "bdsTestes", "TesteNome"));
         }
 

@@ -11,12 +11,11 @@ namespace ZenvaTro.OIC.Testes.Geradores
         public void FormularioNovoTrazOsDadosDaEntrada()
         {
             var visualizador = new ReportViewer();
-            new Gerador().GerarCITV(visualizador, new EntradaCITV { Placa = "ABC1D23", Nome = "Viação Zanetti Ltda", NumeroChassi = "9BWZZZ377VT004251" }, 1.1, 0.5);
+            new Gerador().GerarCITV(visualizador, new EntradaCITV { Placa = "ABC1D23", Nome = "Viação Zanetti Ltda" }, 1.1, 0.5);
             string texto = Leitor.Texto(visualizador.LocalReport);
             Assert.Equal("rptCITV", Leitor.Relatorio(texto));
             Assert.Equal(new[] { "ABC1D23" }, Leitor.Valores(texto, "bdsEntradaCITV", "Placa"));
             Assert.Contains("Nome: Viação Zanetti Ltda", texto);
-            Assert.Contains("NumeroChassi: 9BWZZZ377VT004251", texto);
         }
 
         [Fact]

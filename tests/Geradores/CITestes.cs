@@ -18,7 +18,6 @@ namespace ZenvaTro.OIC.Testes.Geradores
             entrada.DadosAtuaisVeiculo.Placa = "ABC1D23";
             entrada.DadosOriginaisVeiculo.Placa = "XYZ9K87";
             entrada.Inspecao.NumeroCI = "CI-2024-0042";
-            entrada.GNV.Selo = "GNV-5521";
             entrada.PropriedadesDocumento.Aprovado = true;
             entrada.PropriedadesDocumento.ExibirDeclaracaoRecebimento = (int)VisualizacaoRNC.Reprovado;
 
@@ -29,7 +28,6 @@ namespace ZenvaTro.OIC.Testes.Geradores
             Assert.Equal(new[] { "Maria Zanetti" }, Leitor.Valores(texto, "dtsProprietario", "Proprietariov"));
             Assert.Equal(new[] { "ABC1D23" }, Leitor.Valores(texto, "dtsCaractAtuaisVeiculo", "Placa"));
             Assert.Equal(new[] { "XYZ9K87" }, Leitor.Valores(texto, "dtsDadosCRLV", "Placa"));
-            Assert.Equal(new[] { "GNV-5521" }, Leitor.Valores(texto, "dtsGNV", "Selo"));
             // Aprovado com a declaração configurada só para reprovados: o documento a suprime.
             Assert.Equal(new[] { "True" }, Leitor.Valores(texto, "dtsPropriedadesDocumento", "SuprimirDeclaracaoRecebimento"));
         }

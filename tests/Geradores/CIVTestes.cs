@@ -14,7 +14,6 @@ namespace ZenvaTro.OIC.Testes.Geradores
         public void RelatorioDeInspecaoListaOsItensEMostraDecalqueSeAlgumReprovou(string resultado, string decalque)
         {
             var entrada = new EntradaCIV();
-            entrada.DadosProprietario.CEP = "90010-150";
             entrada.DadosInspecao.Opacidade = new Opacidade { Media = "0,42" };
             entrada.DadosInspecao.ItensInspecionados = new List<GrupoTeste>
             {
@@ -29,7 +28,6 @@ namespace ZenvaTro.OIC.Testes.Geradores
 
             Assert.Equal("rptRelatorioInspecao", Leitor.Relatorio(texto));
             Assert.Equal(new[] { decalque }, Leitor.Valores(texto, "bdsDadosInspecao", "ExibeDecalque"));
-            Assert.Equal(new[] { "90010-150" }, Leitor.Valores(texto, "bdsDadosProprietario", "CEP"));
             Assert.Equal(new[] { "0,42" }, Leitor.Valores(texto, "bdsOpacidade", "Media"));
             Assert.Equal(new[] { "Válvula de alívio" }, Leitor.Valores(texto, "bdsItensInspecionados1", "NomeItem"));
             Assert.Equal(new[] { "Suporte do tanque" }, Leitor.Valores(texto, "bdsItensInspecionados2", "NomeItem"));

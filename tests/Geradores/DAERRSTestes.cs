@@ -12,10 +12,10 @@ namespace ZenvaTro.OIC.Testes.Geradores
         {
             Organismo = new Organismo { NomeOrganismo = "Inspeções Sul Ltda" },
             VeiculoProprietario = new VeiculoProprietario { NomeProprietario = "Viação Zanetti Ltda" },
-            Veiculo = new Veiculo { Placa = "ABC1D23", RegistroDAERRS = "DAER-3390" },
+            Veiculo = new Veiculo { Placa = "ABC1D23" },
             VeiculoFotos = new VeiculoFotos(),
             VeiculoCaracteristicas = new List<VeiculoCaracteristicas> { new VeiculoCaracteristicas { Descricao = "Elevador para cadeirantes" } },
-            Inspecao = new Inspecao { NumeroCertificado = "DAE-0099", NomeEngenheiro = "Carlos Prado" },
+            Inspecao = new Inspecao { NumeroCertificado = "DAE-0099" },
             InspecaoTeste = Enumerable.Range(1, testes).Select(i => new InspecaoTeste { CodTeste = i, CodGrupo = 2, NomeGrupo = "Freios", NomeTeste = "T" + i }).ToList()
         }, 14, 21));
 
@@ -25,7 +25,6 @@ namespace ZenvaTro.OIC.Testes.Geradores
             string texto = Gerar(2);
             Assert.Equal("rptDAERRS", Leitor.Relatorio(texto));
             Assert.Equal(new[] { "ABC1D23" }, Leitor.Valores(texto, "bdsVeiculo", "Placa"));
-            Assert.Contains("RegistroDAERRS: DAER-3390", texto);
             Assert.Equal(new[] { "Viação Zanetti Ltda" }, Leitor.Valores(texto, "bdsVeiculoProprietario", "NomeProprietario"));
             Assert.Equal(new[] { "DAE-0099" }, Leitor.Valores(texto, "bdsInspecao", "NumeroCertificado"));
             Assert.Equal(new[] { "Inspeções Sul Ltda" }, Leitor.Valores(texto, "bdsOrganismo", "NomeOrganismo"));

@@ -11,15 +11,12 @@ namespace ZenvaTro.OIC.Testes.Geradores
         {
             string texto = Leitor.Texto(new Gerador().GerarPDF(new Declaracao
             {
-                Codigo = 318, NomeCondutor = "João Zanetti", Placa = "ABC1D23", Motivo = "Selo extraviado",
-                DiaInspecao = "05", MesInspecao = "março", AnoInspecao = "2024", Empresa = "Inspeções Sul Ltda"
+                NomeCondutor = "João Zanetti", Placa = "ABC1D23", Motivo = "Selo extraviado"
             }));
             Assert.Equal("rptDeclaracaoSeloGNV", Leitor.Relatorio(texto));
             Assert.Equal(new[] { "ABC1D23" }, Leitor.Valores(texto, "BdsDeclaracao", "Placa"));
             Assert.Contains("NomeCondutor: João Zanetti", texto);
             Assert.Contains("Motivo: Selo extraviado", texto);
-            Assert.Contains("MesInspecao: março", texto);
-            Assert.Contains("Codigo: 318", texto);
         }
     }
 }

@@ -8,6 +8,7 @@ using System.Linq;
 using System.Reflection;
 using System.Resources;
 using System.Text;
+using System.Text.RegularExpressions;
 using Microsoft.Reporting.WinForms;
 using Xunit;
 
@@ -29,7 +30,7 @@ namespace ZenvaTro.OIC.Testes.Geradores
                     string texto = processo.StandardOutput.ReadToEnd();
                     processo.WaitForExit();
                     Assert.Equal(0, processo.ExitCode);
-                    return texto.Replace("\f", "");
+                    return texto.Replace("\f", "\n");
                 }
             }
             finally { File.Delete(arquivo); }
@@ -47,22 +48,22 @@ namespace ZenvaTro.OIC.Testes.Geradores
         /// <summary>Nome do relatório: a primeira linha do texto.</summary>
         public static string Relatorio(string texto) => Linhas(texto).First(l => l.Length > 0);
 
-        /// <summary>Valores da propriedade nos itens da primeira fonte com esse nome (até o próximo cabeçalho).</summary>
+        /// <summary>Valores da propriedade na primeira fonte com esse nome, até o próximo cabeçalho (um nome só, após linha vazia).</summary>
         public static List<string> Valores(string texto, string fonte, string propriedade)
         {
             var linhas = Linhas(texto);
+            var valores = new List<string>();
             Assert.Contains(fonte, linhas);
-            return linhas.Skip(linhas.IndexOf(fonte) + 1).TakeWhile(l => l.Length == 0 || l.Contains(":"))
-                .Where(l => l.StartsWith(propriedade + ":")).Select(l => l.Substring(propriedade.Length + 1).Trim()).ToList();
+            for (int i = linhas.IndexOf(fonte) + 1; i < linhas.Count && !(linhas[i - 1].Length == 0 && Regex.IsMatch(linhas[i], @"^\w+$")); i++)
+                if (linhas[i].StartsWith(propriedade + ":"))
+                    valores.Add(linhas[i].Substring(propriedade.Length + 1).Trim());
+            return valores;
         }
 
         private static List<string> Linhas(string texto) => texto.Split('\n').Select(l => l.Trim()).ToList();
     }
 
-    /// <summary>
-    /// Troca, enquanto existe, as imagens dos recursos do gerador por bitmaps de larguras distintas,
-    /// para saber qual imagem ele escolheu; os textos vêm dos recursos originais.
-    /// </summary>
+    /// <summary>Enquanto existe, troca as imagens dos recursos do gerador por bitmaps de larguras distintas, para saber qual ele escolheu.</summary>
     public sealed class ImagensMarcadas : ResourceManager, IDisposable
     {
         private readonly FieldInfo campo;

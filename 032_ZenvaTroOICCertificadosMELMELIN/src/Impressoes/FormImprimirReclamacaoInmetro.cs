@@ -6,12 +6,10 @@ using System.Collections.Generic;
 using Microsoft.Reporting.WinForms;
 using ZenvaTro.OIC.Controles.Dialogos;
 using ZenvaTro.OIC.Controles.Formularios;
-using ZenvaTro.OIC.Controles.Tabelas;
 using ZenvaTro.OIC.Negocio;
 using ZenvaTro.OIC.Negocio.Cadastro;
 using ZenvaTro.OIC.Relatorios;
 using ZenvaTro.OIC.Servicos;
-using ZenvaTro.OIC.Uteis.Extensoes;
 using ZenvaTro.OIC.Controles;
 
 namespace ZenvaTro.OIC.CertificadosMELMELIN.Impressoes

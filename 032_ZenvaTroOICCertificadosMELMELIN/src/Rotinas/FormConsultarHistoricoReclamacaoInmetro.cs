@@ -51,7 +51,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
             cmbSituacao.DisplayMember = "Value";
             cmbSituacao.ValueMember = "Key";
 
-            cmbSituacao.SelectedItem = 0;
+            cmbSituacao.SelectedIndex = 0;
         }
 
         protected void PopularFormulario(Servicos.UGC.ReclamacaoInmetro reclamacaoInmetro)

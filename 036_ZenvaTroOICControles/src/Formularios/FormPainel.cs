@@ -22,6 +22,7 @@ namespace ZenvaTro.OIC.Controles.Formularios
             Controls.Add(menuPrincipal);
             MainMenuStrip = menuPrincipal;
             Icon = Tema.Instancia.Icone;
+            Size = new System.Drawing.Size(1024, 700);
             WindowState = FormWindowState.Maximized;
             OffLine = false;
         }
