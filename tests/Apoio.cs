@@ -50,27 +50,66 @@ namespace ZenvaTro.OIC.Testes
         }
 
         /// <summary>
-        /// Roda a ação respondendo cada caixa de mensagem com "resposta"; devolve os textos mostrados.
+        /// Roda a ação respondendo cada caixa de mensagem com "resposta"; cada outra janela que abrir
+        /// é entregue, na ordem, à próxima de "janelas". Devolve os textos das mensagens mostradas.
         /// </summary>
-        public static List<string> Mensagens(Action acao, DialogResult resposta = DialogResult.OK)
+        public static List<string> Mensagens(Action acao, DialogResult resposta = DialogResult.OK, params Action<Form>[] janelas)
         {
             var textos = new List<string>();
-            var relogio = new System.Windows.Forms.Timer { Interval = 100 };
-            relogio.Tick += (s, e) =>
+            Exception falha = null;
+            var vistas = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            var pendentes = new Queue<Action<Form>>(janelas);
+            // Dois relógios: o das janelas fica ocupado enquanto a janela é usada, e as mensagens
+            // que ela abre são respondidas pelo outro.
+            var relogioMensagens = new System.Windows.Forms.Timer { Interval = 100 };
+            var relogioJanelas = new System.Windows.Forms.Timer { Interval = 100 };
+            Func<bool, List<Form>> novas = mensagem => Application.OpenForms.Cast<Form>()
+                .Where(j => j.Visible && !vistas.Contains(j) && (j.GetType().Name == "MessageBoxForm") == mensagem).ToList();
+            relogioMensagens.Tick += (s, e) =>
             {
-                foreach (Form janela in Application.OpenForms.Cast<Form>().ToList())
+                foreach (Form janela in novas(true))
                 {
-                    if (janela.Visible && janela.GetType().Name == "MessageBoxForm")
-                    {
-                        textos.Add((string)janela.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(janela));
-                        janela.DialogResult = resposta;
-                    }
+                    vistas.Add(janela);
+                    textos.Add((string)janela.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(janela));
+                    janela.DialogResult = resposta;
                 }
             };
-            relogio.Start();
+            relogioJanelas.Tick += (s, e) =>
+            {
+                foreach (Form janela in novas(false))
+                {
+                    vistas.Add(janela);
+                    if (pendentes.Count == 0)
+                        continue;
+                    try { pendentes.Dequeue()(janela); }
+                    catch (Exception ex) { falha = falha ?? ex; janela.Close(); }
+                }
+            };
+            relogioMensagens.Start();
+            relogioJanelas.Start();
             try { acao(); }
-            finally { relogio.Stop(); relogio.Dispose(); }
+            finally { relogioMensagens.Dispose(); relogioJanelas.Dispose(); }
+            if (falha != null)
+                throw new Exception("Falha na janela aberta", falha);
             return textos;
+        }
+
+        /// <summary>Campo (controle) privado de uma tela.</summary>
+        public static T Campo<T>(object tela, string nome)
+        {
+            for (Type tipo = tela.GetType(); tipo != null; tipo = tipo.BaseType)
+            {
+                FieldInfo campo = tipo.GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (campo != null)
+                    return (T)campo.GetValue(tela);
+            }
+            throw new ArgumentException(nome);
+        }
+
+        /// <summary>Clica no botão da tela, como o usuário.</summary>
+        public static void Clicar(object tela, string botao)
+        {
+            Campo<Button>(tela, botao).PerformClick();
         }
 
         /// <summary>Caminho do programa compilado (032).</summary>
