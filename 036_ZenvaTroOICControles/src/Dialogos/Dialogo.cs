@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 
 namespace ZenvaTro.OIC.Controles.Dialogos
@@ -7,62 +8,74 @@ namespace ZenvaTro.OIC.Controles.Dialogos
     {
         private const string Titulo = "ZenvaTro";
 
+        /// <summary>
+        /// Mostra a caixa de mensagem e a descarta depois de fechada: a caixa fechada continua entre
+        /// as janelas da janela que a abriu e, finalizada no encerramento do programa, derruba o processo.
+        /// </summary>
+        private static DialogResult Mostra(string mensagem, MessageBoxButtons botoes, MessageBoxIcon icone)
+        {
+            DialogResult resposta = MessageBox.Show(mensagem, Titulo, botoes, icone);
+            foreach (Form caixa in Application.OpenForms.Cast<Form>().SelectMany(j => j.OwnedForms).Where(c => !c.Visible && c.GetType().Name == "MessageBoxForm").ToList())
+                caixa.Dispose();
+            return resposta;
+        }
+
         public static void MostraAlerta(string mensagem)
         {
-            MessageBox.Show(mensagem, Titulo, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            Mostra(mensagem, MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
 
         public static void MostraInformacao(string mensagem)
         {
-            MessageBox.Show(mensagem, Titulo, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            Mostra(mensagem, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
         public static bool MostraPergunta(string mensagem)
         {
-            return MessageBox.Show(mensagem, Titulo, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
+            return Mostra(mensagem, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
         }
 
         public static void MostraErro()
         {
-            MessageBox.Show("Ocorreu um erro inesperado. O erro foi registrado e enviado ao suporte.", Titulo, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            Mostra("Ocorreu um erro inesperado. O erro foi registrado e enviado ao suporte.", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         public static void MostraErroFinalizaPrograma(string mensagem)
         {
-            MessageBox.Show(mensagem + "\nO sistema será finalizado.", Titulo, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            Mostra(mensagem + "\nO sistema será finalizado.", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         public static void MostraErroTransmissao(string mensagem)
         {
-            MessageBox.Show("Falha na transmissão dos dados: " + mensagem, Titulo, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            Mostra("Falha na transmissão dos dados: " + mensagem, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         public static void MostraLeitorBiometricoNaoEncontrado()
         {
-            MessageBox.Show("Leitor biométrico não encontrado. Verifique se ele está conectado.", Titulo, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            Mostra("Leitor biométrico não encontrado. Verifique se ele está conectado.", MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
 
         public static void MostraServidorNaoEncontrado()
         {
-            MessageBox.Show("Servidor não encontrado. Verifique a conexão com a internet.", Titulo, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            Mostra("Servidor não encontrado. Verifique a conexão com a internet.", MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
 
         /// <summary>Servidor indisponível; true quando o usuário quer tentar de novo.</summary>
         public static bool MostraServidorIndisponivel()
         {
-            return MessageBox.Show("Servidor indisponível. Deseja tentar novamente?", Titulo, MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes;
+            return Mostra("Servidor indisponível. Deseja tentar novamente?", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes;
         }
 
         /// <summary>Tempo de resposta esgotado; true quando o usuário quer tentar de novo.</summary>
         public static bool MostraServidorTempoEsgotado()
         {
-            return MessageBox.Show("O servidor demorou a responder. Deseja tentar novamente?", Titulo, MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes;
+            return Mostra("O servidor demorou a responder. Deseja tentar novamente?", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes;
         }
 
         /// <summary>O banco local não abriu; true quando o usuário quer tentar de novo.</summary>
         public static bool MostraErroBD()
         {
-            return MessageBox.Show("Não foi possível acessar o banco de dados local. Deseja tentar novamente?", Titulo, MessageBoxButtons.YesNo, MessageBoxIcon.Error) == DialogResult.Yes;
+            return Mostra("Não foi possível acessar o banco de dados local. Deseja tentar novamente?", MessageBoxButtons.YesNo, MessageBoxIcon.Error) == DialogResult.Yes;
         }
     }
 }
