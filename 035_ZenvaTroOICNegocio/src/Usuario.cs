@@ -1,4 +1,3 @@
-using System;
 using ZenvaTro.OIC.Negocio.Persistencia;
 using ZenvaTro.OIC.Servicos.UGC;
 
@@ -7,7 +6,6 @@ namespace ZenvaTro.OIC.Negocio
     /// <summary>Usuário do programa: quem já entrou pelo portal fica conhecido no banco local.</summary>
     public class Usuario
     {
-        public int Codigo { get; set; }
         public int? CodUGC { get; set; }
         public string Nome { get; set; }
         public string CPF { get; set; }
@@ -28,7 +26,6 @@ namespace ZenvaTro.OIC.Negocio
             Programa.Instancia.CodigoUsuarioPortal = portal.Codigo;
             return new Usuario
             {
-                Codigo = Convert.ToInt32(Banco.Escalar("SELECT Codigo FROM Usuario WHERE CodUGC = @p0", portal.Codigo)),
                 CodUGC = portal.Codigo,
                 Nome = portal.Nome,
                 CPF = portal.CPF,
