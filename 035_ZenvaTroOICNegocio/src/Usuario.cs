@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Linq;
 using ZenvaTro.OIC.Negocio.Persistencia;
 using ZenvaTro.OIC.Servicos.UGC;
 
@@ -32,6 +34,23 @@ namespace ZenvaTro.OIC.Negocio
                 CREA = portal.CREA,
                 NumeroDENATRAN = portal.NumeroDENATRAN
             };
+        }
+
+        /// <summary>Responsáveis técnicos do organismo cadastrados no portal.</summary>
+        public static List<Usuario> ListarUsuarioPortalRT()
+        {
+            return WSEnvioUGC.ListarUsuarioPortal(true).Select(DoPortal).ToList();
+        }
+
+        /// <summary>Inspetores do organismo cadastrados no portal.</summary>
+        public static List<Usuario> ListarUsuarioPortalInspetor()
+        {
+            return WSEnvioUGC.ListarUsuarioPortal(false).Select(DoPortal).ToList();
+        }
+
+        private static Usuario DoPortal(UsuarioPortal portal)
+        {
+            return new Usuario { CodUGC = portal.Codigo, Nome = portal.Nome, CPF = portal.CPF, CREA = portal.CREA, NumeroDENATRAN = portal.NumeroDENATRAN };
         }
     }
 }

@@ -15,7 +15,7 @@ namespace ZenvaTro.OIC.Servicos
             ?? Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "portal.db");
 
         private const string Esquema =
-            "CREATE TABLE IF NOT EXISTS UsuarioPortal (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, CodOrgao INTEGER, Login TEXT, Senha TEXT, Nome TEXT, CPF TEXT, CREA TEXT, NumeroDENATRAN INTEGER);" +
+            "CREATE TABLE IF NOT EXISTS UsuarioPortal (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, CodOrgao INTEGER, Login TEXT, Senha TEXT, Nome TEXT, CPF TEXT, CREA TEXT, NumeroDENATRAN INTEGER, RT INTEGER DEFAULT 0, Inspetor INTEGER DEFAULT 0);" +
             "CREATE TABLE IF NOT EXISTS ErroPrograma (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, Data TEXT, Serial TEXT, CodOrgao INTEGER, Erro TEXT);" +
             "CREATE TABLE IF NOT EXISTS Orgao (Codigo INTEGER PRIMARY KEY, Nome TEXT);" +
             "CREATE TABLE IF NOT EXISTS ReclamacaoInmetro (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, CodOrgao INTEGER, NumeroProtocolo TEXT UNIQUE, DataHoraCadastro TEXT, NomeReclamante TEXT, CPF TEXT, CNPJ TEXT, Descricao TEXT, Situacao INTEGER, CodUsuarioCadastrante INTEGER);" +

@@ -5,7 +5,7 @@ using System.Globalization;
 
 namespace ZenvaTro.OIC.Servicos.UGC
 {
-    public static class WSEnvioUGC
+    public static partial class WSEnvioUGC
     {
         /// <summary>Identificação da instalação enviada com cada chamada.</summary>
         public static string Serial { get; set; }
@@ -35,6 +35,25 @@ namespace ZenvaTro.OIC.Servicos.UGC
                     NumeroDENATRAN = leitor["NumeroDENATRAN"] == DBNull.Value ? (long?)null : Convert.ToInt64(leitor["NumeroDENATRAN"])
                 };
             }
+        }
+
+        /// <summary>Usuários do portal do organismo que são responsáveis técnicos (rt) ou inspetores.</summary>
+        public static List<UsuarioPortal> ListarUsuarioPortal(bool rt)
+        {
+            var usuarios = new List<UsuarioPortal>();
+            using (var conexao = Portal.Abrir())
+            using (var comando = Portal.Comando(conexao, "SELECT Codigo, Nome, CPF, CREA, NumeroDENATRAN FROM UsuarioPortal WHERE CodOrgao = @p0 AND " + (rt ? "RT" : "Inspetor") + " = 1 ORDER BY Nome", CodOrgao))
+            using (var leitor = comando.ExecuteReader())
+                while (leitor.Read())
+                    usuarios.Add(new UsuarioPortal
+                    {
+                        Codigo = Convert.ToInt32(leitor["Codigo"]),
+                        Nome = leitor["Nome"] as string,
+                        CPF = leitor["CPF"] as string,
+                        CREA = leitor["CREA"] as string,
+                        NumeroDENATRAN = leitor["NumeroDENATRAN"] == DBNull.Value ? (long?)null : Convert.ToInt64(leitor["NumeroDENATRAN"])
+                    });
+            return usuarios;
         }
 
         /// <summary>Relato de erro do programa, guardado pelo portal.</summary>
