@@ -21,7 +21,8 @@ namespace ZenvaTro.OIC.Negocio
             "CREATE TABLE Orgao (Codigo INTEGER PRIMARY KEY, Tipo INTEGER, RazaoSocial TEXT, NomeFantasia TEXT, CNPJ TEXT, Endereco TEXT, CEP TEXT, Telefone TEXT, Email TEXT);" +
             "CREATE TABLE Parametro (Nome TEXT PRIMARY KEY, Valor TEXT);" +
             "CREATE TABLE Usuario (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, CodUGC INTEGER UNIQUE, Nome TEXT, CPF TEXT, CREA TEXT, NumeroDENATRAN INTEGER);" +
-            "CREATE TABLE Maquina (Nome TEXT PRIMARY KEY, UltimoAcesso TEXT);"
+            "CREATE TABLE Maquina (Nome TEXT PRIMARY KEY, UltimoAcesso TEXT);",
+            "CREATE TABLE SerieFormulario (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, Tipo INTEGER, NumeroInicial INTEGER, NumeroFinal INTEGER, Mascara BLOB);"
         };
 
         #endregion
