@@ -33,7 +33,7 @@ namespace ZenvaTro.OIC.Testes
         public static void Identificar(int codigo = 10, TipoOrgao tipo = TipoOrgao.MELMELIN, string serial = "SERIAL-10", int? codigoPrograma = null)
         {
             Banco.Executar("DELETE FROM Orgao");
-            Banco.Executar("INSERT INTO Orgao (Codigo, Tipo, NomeFantasia, CNPJ) VALUES (@p0, @p1, 'Inspeções Teste', '11222333000181')", codigo, (int)tipo);
+            Banco.Executar("INSERT INTO Orgao (Codigo, Tipo, NomeFantasia, CNPJ, Endereco, CEP, Telefone, Municipio, UF) VALUES (@p0, @p1, 'Inspeções Teste', '11222333000181', 'Rua das Flores, 100', '90010000', '5132221100', 'Porto Alegre', 'RS')", codigo, (int)tipo);
             Banco.Executar("DELETE FROM Programa");
             Banco.Executar("INSERT INTO Programa (Serial, CodOrgao) VALUES (@p0, @p1)", serial, codigoPrograma ?? codigo);
             typeof(Orgao).GetField("_instancia", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);

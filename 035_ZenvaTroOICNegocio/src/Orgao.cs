@@ -23,6 +23,8 @@ namespace ZenvaTro.OIC.Negocio
         public string CEP { get; set; }
         public string Telefone { get; set; }
         public string Email { get; set; }
+        /// <summary>Município da sede do organismo.</summary>
+        public Municipio Municipio { get; set; }
 
         private static Orgao Carregar()
         {
@@ -40,6 +42,7 @@ namespace ZenvaTro.OIC.Negocio
                 orgao.CEP = linha["CEP"] as string;
                 orgao.Telefone = linha["Telefone"] as string;
                 orgao.Email = linha["Email"] as string;
+                orgao.Municipio = new Municipio { Nome = linha["Municipio"] as string, UF = UF.Obter(linha["UF"] as string) };
             }
             return orgao;
         }
@@ -48,8 +51,8 @@ namespace ZenvaTro.OIC.Negocio
         public void Grava()
         {
             Banco.Executar("DELETE FROM Orgao");
-            Banco.Executar("INSERT INTO Orgao (Codigo, Tipo, RazaoSocial, NomeFantasia, CNPJ, Endereco, CEP, Telefone, Email) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8)",
-                Codigo, (int)Tipo, RazaoSocial, NomeFantasia, CNPJ, Endereco, CEP, Telefone, Email);
+            Banco.Executar("INSERT INTO Orgao (Codigo, Tipo, RazaoSocial, NomeFantasia, CNPJ, Endereco, CEP, Telefone, Email, Municipio, UF) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10)",
+                Codigo, (int)Tipo, RazaoSocial, NomeFantasia, CNPJ, Endereco, CEP, Telefone, Email, Municipio?.Nome, Municipio?.UF?.Sigla);
             _instancia = null;
         }
     }

@@ -23,6 +23,8 @@ namespace ZenvaTro.OIC.Controles.Formularios.Configuracoes
         private TextBox txtCEP;
         private TextBox txtTelefone;
         private TextBox txtEmail;
+        private TextBox txtMunicipio;
+        private ComboBox cmbUF;
         private Button btnSalvar;
         private Button btnCancelar;
 
@@ -33,6 +35,8 @@ namespace ZenvaTro.OIC.Controles.Formularios.Configuracoes
             InitializeComponent();
             Icon = Tema.Instancia.Icone;
             cmbTipo.DataSource = Enum.GetValues(typeof(TipoOrgao));
+            cmbUF.DataSource = UF.BuscarTodos();
+            cmbUF.DisplayMember = "Nome";
         }
 
         private void InitializeComponent()
@@ -59,6 +63,11 @@ namespace ZenvaTro.OIC.Controles.Formularios.Configuracoes
             txtCEP = campo("CEP:", "txtCEP");
             txtTelefone = campo("Telefone:", "txtTelefone");
             txtEmail = campo("E-mail:", "txtEmail");
+            txtMunicipio = campo("Município:", "txtMunicipio");
+            Controls.Add(new Label { Text = "UF:", Left = 12, Top = topo + 3, AutoSize = true });
+            cmbUF = new ComboBox { Name = "cmbUF", Left = 130, Top = topo, Width = 250, DropDownStyle = ComboBoxStyle.DropDownList };
+            Controls.Add(cmbUF);
+            topo += 30;
             btnSalvar = new Button { Name = "btnSalvar", Text = "Salvar", Left = 200, Top = topo, Width = 85 };
             btnCancelar = new Button { Name = "btnCancelar", Text = "Cancelar", Left = 295, Top = topo, Width = 85, DialogResult = DialogResult.Cancel };
             btnSalvar.Click += btnSalvar_Click;
@@ -94,7 +103,8 @@ namespace ZenvaTro.OIC.Controles.Formularios.Configuracoes
                 Endereco = txtEndereco.Text,
                 CEP = txtCEP.Text,
                 Telefone = txtTelefone.Text,
-                Email = txtEmail.Text
+                Email = txtEmail.Text,
+                Municipio = new Municipio { Nome = txtMunicipio.Text, UF = (UF)cmbUF.SelectedItem }
             }.Grava();
             Programa.GravarIdentificacao(txtSerial.Text.Trim(), codigo);
             Atualizado = true;
