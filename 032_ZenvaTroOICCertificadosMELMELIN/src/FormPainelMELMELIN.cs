@@ -1,3 +1,4 @@
+using ZenvaTro.OIC.CertificadosMELMELIN.Impressoes;
 using ZenvaTro.OIC.CertificadosMELMELIN.Relatorios;
 using ZenvaTro.OIC.CertificadosMELMELIN.Rotinas;
 using ZenvaTro.OIC.Controles.Formularios;
@@ -15,6 +16,8 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN
             Text = "ZenvaTro - Certificados MEL/MELIN - " + OrgaoNegocio.Instancia.NomeFantasia;
             AdicionaTela("Rotinas", "Cadastro de Reclamação/Apelação Inmetro", () => new FormCadastrarReclamacaoInmetro());
             AdicionaTela("Consultas", "Consultar Reclamação/Apelação Inmetro", () => new FormRelatorioReclamacaoInmetro());
+            AdicionaTela("Impressões", "5 - Imprimir Selo Acessibilidade Urbano", () => new FormImprimirSeloUrbano());
+            AdicionaTela("Impressões", "5 - Imprimir Selo Acessibilidade Rodoviário", () => new FormImprimirSeloRodoviario());
         }
     }
 }

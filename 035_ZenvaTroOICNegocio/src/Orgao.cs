@@ -25,6 +25,8 @@ namespace ZenvaTro.OIC.Negocio
         public string Email { get; set; }
         /// <summary>Município da sede do organismo.</summary>
         public Municipio Municipio { get; set; }
+        /// <summary>Número do organismo como OIA-SV, impresso com o nome nos selos.</summary>
+        public int NumeroOIASV { get; set; }
 
         private static Orgao Carregar()
         {
@@ -43,6 +45,7 @@ namespace ZenvaTro.OIC.Negocio
                 orgao.Telefone = linha["Telefone"] as string;
                 orgao.Email = linha["Email"] as string;
                 orgao.Municipio = new Municipio { Nome = linha["Municipio"] as string, UF = UF.Obter(linha["UF"] as string) };
+                orgao.NumeroOIASV = linha["NumeroOIASV"] == DBNull.Value ? 0 : Convert.ToInt32(linha["NumeroOIASV"]);
             }
             return orgao;
         }
@@ -51,8 +54,8 @@ namespace ZenvaTro.OIC.Negocio
         public void Grava()
         {
             Banco.Executar("DELETE FROM Orgao");
-            Banco.Executar("INSERT INTO Orgao (Codigo, Tipo, RazaoSocial, NomeFantasia, CNPJ, Endereco, CEP, Telefone, Email, Municipio, UF) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10)",
-                Codigo, (int)Tipo, RazaoSocial, NomeFantasia, CNPJ, Endereco, CEP, Telefone, Email, Municipio?.Nome, Municipio?.UF?.Sigla);
+            Banco.Executar("INSERT INTO Orgao (Codigo, Tipo, RazaoSocial, NomeFantasia, CNPJ, Endereco, CEP, Telefone, Email, Municipio, UF, NumeroOIASV) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10, @p11)",
+                Codigo, (int)Tipo, RazaoSocial, NomeFantasia, CNPJ, Endereco, CEP, Telefone, Email, Municipio?.Nome, Municipio?.UF?.Sigla, NumeroOIASV);
             _instancia = null;
         }
     }

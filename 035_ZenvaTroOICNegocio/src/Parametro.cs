@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.Reflection;
 using ZenvaTro.OIC.Negocio.Persistencia;
 
@@ -20,14 +21,23 @@ namespace ZenvaTro.OIC.Negocio
         /// <summary>Pergunta se continua imprimindo entre as vias de um documento.</summary>
         public bool MostrarContinuarImprimindo { get; set; }
 
+        /// <summary>Margens (mm) dos selos de acessibilidade (urbano e rodoviário); null até a primeira impressão.</summary>
+        public decimal? MargemEsquerdaSeloAcessibilidade { get; set; }
+        public decimal? MargemSuperiorSeloAcessibilidade { get; set; }
+
+        /// <summary>Margens (mm) do selo GNV; null até a primeira impressão.</summary>
+        public decimal? MargemEsquerdaSeloGNV { get; set; }
+        public decimal? MargemSuperiorSeloGNV { get; set; }
+
         private static Parametro Carregar()
         {
             var parametro = new Parametro();
             foreach (DataRow linha in Banco.Consultar("SELECT Nome, Valor FROM Parametro").Rows)
             {
                 PropertyInfo propriedade = typeof(Parametro).GetProperty((string)linha["Nome"]);
-                if (propriedade != null && linha["Valor"] != DBNull.Value)
-                    propriedade.SetValue(parametro, Convert.ChangeType(linha["Valor"], propriedade.PropertyType));
+                if (propriedade != null && linha["Valor"] != DBNull.Value && (string)linha["Valor"] != "")
+                    propriedade.SetValue(parametro, Convert.ChangeType(linha["Valor"],
+                        Nullable.GetUnderlyingType(propriedade.PropertyType) ?? propriedade.PropertyType, CultureInfo.InvariantCulture));
             }
             return parametro;
         }
@@ -36,7 +46,7 @@ namespace ZenvaTro.OIC.Negocio
         public void Alterar()
         {
             foreach (PropertyInfo propriedade in typeof(Parametro).GetProperties(BindingFlags.Public | BindingFlags.Instance))
-                Banco.Executar("INSERT OR REPLACE INTO Parametro (Nome, Valor) VALUES (@p0, @p1)", propriedade.Name, Convert.ToString(propriedade.GetValue(this)));
+                Banco.Executar("INSERT OR REPLACE INTO Parametro (Nome, Valor) VALUES (@p0, @p1)", propriedade.Name, Convert.ToString(propriedade.GetValue(this), CultureInfo.InvariantCulture));
             _instancia = null;
         }
     }

@@ -23,7 +23,8 @@ namespace ZenvaTro.OIC.Negocio
             "CREATE TABLE Usuario (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, CodUGC INTEGER UNIQUE, Nome TEXT, CPF TEXT, CREA TEXT, NumeroDENATRAN INTEGER);" +
             "CREATE TABLE Maquina (Nome TEXT PRIMARY KEY, UltimoAcesso TEXT);",
             "CREATE TABLE SerieFormulario (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, Tipo INTEGER, NumeroInicial INTEGER, NumeroFinal INTEGER, Mascara BLOB);",
-            "ALTER TABLE Orgao ADD COLUMN Municipio TEXT; ALTER TABLE Orgao ADD COLUMN UF TEXT;"
+            "ALTER TABLE Orgao ADD COLUMN Municipio TEXT; ALTER TABLE Orgao ADD COLUMN UF TEXT;",
+            "ALTER TABLE Orgao ADD COLUMN NumeroOIASV INTEGER;"
         };
 
         #endregion

@@ -7,10 +7,11 @@ namespace ZenvaTro.OIC.Relatorios
     /// <summary>Preparação e liberação dos visualizadores de relatório das telas de impressão.</summary>
     public static class Viewer
     {
-        /// <summary>Mostra o relatório com a página inteira na tela.</summary>
+        /// <summary>Mostra o relatório com a página inteira na tela (renderiza de novo o que ele tem agora).</summary>
         public static void Show(ReportViewer visualizador)
         {
             visualizador.ZoomMode = ZoomMode.FullPage;
+            visualizador.RefreshReport();
         }
 
         /// <summary>Como Show, com as margens da página de impressão em milímetros.</summary>

@@ -25,6 +25,7 @@ namespace ZenvaTro.OIC.Controles.Formularios.Configuracoes
         private TextBox txtEmail;
         private TextBox txtMunicipio;
         private ComboBox cmbUF;
+        private TextBox txtNumeroOIASV;
         private Button btnSalvar;
         private Button btnCancelar;
 
@@ -68,6 +69,7 @@ namespace ZenvaTro.OIC.Controles.Formularios.Configuracoes
             cmbUF = new ComboBox { Name = "cmbUF", Left = 130, Top = topo, Width = 250, DropDownStyle = ComboBoxStyle.DropDownList };
             Controls.Add(cmbUF);
             topo += 30;
+            txtNumeroOIASV = campo("Nº OIA-SV:", "txtNumeroOIASV");
             btnSalvar = new Button { Name = "btnSalvar", Text = "Salvar", Left = 200, Top = topo, Width = 85 };
             btnCancelar = new Button { Name = "btnCancelar", Text = "Cancelar", Left = 295, Top = topo, Width = 85, DialogResult = DialogResult.Cancel };
             btnSalvar.Click += btnSalvar_Click;
@@ -82,7 +84,8 @@ namespace ZenvaTro.OIC.Controles.Formularios.Configuracoes
 
         private void btnSalvar_Click(object sender, EventArgs e)
         {
-            int codigo;
+            int codigo, numeroOIASV;
+            int.TryParse(txtNumeroOIASV.Text, out numeroOIASV);
             if (String.IsNullOrWhiteSpace(txtSerial.Text) || !int.TryParse(txtCodigo.Text, out codigo) || codigo <= 0)
             {
                 Dialogo.MostraAlerta("Informe o serial e o código do organismo.");
@@ -104,7 +107,8 @@ namespace ZenvaTro.OIC.Controles.Formularios.Configuracoes
                 CEP = txtCEP.Text,
                 Telefone = txtTelefone.Text,
                 Email = txtEmail.Text,
-                Municipio = new Municipio { Nome = txtMunicipio.Text, UF = (UF)cmbUF.SelectedItem }
+                Municipio = new Municipio { Nome = txtMunicipio.Text, UF = (UF)cmbUF.SelectedItem },
+                NumeroOIASV = numeroOIASV
             }.Grava();
             Programa.GravarIdentificacao(txtSerial.Text.Trim(), codigo);
             Atualizado = true;
