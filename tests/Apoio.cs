@@ -50,6 +50,22 @@ namespace ZenvaTro.OIC.Testes
         }
 
         /// <summary>
+        /// Inspeção gravada pelo programa da linha de inspeção (linha 1, fotos traseira e dianteira);
+        /// devolve o código dela.
+        /// </summary>
+        public static int InspecaoDaLinha(string placa, SituacaoInspecaoMovel situacao, DateTime? dataHora = null, int? numeroCSV = null)
+        {
+            Banco.Executar("INSERT OR IGNORE INTO LinhaInspecao (Codigo, Descricao) VALUES (1, 'Linha 1')");
+            int codigo = Convert.ToInt32(Banco.Escalar("INSERT INTO InspecaoMovel (CodLinha, Placa, PlacaLogica, Chassi, IdentificadoPorPlaca, Situacao, DataHoraAquisicaoLocal, NumeroCSV) " +
+                "VALUES (1, @p0, @p0, '9BWZZZ377VT004251', 1, @p1, @p2, @p3); SELECT last_insert_rowid()", placa, (int)situacao, (dataHora ?? DateTime.Now).ToString("s"), numeroCSV));
+            var foto = new System.IO.MemoryStream();
+            new System.Drawing.Bitmap(8, 8).Save(foto, System.Drawing.Imaging.ImageFormat.Png);
+            foreach (string descricao in new[] { "Traseira", "Dianteira" })
+                Banco.Executar("INSERT INTO InspecaoMovelFoto (CodInspecaoMovel, Descricao, Foto) VALUES (@p0, @p1, @p2)", codigo, descricao, foto.ToArray());
+            return codigo;
+        }
+
+        /// <summary>
         /// Roda a ação respondendo cada caixa de mensagem com "resposta"; cada outra janela que abrir
         /// é entregue, na ordem, à próxima de "janelas". Devolve os textos das mensagens mostradas.
         /// </summary>

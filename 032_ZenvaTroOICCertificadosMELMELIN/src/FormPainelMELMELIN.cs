@@ -9,11 +9,12 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN
     /// <summary>
     /// Janela principal do módulo MEL/MELIN: o menu abre as telas do programa.
     /// </summary>
-    public class FormPainelMELMELIN : FormPainel
+    public partial class FormPainelMELMELIN : FormPainel
     {
         public FormPainelMELMELIN()
         {
             Text = "ZenvaTro - Certificados MEL/MELIN - " + OrgaoNegocio.Instancia.NomeFantasia;
+            InicializaPendentes();
             AdicionaTela("Rotinas", "Cadastro de Reclamação/Apelação Inmetro", () => new FormCadastrarReclamacaoInmetro());
             AdicionaTela("Consultas", "Consultar Reclamação/Apelação Inmetro", () => new FormRelatorioReclamacaoInmetro());
             AdicionaTela("Impressões", "5 - Imprimir Selo Acessibilidade Urbano", () => new FormImprimirSeloUrbano());

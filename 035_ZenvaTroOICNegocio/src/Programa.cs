@@ -24,7 +24,10 @@ namespace ZenvaTro.OIC.Negocio
             "CREATE TABLE Maquina (Nome TEXT PRIMARY KEY, UltimoAcesso TEXT);",
             "CREATE TABLE SerieFormulario (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, Tipo INTEGER, NumeroInicial INTEGER, NumeroFinal INTEGER, Mascara BLOB);",
             "ALTER TABLE Orgao ADD COLUMN Municipio TEXT; ALTER TABLE Orgao ADD COLUMN UF TEXT;",
-            "ALTER TABLE Orgao ADD COLUMN NumeroOIASV INTEGER;"
+            "ALTER TABLE Orgao ADD COLUMN NumeroOIASV INTEGER;",
+            "CREATE TABLE LinhaInspecao (Codigo INTEGER PRIMARY KEY, Descricao TEXT);" +
+            "CREATE TABLE InspecaoMovel (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, CodLinha INTEGER, Placa TEXT, PlacaLogica TEXT, Chassi TEXT, IdentificadoPorPlaca INTEGER, Situacao INTEGER, DataHoraAquisicaoLocal TEXT, Fantasma INTEGER, Conforme INTEGER, NumeroCSV INTEGER);" +
+            "CREATE TABLE InspecaoMovelFoto (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, CodInspecaoMovel INTEGER, Descricao TEXT, Foto BLOB);"
         };
 
         #endregion

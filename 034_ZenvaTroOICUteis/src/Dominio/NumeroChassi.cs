@@ -24,6 +24,11 @@ namespace UGC.Comum.Negocio.Dominio
             return valor == null ? null : new NumeroChassi(valor);
         }
 
+        public static implicit operator string(NumeroChassi chassi)
+        {
+            return ReferenceEquals(chassi, null) ? null : chassi.Valor;
+        }
+
         public override string ToString()
         {
             return Valor;

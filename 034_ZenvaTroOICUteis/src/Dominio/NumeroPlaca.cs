@@ -24,6 +24,11 @@ namespace UGC.Comum.Negocio.Dominio
             return valor == null ? null : new NumeroPlaca(valor);
         }
 
+        public static implicit operator string(NumeroPlaca placa)
+        {
+            return ReferenceEquals(placa, null) ? null : placa.Valor;
+        }
+
         public override string ToString()
         {
             return Valor;

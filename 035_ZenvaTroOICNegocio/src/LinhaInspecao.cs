@@ -1,0 +1,27 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using ZenvaTro.OIC.Negocio.Persistencia;
+
+namespace ZenvaTro.OIC.Negocio
+{
+    /// <summary>Linha de inspeção do organismo, cadastrada no banco local pelo programa da linha.</summary>
+    public class LinhaInspecao
+    {
+        public int Codigo { get; set; }
+        public string Descricao { get; set; }
+
+        /// <summary>Todas as linhas, pelo código.</summary>
+        public static List<LinhaInspecao> BuscarTodos()
+        {
+            return Banco.Consultar("SELECT Codigo, Descricao FROM LinhaInspecao ORDER BY Codigo").Rows.Cast<DataRow>()
+                .Select(l => new LinhaInspecao { Codigo = Convert.ToInt32(l["Codigo"]), Descricao = l["Descricao"] as string }).ToList();
+        }
+
+        public override string ToString()
+        {
+            return Descricao;
+        }
+    }
+}
