@@ -128,6 +128,14 @@ namespace ZenvaTro.OIC.Testes
             Campo<Button>(tela, botao).PerformClick();
         }
 
+        /// <summary>Clica na primeira linha da grade, na coluna com esse título, como o usuário.</summary>
+        public static void ClicarColuna(DataGridView grade, string coluna)
+        {
+            int indice = grade.Columns.Cast<DataGridViewColumn>().First(c => c.HeaderText == coluna).Index;
+            grade.GetType().GetMethod("OnCellClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(grade, new object[] { new DataGridViewCellEventArgs(indice, 0) });
+        }
+
         /// <summary>Caminho do programa compilado (032).</summary>
         public static string Executavel
         {

@@ -19,6 +19,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN
             AdicionaTela("Consultas", "Consultar Reclamação/Apelação Inmetro", () => new FormRelatorioReclamacaoInmetro());
             AdicionaTela("Impressões", "5 - Imprimir Selo Acessibilidade Urbano", () => new FormImprimirSeloUrbano());
             AdicionaTela("Impressões", "5 - Imprimir Selo Acessibilidade Rodoviário", () => new FormImprimirSeloRodoviario());
+            AdicionaTela("Consultas", "Consultar Relatórios de Inspeção de Linha", () => new FormRelatorioLinha());
         }
     }
 }

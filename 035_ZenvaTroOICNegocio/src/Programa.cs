@@ -27,7 +27,10 @@ namespace ZenvaTro.OIC.Negocio
             "ALTER TABLE Orgao ADD COLUMN NumeroOIASV INTEGER;",
             "CREATE TABLE LinhaInspecao (Codigo INTEGER PRIMARY KEY, Descricao TEXT);" +
             "CREATE TABLE InspecaoMovel (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, CodLinha INTEGER, Placa TEXT, PlacaLogica TEXT, Chassi TEXT, IdentificadoPorPlaca INTEGER, Situacao INTEGER, DataHoraAquisicaoLocal TEXT, Fantasma INTEGER, Conforme INTEGER, NumeroCSV INTEGER);" +
-            "CREATE TABLE InspecaoMovelFoto (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, CodInspecaoMovel INTEGER, Descricao TEXT, Foto BLOB);"
+            "CREATE TABLE InspecaoMovelFoto (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, CodInspecaoMovel INTEGER, Descricao TEXT, Foto BLOB);",
+            // Relatórios da linha de inspeção (gravados pelo programa da linha).
+            "CREATE TABLE RelatorioLinha (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, OrdemServico TEXT, DataInspecao TEXT, Placa TEXT, Chassi TEXT, Resultado INTEGER);" +
+            "CREATE TABLE RelatorioLinhaMedicao (CodRelatorio INTEGER, Grupo TEXT, Nome TEXT, Valor TEXT);"
         };
 
         #endregion

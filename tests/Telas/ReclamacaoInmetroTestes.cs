@@ -36,13 +36,6 @@ namespace ZenvaTro.OIC.Testes.Telas
             return Apoio.Campo<DataGridView>(tela, "gridMestre");
         }
 
-        private static void ClicarColuna(DataGridView grade, string coluna)
-        {
-            int indice = grade.Columns.Cast<DataGridViewColumn>().First(c => c.HeaderText == coluna).Index;
-            grade.GetType().GetMethod("OnCellClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                .Invoke(grade, new object[] { new DataGridViewCellEventArgs(indice, 0) });
-        }
-
         [Fact]
         public void CadastroMostraOProtocoloDadoPeloPortal()
         {
@@ -134,7 +127,7 @@ namespace ZenvaTro.OIC.Testes.Telas
                     Assert.False(Apoio.Campo<ComboBox>(janela, "cmbSituacao").Enabled);
                     janela.Close();
                 };
-                var mensagens = Apoio.Mensagens(() => ClicarColuna(grade, "Histórico"), DialogResult.OK, investigar);
+                var mensagens = Apoio.Mensagens(() => Apoio.ClicarColuna(grade, "Histórico"), DialogResult.OK, investigar);
 
                 Assert.Equal(new[] { "Investigação cadastrada com sucesso", "Investigação cadastrada com sucesso" }, mensagens);
                 Assert.Equal(new[] { "Vistoria refeita", "Selo trocado" }, ReclamacaoNegocio.ListarHistorico(protocolo).Select(h => h.Descricao));
@@ -156,7 +149,7 @@ namespace ZenvaTro.OIC.Testes.Telas
             {
                 tela.Show();
                 var grade = Pesquisar(tela, "Joana");
-                Apoio.Mensagens(() => ClicarColuna(grade, "Imprimir"), DialogResult.OK, janela =>
+                Apoio.Mensagens(() => Apoio.ClicarColuna(grade, "Imprimir"), DialogResult.OK, janela =>
                 {
                     Assert.IsType<FormImprimirReclamacaoInmetro>(janela);
                     Apoio.Clicar(janela, "btnImprimir");

@@ -5,11 +5,8 @@ using ZenvaTro.OIC.Controles.Dialogos;
 using ZenvaTro.OIC.Controles.Formularios;
 using ZenvaTro.OIC.Negocio;
 using ZenvaTro.OIC.Negocio.Cadastro;
-using ZenvaTro.OIC.Negocio.Servicos.Ine;
 using ZenvaTro.OIC.Relatorios;
 using ZenvaTro.OIC.Servicos;
-using ZenvaTro.OIC.Servicos.DTO.Tachograph;
-using ZenvaTro.OIC.Uteis.Extensoes;
 using ZenvaTro.OIC.Controles;
 
 namespace ZenvaTro.OIC.CertificadosMELMELIN.Impressoes
