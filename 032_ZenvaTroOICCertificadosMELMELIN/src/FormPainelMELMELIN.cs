@@ -20,6 +20,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN
             AdicionaTela("Impressões", "5 - Imprimir Selo Acessibilidade Urbano", () => new FormImprimirSeloUrbano());
             AdicionaTela("Impressões", "5 - Imprimir Selo Acessibilidade Rodoviário", () => new FormImprimirSeloRodoviario());
             AdicionaTela("Consultas", "Consultar Relatórios de Inspeção de Linha", () => new FormRelatorioLinha());
+            AdicionaTela("Consultas", "Consultar CIV", () => new FormRelatorioCIV(false));
         }
     }
 }

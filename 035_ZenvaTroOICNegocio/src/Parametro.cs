@@ -29,6 +29,16 @@ namespace ZenvaTro.OIC.Negocio
         public decimal? MargemEsquerdaSeloGNV { get; set; }
         public decimal? MargemSuperiorSeloGNV { get; set; }
 
+        /// <summary>Margens da impressão do CIV (frente e verso), em milímetros.</summary>
+        public decimal MargemEsquerdaCIVFrente { get; set; }
+        public decimal MargemSuperiorCIVFrente { get; set; }
+        public decimal MargemEsquerdaCIVVerso { get; set; }
+        public decimal MargemSuperiorCIVVerso { get; set; }
+
+        /// <summary>Linhas em branco antes da segunda via do CIV (frente e verso).</summary>
+        public decimal MargemTopoSegundaViaFrenteCIV { get; set; }
+        public decimal MargemTopoSegundaViaVersoCIV { get; set; }
+
         private static Parametro Carregar()
         {
             var parametro = new Parametro();

@@ -15,5 +15,8 @@ namespace GeradorCIV.Dominio
         public bool Correcao { get; set; }
 
         public string CorrecaoValor { get; set; }
+        public string DataHora { get; set; }
+        public string Detalhamento { get; set; }
+        public string Observacao { get; set; }
     }
 }

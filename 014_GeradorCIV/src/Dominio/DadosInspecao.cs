@@ -10,6 +10,11 @@ namespace GeradorCIV.Dominio
     /// </summary>
     public class DadosInspecao
     {
+        public string NumeroCIV { get; set; }
+        public string NumeroRNC { get; set; }
+        public string NumeroCIVImpresso { get; set; }
+        public string DataInspecao { get; set; }
+        public string Observacao { get; set; }
         public TabelaReinspecao TabelaReinspecao { get; set; }
 
         /// <summary>

@@ -6,6 +6,7 @@ namespace GeradorCIV.Dominio
     /// </summary>
     public class DadosProprietario
     {
+        public string Proprietario { get; set; }
         public string CEP { get; set; }
     }
 }

@@ -8,7 +8,6 @@ using ZenvaTro.OIC.Negocio.Enums;
 using ZenvaTro.OIC.Relatorios;
 using ZenvaTro.OIC.Servicos.UGC;
 using ZenvaTro.OIC.Uteis.exception;
-using ZenvaTro.OIC.Uteis.extensions;
 using ZenvaTro.OIC.Controles.Formularios;
 using ZenvaTro.OIC.CertificadosMELMELIN.Impressoes;
 using ZenvaTro.OIC.CertificadosMELMELIN.Rotinas;

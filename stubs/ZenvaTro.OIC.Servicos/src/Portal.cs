@@ -19,7 +19,11 @@ namespace ZenvaTro.OIC.Servicos
             "CREATE TABLE IF NOT EXISTS ErroPrograma (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, Data TEXT, Serial TEXT, CodOrgao INTEGER, Erro TEXT);" +
             "CREATE TABLE IF NOT EXISTS Orgao (Codigo INTEGER PRIMARY KEY, Nome TEXT);" +
             "CREATE TABLE IF NOT EXISTS ReclamacaoInmetro (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, CodOrgao INTEGER, NumeroProtocolo TEXT UNIQUE, DataHoraCadastro TEXT, NomeReclamante TEXT, CPF TEXT, CNPJ TEXT, Descricao TEXT, Situacao INTEGER, CodUsuarioCadastrante INTEGER);" +
-            "CREATE TABLE IF NOT EXISTS ReclamacaoInmetroHistorico (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, NumeroProtocolo TEXT, DataHoraCadastro TEXT, Descricao TEXT, Situacao INTEGER, CodUsuarioCadastrante INTEGER);";
+            "CREATE TABLE IF NOT EXISTS ReclamacaoInmetroHistorico (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, NumeroProtocolo TEXT, DataHoraCadastro TEXT, Descricao TEXT, Situacao INTEGER, CodUsuarioCadastrante INTEGER);" +
+            "CREATE TABLE IF NOT EXISTS InspecaoCIV (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, CodOrgao INTEGER, NumeroCIV INTEGER, NumeroCIVNaoConforme INTEGER, NumeroCIVImpresso INTEGER, DataInspecao TEXT, Situacao INTEGER DEFAULT 1, Conforme INTEGER, Proprietario TEXT, CEP TEXT, Placa TEXT, Chassi TEXT, Observacao TEXT, CodUsuarioCancelamento INTEGER, MotivoCancelamento INTEGER, ObservacaoCancelamento TEXT);" +
+            "CREATE TABLE IF NOT EXISTS InspecaoCIVItem (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, CodInspecaoCIV INTEGER, CodGrupo INTEGER, NomeGrupo TEXT, NomeItem TEXT, Resultado TEXT, Observacao TEXT);" +
+            "CREATE TABLE IF NOT EXISTS InspecaoCIVEdicao (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, CodInspecaoCIV INTEGER, Acrescimo INTEGER, Correcao INTEGER, DataHora TEXT, Detalhamento TEXT, Observacao TEXT);" +
+            "CREATE TABLE IF NOT EXISTS InspecaoCIVFoto (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, CodInspecaoCIV INTEGER, Foto BLOB);";
 
         /// <summary>Abre o arquivo do portal, criando as tabelas que faltam.</summary>
         public static SqliteConnection Abrir()
