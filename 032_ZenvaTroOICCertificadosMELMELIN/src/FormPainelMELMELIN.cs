@@ -21,6 +21,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN
             AdicionaTela("Impressões", "5 - Imprimir Selo Acessibilidade Rodoviário", () => new FormImprimirSeloRodoviario());
             AdicionaTela("Consultas", "Consultar Relatórios de Inspeção de Linha", () => new FormRelatorioLinha());
             AdicionaTela("Consultas", "Consultar CIV", () => new FormRelatorioCIV(false));
+            AdicionaTela("Consultas", "Consultar Certificados de Descontaminação", () => new FormRelatorioDescontaminacao(false));
         }
     }
 }

@@ -10,7 +10,7 @@ using ZenvaTro.OIC.CertificadosMELMELIN.Rotinas;
 using ZenvaTro.OIC.CertificadosMELMELIN.Impressoes;
 using InspecaoDescontaminacao = ZenvaTro.OIC.Negocio.InspecaoDescontaminacao;
 using InspecaoDescontaminacaoUGC = ZenvaTro.OIC.Servicos.UGC.InspecaoDescontaminacao;
-using NumeroPlaca = ZenvaTro.OIC.Negocio.NumeroPlaca;
+using NumeroPlaca = UGC.Comum.Negocio.Dominio.NumeroPlaca;
 using NumeroChassi = UGC.Comum.Negocio.Dominio.NumeroChassi;
 using SituacaoDescontaminacao = ZenvaTro.OIC.Servicos.UGC.SituacaoDescontaminacao;
 

@@ -23,7 +23,12 @@ namespace ZenvaTro.OIC.Servicos
             "CREATE TABLE IF NOT EXISTS InspecaoCIV (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, CodOrgao INTEGER, NumeroCIV INTEGER, NumeroCIVNaoConforme INTEGER, NumeroCIVImpresso INTEGER, DataInspecao TEXT, Situacao INTEGER DEFAULT 1, Conforme INTEGER, Proprietario TEXT, CEP TEXT, Placa TEXT, Chassi TEXT, Observacao TEXT, CodUsuarioCancelamento INTEGER, MotivoCancelamento INTEGER, ObservacaoCancelamento TEXT);" +
             "CREATE TABLE IF NOT EXISTS InspecaoCIVItem (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, CodInspecaoCIV INTEGER, CodGrupo INTEGER, NomeGrupo TEXT, NomeItem TEXT, Resultado TEXT, Observacao TEXT);" +
             "CREATE TABLE IF NOT EXISTS InspecaoCIVEdicao (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, CodInspecaoCIV INTEGER, Acrescimo INTEGER, Correcao INTEGER, DataHora TEXT, Detalhamento TEXT, Observacao TEXT);" +
-            "CREATE TABLE IF NOT EXISTS InspecaoCIVFoto (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, CodInspecaoCIV INTEGER, Foto BLOB);";
+            "CREATE TABLE IF NOT EXISTS InspecaoCIVFoto (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, CodInspecaoCIV INTEGER, Foto BLOB);" +
+            "CREATE TABLE IF NOT EXISTS InspecaoDescontaminacao (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, CodOrgao INTEGER, NumeroDescontaminacao INTEGER, NumeracaoEspecial TEXT, DataInspecao TEXT, DataValidade TEXT, Situacao INTEGER DEFAULT 1, Proprietario TEXT, Placa TEXT, Chassi TEXT, Finalidade TEXT, Processo TEXT, Operador TEXT, ResponsavelTecnico TEXT, NomeCondutor TEXT, RGCondutor TEXT, Observacoes TEXT, CodUsuarioCancelamento INTEGER, MotivoCancelamento INTEGER, ObservacaoCancelamento TEXT, DataCancelamento TEXT);" +
+            "CREATE TABLE IF NOT EXISTS CompartimentoDescontaminacao (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, CodInspecao INTEGER, Capacidade INTEGER, Produto TEXT);" +
+            "CREATE TABLE IF NOT EXISTS InstrumentoDescontaminacao (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, CodInspecao INTEGER, Tipo INTEGER, Descricao TEXT, NumeroSerie TEXT, DataCalibracao TEXT);" +
+            "CREATE TABLE IF NOT EXISTS LacreDescontaminacao (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, CodInspecao INTEGER, Numero TEXT, Contem TEXT);" +
+            "CREATE TABLE IF NOT EXISTS NotaDescontaminacao (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, CodInspecao INTEGER, Descricao TEXT);";
 
         /// <summary>Abre o arquivo do portal, criando as tabelas que faltam.</summary>
         public static SqliteConnection Abrir()
