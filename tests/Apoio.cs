@@ -136,6 +136,17 @@ namespace ZenvaTro.OIC.Testes
                 .Invoke(grade, new object[] { new DataGridViewCellEventArgs(indice, 0) });
         }
 
+        /// <summary>Resposta à escolha de pasta (FolderBrowserDialog): escolhe a pasta e confirma.</summary>
+        public static Action<Form> EscolherPasta(string pasta)
+        {
+            return janela =>
+            {
+                object dialogo = janela.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(janela);
+                dialogo.GetType().GetField("selectedPath", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(dialogo, pasta);
+                janela.DialogResult = DialogResult.OK;
+            };
+        }
+
         /// <summary>Caminho do programa compilado (032).</summary>
         public static string Executavel
         {

@@ -22,6 +22,8 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN
             AdicionaTela("Consultas", "Consultar Relatórios de Inspeção de Linha", () => new FormRelatorioLinha());
             AdicionaTela("Consultas", "Consultar CIV", () => new FormRelatorioCIV(false));
             AdicionaTela("Consultas", "Consultar Certificados de Descontaminação", () => new FormRelatorioDescontaminacao(false));
+            AdicionaTela("Rotinas", "Cadastro de Declaração de Selo GNV", () => new FormCadastrarDeclaracaoSeloGNV());
+            AdicionaTela("Consultas", "Consultar Declaração de Selo GNV", () => new FormRelatorioDeclaracaoSeloGNV());
         }
     }
 }

@@ -30,7 +30,8 @@ namespace ZenvaTro.OIC.Negocio
             "CREATE TABLE InspecaoMovelFoto (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, CodInspecaoMovel INTEGER, Descricao TEXT, Foto BLOB);",
             // Relatórios da linha de inspeção (gravados pelo programa da linha).
             "CREATE TABLE RelatorioLinha (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, OrdemServico TEXT, DataInspecao TEXT, Placa TEXT, Chassi TEXT, Resultado INTEGER);" +
-            "CREATE TABLE RelatorioLinhaMedicao (CodRelatorio INTEGER, Grupo TEXT, Nome TEXT, Valor TEXT);"
+            "CREATE TABLE RelatorioLinhaMedicao (CodRelatorio INTEGER, Grupo TEXT, Nome TEXT, Valor TEXT);",
+            "CREATE TABLE DeclaracaoSeloGNV (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, NumeroInspecao TEXT, Data TEXT, NomeCondutor TEXT, CPFCondutor TEXT, Placa TEXT, Chassi TEXT, MarcaModelo TEXT, Motivo TEXT, CodUsuarioPortal INTEGER);"
         };
 
         #endregion

@@ -15,8 +15,6 @@ namespace ZenvaTro.OIC.Negocio
     /// </summary>
     public class RelatorioLinha
     {
-        private const string FormatoData = "yyyy-MM-dd HH:mm:ss";
-
         public int Codigo { get; set; }
         public string OrdemServico { get; set; }
         public DateTime DataInspecao { get; set; }
@@ -62,7 +60,7 @@ namespace ZenvaTro.OIC.Negocio
         public void Grava()
         {
             Banco.Executar("UPDATE RelatorioLinha SET OrdemServico = @p0, DataInspecao = @p1, Placa = @p2, Chassi = @p3, Resultado = @p4 WHERE Codigo = @p5",
-                OrdemServico, DataInspecao.ToString(FormatoData, CultureInfo.InvariantCulture), Placa, Chassi, Resultado ? 1 : 0, Codigo);
+                OrdemServico, DataInspecao.ToString(Banco.FormatoData, CultureInfo.InvariantCulture), Placa, Chassi, Resultado ? 1 : 0, Codigo);
         }
 
         private Dictionary<string, string> Grupo(string nome)
@@ -84,7 +82,7 @@ namespace ZenvaTro.OIC.Negocio
             {
                 Codigo = Convert.ToInt32(linha["Codigo"]),
                 OrdemServico = linha["OrdemServico"] as string,
-                DataInspecao = DateTime.ParseExact((string)linha["DataInspecao"], FormatoData, CultureInfo.InvariantCulture),
+                DataInspecao = DateTime.ParseExact((string)linha["DataInspecao"], Banco.FormatoData, CultureInfo.InvariantCulture),
                 Placa = linha["Placa"] as string,
                 Chassi = linha["Chassi"] as string,
                 Resultado = Convert.ToInt32(linha["Resultado"]) == 1

@@ -7,10 +7,9 @@ using System.Windows.Forms;
 using ZenvaTro.OIC.Controles.Formularios;
 using ZenvaTro.OIC.CertificadosMELMELIN.Rotinas;
 using ZenvaTro.OIC.Negocio;
-using ZenvaTro.OIC.UsoGeral.Utilidades;
 using ZenvaTro.OIC.Relatorios;
 using System.IO;
-using ZALDENEX.Comum.Negocio.Dominio;
+using UGC.Comum.Negocio.Dominio;
 
 
 namespace ZenvaTro.OIC.CertificadosMELMELIN.Relatorios

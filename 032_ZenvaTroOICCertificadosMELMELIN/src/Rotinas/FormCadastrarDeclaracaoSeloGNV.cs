@@ -5,7 +5,7 @@ using ZenvaTro.OIC.Controles.Dialogos;
 using ZenvaTro.OIC.Controles.Formularios;
 using ZenvaTro.OIC.Negocio;
 using ZenvaTro.OIC.Relatorios;
-using ZenvaTro.OIC.Servicos;
+using ZenvaTro.OIC.Servicos.UGC;
 
 namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
 {

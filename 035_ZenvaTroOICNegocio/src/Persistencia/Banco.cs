@@ -13,6 +13,9 @@ namespace ZenvaTro.OIC.Negocio.Persistencia
     {
         public static string StringConexao { get; set; } = ConfigurationManager.ConnectionStrings["Banco"]?.ConnectionString;
 
+        /// <summary>Formato das datas gravadas como texto.</summary>
+        public const string FormatoData = "yyyy-MM-dd HH:mm:ss";
+
         /// <summary>Menor data aceita nos campos de data.</summary>
         public static DateTime DataMinima { get { return new DateTime(1900, 1, 1); } }
 

@@ -28,7 +28,9 @@ namespace ZenvaTro.OIC.Servicos
             "CREATE TABLE IF NOT EXISTS CompartimentoDescontaminacao (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, CodInspecao INTEGER, Capacidade INTEGER, Produto TEXT);" +
             "CREATE TABLE IF NOT EXISTS InstrumentoDescontaminacao (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, CodInspecao INTEGER, Tipo INTEGER, Descricao TEXT, NumeroSerie TEXT, DataCalibracao TEXT);" +
             "CREATE TABLE IF NOT EXISTS LacreDescontaminacao (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, CodInspecao INTEGER, Numero TEXT, Contem TEXT);" +
-            "CREATE TABLE IF NOT EXISTS NotaDescontaminacao (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, CodInspecao INTEGER, Descricao TEXT);";
+            "CREATE TABLE IF NOT EXISTS NotaDescontaminacao (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, CodInspecao INTEGER, Descricao TEXT);" +
+            "CREATE TABLE IF NOT EXISTS CSVNovo (NumeroCSV TEXT PRIMARY KEY, CodOrgao INTEGER, DataEmissao TEXT, NomeCondutor TEXT, CPF TEXT, Placa TEXT, Chassi TEXT, Marca TEXT);" +
+            "CREATE TABLE IF NOT EXISTS CSVNovoEscopo (NumeroCSV TEXT, CodEscopo INTEGER);";
 
         /// <summary>Abre o arquivo do portal, criando as tabelas que faltam.</summary>
         public static SqliteConnection Abrir()
