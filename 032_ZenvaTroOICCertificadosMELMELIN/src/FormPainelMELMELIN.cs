@@ -24,6 +24,9 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN
             AdicionaTela("Consultas", "Consultar Certificados de Descontaminação", () => new FormRelatorioDescontaminacao(false));
             AdicionaTela("Rotinas", "Cadastro de Declaração de Selo GNV", () => new FormCadastrarDeclaracaoSeloGNV());
             AdicionaTela("Consultas", "Consultar Declaração de Selo GNV", () => new FormRelatorioDeclaracaoSeloGNV());
+            AdicionaTela("Consultas", "Consultar Certificados de Inspeção GLP Fracionado", () => new FormRelatorioGLPFracionado(false));
+            AdicionaTela("Consultas", "Consultar GLP Série de Formulários", () => new FormRelatorioSolicitacaoGLPNumeracao());
+            AdicionaTela("Rotinas", "Solicitar GLP Série de Formulários", () => new FormSolicitarInspecaoGLPNumeracao());
         }
     }
 }

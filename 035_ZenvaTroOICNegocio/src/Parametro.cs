@@ -38,6 +38,9 @@ namespace ZenvaTro.OIC.Negocio
         /// <summary>Linhas em branco antes da segunda via do CIV (frente e verso).</summary>
         public decimal MargemTopoSegundaViaFrenteCIV { get; set; }
         public decimal MargemTopoSegundaViaVersoCIV { get; set; }
+        /// <summary>Margens de impressão dos certificados de GLP fracionado.</summary>
+        public decimal MargemEsquerdaGLP { get; set; }
+        public decimal MargemSuperiorGLP { get; set; }
 
         private static Parametro Carregar()
         {

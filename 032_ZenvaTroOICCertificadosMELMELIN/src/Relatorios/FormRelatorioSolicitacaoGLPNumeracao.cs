@@ -4,15 +4,10 @@ using System.Drawing;
 using System.Linq;
 using ZenvaTro.OIC.Controles.Dialogos;
 using ZenvaTro.OIC.Controles.Formularios;
-using ZenvaTro.OIC.Controles.Recursos;
-using ZenvaTro.OIC.Controles.Tipos;
-using ZenvaTro.OIC.Controles.Utils;
 using ZenvaTro.OIC.Negocio;
-using ZenvaTro.OIC.Servicos.UGC;
 using ZenvaTro.OIC.Controles;
 using System.Collections.Generic;
 using ZenvaTro.OIC.Negocio;
-using ZenvaTro.OIC.Rotinas;
 using System.IO.Compression;
 using ZenvaTro.OIC.CertificadosMELMELIN.Rotinas;
 

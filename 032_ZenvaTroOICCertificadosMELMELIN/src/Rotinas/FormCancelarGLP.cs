@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using ZenvaTro.OIC.Controles.Formularios;
 using ZenvaTro.OIC.Negocio;
-using ZenvaTro.OIC.Negocio.Configuracoes;
 using ZenvaTro.OIC.Negocio.Enums;
 
 namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas

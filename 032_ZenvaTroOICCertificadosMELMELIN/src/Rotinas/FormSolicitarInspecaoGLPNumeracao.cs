@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using ZenvaTro.OIC.Controles;
 using ZenvaTro.OIC.Controles.Dialogos;
 using ZenvaTro.OIC.Controles.Formularios;
 using ZenvaTro.OIC.Negocio;

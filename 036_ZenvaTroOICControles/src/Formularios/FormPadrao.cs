@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.Windows.Forms;
 using ZenvaTro.OIC.Controles.Dialogos;
 
@@ -94,10 +93,10 @@ namespace ZenvaTro.OIC.Controles.Formularios
             }
         }
 
-        /// <summary>Abre o arquivo (ou roda o comando) pelo sistema operacional.</summary>
+        /// <summary>Abre o arquivo pelo programa do sistema (Adobe.Abrir).</summary>
         protected void ExecutarComandoWindows(string comando)
         {
-            Process.Start(comando);
+            Uteis.Adobe.Abrir(comando);
         }
 
         /// <summary>

@@ -30,7 +30,13 @@ namespace ZenvaTro.OIC.Servicos
             "CREATE TABLE IF NOT EXISTS LacreDescontaminacao (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, CodInspecao INTEGER, Numero TEXT, Contem TEXT);" +
             "CREATE TABLE IF NOT EXISTS NotaDescontaminacao (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, CodInspecao INTEGER, Descricao TEXT);" +
             "CREATE TABLE IF NOT EXISTS CSVNovo (NumeroCSV TEXT PRIMARY KEY, CodOrgao INTEGER, DataEmissao TEXT, NomeCondutor TEXT, CPF TEXT, Placa TEXT, Chassi TEXT, Marca TEXT);" +
-            "CREATE TABLE IF NOT EXISTS CSVNovoEscopo (NumeroCSV TEXT, CodEscopo INTEGER);";
+            "CREATE TABLE IF NOT EXISTS CSVNovoEscopo (NumeroCSV TEXT, CodEscopo INTEGER);" +
+            "CREATE TABLE IF NOT EXISTS InspecaoGLPFracionado (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, CodOrgao INTEGER, NumeroGLP INTEGER, NumeroBoleto INTEGER, URLBoleto TEXT, RelatorioNumeroInspecao TEXT, TipoCIV INTEGER, DataInspecao TEXT, DataValidade TEXT, Situacao INTEGER, NumeroCertificado TEXT, CertificadoAnterior TEXT, Proprietario TEXT, CPFCNPJ TEXT, Placa TEXT, Chassi TEXT, Renavam TEXT, AnoFabricacao TEXT, Marca TEXT, Modelo TEXT, TipoEspecie TEXT, TipoCarroceria TEXT, QuantidadeInspecao INTEGER, CodResponsavelTecnico INTEGER, CodInspetor INTEGER, AnexouImagemCertificado INTEGER DEFAULT 0, " +
+                "CodUsuarioCancelamento INTEGER, MotivoCancelamento INTEGER, ObservacaoCancelamento TEXT, DataCancelamento TEXT, CancelouCIV INTEGER, CancelouCIPP INTEGER, CancelouSelo INTEGER, CancelouPlaca INTEGER);" +
+            "CREATE TABLE IF NOT EXISTS InspecaoGLPFracionadoFoto (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, CodInspecao INTEGER, TipoFoto INTEGER, Foto BLOB, DataHora TEXT);" +
+            "CREATE TABLE IF NOT EXISTS SolicitacaoNumeracaoGLP (NumeroOrdemConfeccao INTEGER PRIMARY KEY AUTOINCREMENT, CodOrgao INTEGER, DataSolicitado TEXT, QuantidadeCIV INTEGER, QuantidadeCIPP INTEGER, QuantidadeSelo INTEGER, QuantidadePlaca INTEGER, Status TEXT, DescricaoStatus TEXT, DataStatus TEXT, MotivoCancelamento TEXT, DataConfirmacaoRecebido TEXT, " +
+                "NumeroInicialCiv INTEGER, NumeroFinalCiv INTEGER, NumeroInicialCipp INTEGER, NumeroFinalCipp INTEGER, NumeroInicialSelo INTEGER, NumeroFinalSelo INTEGER, NumeroInicialPlacaInspecao INTEGER, NumeroFinalPlacaInspecao INTEGER, " +
+                "ConfirmadoCiv INTEGER DEFAULT 0, ConfirmadoCipp INTEGER DEFAULT 0, ConfirmadoSelo INTEGER DEFAULT 0, ConfirmadoPlacaInspecao INTEGER DEFAULT 0);";
 
         /// <summary>Abre o arquivo do portal, criando as tabelas que faltam.</summary>
         public static SqliteConnection Abrir()
