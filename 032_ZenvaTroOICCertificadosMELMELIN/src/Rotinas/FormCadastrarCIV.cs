@@ -135,7 +135,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
             this.tabCadastro.Controls.Add(this.pnlTudo);
             this.tabCadastro.Text = "Editar";
             this.lblTitulo.Text = "Editar CIV";
-            this.ClientSize = new Size(560, 420);
+            this.ClientSize = new Size(640, 600);
             this.Name = "FormCadastrarCIV";
             this.Text = "Editar CIV";
             ((System.ComponentModel.ISupportInitialize)(this.bs)).EndInit();

@@ -22,6 +22,11 @@ namespace ZenvaTro.OIC.Controles.Formularios
             lblTitulo.BackColor = Tema.Instancia.CorCabecalho;
             btnPesquisar.BackgroundImage = btnLimpar.BackgroundImage = Tema.Instancia.FundoBotaoLogin;
             btnMarcar.BackgroundImage = btnExportar.BackgroundImage = btnExportarExcel.BackgroundImage = Tema.Instancia.FundoBotaoLogin;
+
+            // Encaixada em Fill, a grade não muda de tamanho com AutoSize; no Mono a grade com AutoSize
+            // se redimensiona a cada pintura sem parar e a tela deixa de responder, então a base o desliga
+            // no primeiro redimensionamento.
+            gridMestre.SizeChanged += (s, e) => gridMestre.AutoSize = false;
         }
 
         #region Propriedades
