@@ -1,7 +1,11 @@
 using GeradorCIPPDominio;
 using Microsoft.Reporting.WinForms;
+using NPOI.HSSF.UserModel;
+using NPOI.SS.UserModel;
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Text.RegularExpressions;
 using System.Drawing.Imaging;
 using System.Drawing.Printing;
 using System.Resources;
@@ -517,6 +521,41 @@ namespace GeradorCIPP
             reportViewer.LocalReport.DataSources.Add(new ReportDataSource { Name = "bdsEdicaoCIPP", Value = this.bdsEdicaoCIPP });
             
             reportViewer.Refresh();
+        }
+
+        /// <summary>
+        /// Fills the Excel mask (.xls) at caminho in place: each "[Campo]" in a cell's text becomes the
+        /// value of that property of Inspecao, OIAPP, RNC or Reparo (the first that has it).
+        /// </summary>
+        public void FormatarExcel(string caminho, EntradaCIPP entradaCIPP)
+        {
+            HSSFWorkbook planilha;
+            using (var arquivo = File.OpenRead(caminho))
+                planilha = new HSSFWorkbook(arquivo);
+
+            var fontes = new object[] { entradaCIPP.Inspecao, entradaCIPP.OIAPP, entradaCIPP.RNC, entradaCIPP.Reparo };
+            for (int i = 0; i < planilha.NumberOfSheets; i++)
+                foreach (IRow linha in planilha.GetSheetAt(i))
+                    foreach (ICell celula in linha.Cells)
+                    {
+                        if (celula.CellType != CellType.String)
+                            continue;
+                        string texto = Regex.Replace(celula.StringCellValue, @"\[(\w+)\]", campo =>
+                        {
+                            foreach (var fonte in fontes)
+                            {
+                                var propriedade = fonte == null ? null : fonte.GetType().GetProperty(campo.Groups[1].Value);
+                                if (propriedade != null)
+                                    return Convert.ToString(propriedade.GetValue(fonte));
+                            }
+                            return campo.Value;
+                        });
+                        if (texto != celula.StringCellValue)
+                            celula.SetCellValue(texto);
+                    }
+
+            using (var arquivo = File.Create(caminho))
+                planilha.Write(arquivo);
         }
 
         /// <summary>

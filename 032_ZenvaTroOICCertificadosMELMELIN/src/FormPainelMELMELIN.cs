@@ -27,6 +27,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN
             AdicionaTela("Consultas", "Consultar Certificados de Inspeção GLP Fracionado", () => new FormRelatorioGLPFracionado(false));
             AdicionaTela("Consultas", "Consultar GLP Série de Formulários", () => new FormRelatorioSolicitacaoGLPNumeracao());
             AdicionaTela("Rotinas", "Solicitar GLP Série de Formulários", () => new FormSolicitarInspecaoGLPNumeracao());
+            AdicionaTela("Consultas", "Consultar Certificados de Inspeção de Produtos Perigosos", () => new FormRelatorioCIPP(false));
         }
     }
 }

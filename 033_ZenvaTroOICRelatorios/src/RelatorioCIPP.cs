@@ -105,6 +105,9 @@ namespace ZenvaTro.OIC.Relatorios
             _cipp.OIAPP.OIAPPEmail = FormatadorRelatorio.TrataCampoDocumento(Orgao.Instancia.Email);
             _cipp.OIAPP.Brasao = FormatadorRelatorio.TrataImagem(Parametro.Instancia.Logo);
             _cipp.Inspecao.NumeroCIPP = FormatadorRelatorio.TrataCampoDocumento(_inspecao.NumeroCIPP);
+            _cipp.Inspecao.CIPP2020 = _inspecao.CIPP2020;
+            _cipp.Inspecao.MostrarAssinaturaRTVersoCIPP = Parametro.Instancia.MostrarAssinaturaRTVersoCIPP;
+            _cipp.Inspecao.MostrarAssinaturaInspetorVersoCIPP = Parametro.Instancia.MostrarAssinaturaInspetorVersoCIPP;
             // Special numbering replaces the padded register number, but both still get the
             // inspection body number prefix. For example body 12 and register 345 give
             // "0012-000345". The same value is used for the register and the report number.

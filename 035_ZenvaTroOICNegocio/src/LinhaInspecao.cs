@@ -19,6 +19,10 @@ namespace ZenvaTro.OIC.Negocio
                 .Select(l => new LinhaInspecao { Codigo = Convert.ToInt32(l["Codigo"]), Descricao = l["Descricao"] as string }).ToList();
         }
 
+        /// <summary>Número da linha no organismo, impresso no local das inspeções da RNC.</summary>
+        public int? Numero { get; set; }
+        public Municipio Municipio { get; set; }
+
         public override string ToString()
         {
             return Descricao;

@@ -27,6 +27,8 @@ namespace ZenvaTro.OIC.Negocio
         public Municipio Municipio { get; set; }
         /// <summary>Número do organismo como OIA-SV, impresso com o nome nos selos.</summary>
         public int NumeroOIASV { get; set; }
+        /// <summary>Número do organismo (OIA-PP) no Inmetro, impresso nos CIPPs e RNCs.</summary>
+        public int? NumeroOIAPP { get; set; }
 
         private static Orgao Carregar()
         {
@@ -46,6 +48,7 @@ namespace ZenvaTro.OIC.Negocio
                 orgao.Email = linha["Email"] as string;
                 orgao.Municipio = new Municipio { Nome = linha["Municipio"] as string, UF = UF.Obter(linha["UF"] as string) };
                 orgao.NumeroOIASV = linha["NumeroOIASV"] == DBNull.Value ? 0 : Convert.ToInt32(linha["NumeroOIASV"]);
+                orgao.NumeroOIAPP = linha["NumeroOIAPP"] == DBNull.Value ? (int?)null : Convert.ToInt32(linha["NumeroOIAPP"]);
             }
             return orgao;
         }
@@ -54,8 +57,8 @@ namespace ZenvaTro.OIC.Negocio
         public void Grava()
         {
             Banco.Executar("DELETE FROM Orgao");
-            Banco.Executar("INSERT INTO Orgao (Codigo, Tipo, RazaoSocial, NomeFantasia, CNPJ, Endereco, CEP, Telefone, Email, Municipio, UF, NumeroOIASV) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10, @p11)",
-                Codigo, (int)Tipo, RazaoSocial, NomeFantasia, CNPJ, Endereco, CEP, Telefone, Email, Municipio?.Nome, Municipio?.UF?.Sigla, NumeroOIASV);
+            Banco.Executar("INSERT INTO Orgao (Codigo, Tipo, RazaoSocial, NomeFantasia, CNPJ, Endereco, CEP, Telefone, Email, Municipio, UF, NumeroOIASV, NumeroOIAPP) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10, @p11, @p12)",
+                Codigo, (int)Tipo, RazaoSocial, NomeFantasia, CNPJ, Endereco, CEP, Telefone, Email, Municipio?.Nome, Municipio?.UF?.Sigla, NumeroOIASV, NumeroOIAPP);
             _instancia = null;
         }
     }

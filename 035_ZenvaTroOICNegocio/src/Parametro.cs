@@ -28,6 +28,35 @@ namespace ZenvaTro.OIC.Negocio
         /// <summary>Margens (mm) do selo GNV; null até a primeira impressão.</summary>
         public decimal? MargemEsquerdaSeloGNV { get; set; }
         public decimal? MargemSuperiorSeloGNV { get; set; }
+        /// <summary>Logotipo do organismo nos documentos.</summary>
+        public byte[] Logo { get; set; }
+
+        /// <summary>Datas do CIV e do CIPP: com o dia, e com o mês abreviado (DEZ) em vez do número.</summary>
+        public bool MostrarDiaDataVencimentoCIVCIPP { get; set; }
+        public bool ExibirMesAbreviadoCIVCIPP { get; set; }
+
+        /// <summary>Linhas da observação no verso do CIPP: NIEV, proprietário, descontaminação.</summary>
+        public bool MostrarNIEVVersoCIPP { get; set; }
+        public bool MostrarProprietarioVersoCIPP { get; set; }
+        public bool MostrarDescontaminacaoVersoCIPP { get; set; }
+
+        /// <summary>Assinaturas impressas no verso do CIPP: responsável técnico e inspetor.</summary>
+        public bool MostrarAssinaturaRTVersoCIPP { get; set; }
+        public bool MostrarAssinaturaInspetorVersoCIPP { get; set; }
+
+        /// <summary>RNC do CIPP: quadro de inspeções e reinspeções, e o item da norma no lugar do nome do item.</summary>
+        public bool AnularReinspecaoRNCCIPP { get; set; }
+        public bool MostrarCodigoItemRNCCIPP { get; set; }
+
+        /// <summary>Margens (mm) da frente e do verso do CIPP; null até a primeira impressão.</summary>
+        public decimal? MargemEsquerdaCIPPFrente { get; set; }
+        public decimal? MargemSuperiorCIPPFrente { get; set; }
+        public decimal? MargemEsquerdaCIPPVerso { get; set; }
+        public decimal? MargemSuperiorCIPPVerso { get; set; }
+
+        /// <summary>Linhas em branco no topo da frente e do verso do CIPP impressos em segunda via.</summary>
+        public int MargemSuperiorSegundaViaFrenteCIPP { get; set; }
+        public int MargemSuperiorSegundaViaVersoCIPP { get; set; }
 
         /// <summary>Margens da impressão do CIV (frente e verso), em milímetros.</summary>
         public decimal MargemEsquerdaCIVFrente { get; set; }

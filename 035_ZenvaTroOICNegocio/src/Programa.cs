@@ -32,7 +32,8 @@ namespace ZenvaTro.OIC.Negocio
             "CREATE TABLE RelatorioLinha (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, OrdemServico TEXT, DataInspecao TEXT, Placa TEXT, Chassi TEXT, Resultado INTEGER);" +
             "CREATE TABLE RelatorioLinhaMedicao (CodRelatorio INTEGER, Grupo TEXT, Nome TEXT, Valor TEXT);",
             "CREATE TABLE DeclaracaoSeloGNV (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, NumeroInspecao TEXT, Data TEXT, NomeCondutor TEXT, CPFCondutor TEXT, Placa TEXT, Chassi TEXT, MarcaModelo TEXT, Motivo TEXT, CodUsuarioPortal INTEGER);",
-            "CREATE TABLE IF NOT EXISTS AutoCompletar (Campo TEXT, Valor TEXT, PRIMARY KEY (Campo, Valor));"
+            "CREATE TABLE IF NOT EXISTS AutoCompletar (Campo TEXT, Valor TEXT, PRIMARY KEY (Campo, Valor));",
+            "ALTER TABLE Orgao ADD COLUMN NumeroOIAPP INTEGER;"
         };
 
         #endregion

@@ -36,7 +36,8 @@ namespace ZenvaTro.OIC.Servicos
             "CREATE TABLE IF NOT EXISTS InspecaoGLPFracionadoFoto (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, CodInspecao INTEGER, TipoFoto INTEGER, Foto BLOB, DataHora TEXT);" +
             "CREATE TABLE IF NOT EXISTS SolicitacaoNumeracaoGLP (NumeroOrdemConfeccao INTEGER PRIMARY KEY AUTOINCREMENT, CodOrgao INTEGER, DataSolicitado TEXT, QuantidadeCIV INTEGER, QuantidadeCIPP INTEGER, QuantidadeSelo INTEGER, QuantidadePlaca INTEGER, Status TEXT, DescricaoStatus TEXT, DataStatus TEXT, MotivoCancelamento TEXT, DataConfirmacaoRecebido TEXT, " +
                 "NumeroInicialCiv INTEGER, NumeroFinalCiv INTEGER, NumeroInicialCipp INTEGER, NumeroFinalCipp INTEGER, NumeroInicialSelo INTEGER, NumeroFinalSelo INTEGER, NumeroInicialPlacaInspecao INTEGER, NumeroFinalPlacaInspecao INTEGER, " +
-                "ConfirmadoCiv INTEGER DEFAULT 0, ConfirmadoCipp INTEGER DEFAULT 0, ConfirmadoSelo INTEGER DEFAULT 0, ConfirmadoPlacaInspecao INTEGER DEFAULT 0);";
+                "ConfirmadoCiv INTEGER DEFAULT 0, ConfirmadoCipp INTEGER DEFAULT 0, ConfirmadoSelo INTEGER DEFAULT 0, ConfirmadoPlacaInspecao INTEGER DEFAULT 0);" +
+            "CREATE TABLE IF NOT EXISTS InspecaoCIPP (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, CodOrgao INTEGER, Situacao INTEGER, Placa TEXT, Chassi TEXT, Dados TEXT, CodUsuarioCancelamento INTEGER, MotivoCancelamento INTEGER, ObservacaoCancelamento TEXT);";
 
         /// <summary>Abre o arquivo do portal, criando as tabelas que faltam.</summary>
         public static SqliteConnection Abrir()

@@ -1,0 +1,10 @@
+namespace ZenvaTro.OIC.Negocio.Enums
+{
+    /// <summary>Resultado de um teste do RTQ (o valor é o gravado no portal).</summary>
+    public enum ResultadoTeste
+    {
+        Conforme = 1,
+        Nao_Conforme = 2,
+        NaoSeAplica = 3
+    }
+}
