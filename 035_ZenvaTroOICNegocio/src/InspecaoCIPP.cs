@@ -18,19 +18,19 @@ namespace ZenvaTro.OIC.Negocio
             Copiar(registro, this);
 
             // Um mesmo grupo ou item é um só objeto, pois a impressão agrupa os testes por eles.
-            var grupos = new Dictionary<int, GrupoItemTeste>();
-            var itens = new Dictionary<string, ItemTeste>();
+            var grupos = new Dictionary<int, GrupoRTQ>();
+            var itens = new Dictionary<string, ItemRTQ>();
             Todos = Testes.Select(t =>
             {
-                GrupoItemTeste grupo;
+                GrupoRTQ grupo;
                 if (!grupos.TryGetValue(t.CodGrupo, out grupo))
-                    grupos[t.CodGrupo] = grupo = new GrupoItemTeste { Codigo = t.CodGrupo, Nome = t.Grupo };
-                ItemTeste item;
+                    grupos[t.CodGrupo] = grupo = new GrupoRTQ { Codigo = t.CodGrupo, Nome = t.Grupo };
+                ItemRTQ item;
                 if (!itens.TryGetValue(t.CodGrupo + "/" + t.CodItem, out item))
-                    itens[t.CodGrupo + "/" + t.CodItem] = item = new ItemTeste { Codigo = t.CodItem, Nome = t.Item, ItemNorma = t.ItemNormaItem, Grupo = grupo };
+                    itens[t.CodGrupo + "/" + t.CodItem] = item = new ItemRTQ { Codigo = t.CodItem, Nome = t.Item, ItemNorma = t.ItemNormaItem, Grupo = grupo };
                 return new InspecaoTeste
                 {
-                    Teste = new Teste { Descricao = t.Teste, ItemNorma = t.ItemNormaTeste, Item = item },
+                    Teste = new TesteRTQ { Descricao = t.Teste, ItemNorma = t.ItemNormaTeste, Item = item },
                     Resultado = (ResultadoTeste)t.Resultado,
                     Observacao = t.Observacao,
                     Disposicao = t.Disposicao
