@@ -26,6 +26,7 @@ namespace ZenvaTro.OIC.Testes
             Portal.Arquivo = Path.Combine(pasta, "portal.db");
             Programa.TestarBD();
             Programa.AtualizarBanco();
+            typeof(Parametro).GetField("_instancia", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             return pasta;
         }
 

@@ -147,12 +147,15 @@ namespace ZenvaTro.OIC.Testes.Telas
                     Apoio.Clicar(janela, "btnImprimir");
                 });
             }
+            // A pasta da impressora é a mesma para todos os programas desta máquina: só contam os documentos novos.
             var impressos = Directory.GetFiles(impressora).Except(anteriores).ToList();
-            Assert.Equal(new[] { "rptCIPPFrente", "rptCIPPVersoSemAss", "rptRNCFrente", "rptRNCVerso", "rptRelatorioCIPP", "rptReparoCIPP", "rptSuplementoCIPP" },
-                impressos.Select(f => Path.GetFileName(f).Split('_')[0]).OrderBy(n => n, StringComparer.Ordinal));
-            string frente = Geradores.Leitor.Texto(File.ReadAllBytes(impressos.Single(f => Path.GetFileName(f).StartsWith("rptCIPPFrente_"))));
-            Assert.Contains("8045", frente);
-            Assert.Contains("ABC1D23", frente);
+            foreach (string documento in new[] { "rptCIPPFrente", "rptCIPPVersoSemAss", "rptRNCFrente", "rptRNCVerso", "rptRelatorioCIPP", "rptReparoCIPP", "rptSuplementoCIPP" })
+                Assert.Contains(impressos, f => Path.GetFileName(f).StartsWith(documento + "_"));
+            Assert.Contains(impressos.Where(f => Path.GetFileName(f).StartsWith("rptCIPPFrente_")), f =>
+            {
+                string frente = Geradores.Leitor.Texto(File.ReadAllBytes(f));
+                return frente.Contains("8045") && frente.Contains("ABC1D23");
+            });
             Assert.Equal(3, Parametro.Instancia.MargemEsquerdaCIPPFrente);
         }
 
