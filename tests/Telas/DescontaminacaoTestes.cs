@@ -82,6 +82,22 @@ namespace ZenvaTro.OIC.Testes.Telas
             }
         }
 
+        [Fact]
+        public void GradeDoResultadoNaoMudaDeTamanhoACadaPintura()
+        {
+            Emitir(41, "ABC1D23", "9BWZZZ377VT004251");
+            using (var tela = new FormRelatorioDescontaminacao(false))
+            {
+                tela.Show();
+                var grade = Pesquisar(tela, "ABC1D23");
+                grade.Refresh();
+                int mudancas = 0;
+                grade.SizeChanged += (s, e) => mudancas++;
+                grade.Refresh();
+                Assert.Equal(0, mudancas);
+            }
+        }
+
         [Theory]
         [InlineData(-3, -1, 0)]
         [InlineData(-3, 0, 1)]

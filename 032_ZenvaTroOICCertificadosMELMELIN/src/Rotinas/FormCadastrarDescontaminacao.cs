@@ -79,7 +79,8 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
                 () =>
                 {
                     _inspecao.NumeracaoEspecial = string.IsNullOrEmpty(txtNumeracaoEspecial.Text) ? null : txtNumeracaoEspecial.Text;
-                    _inspecao.DataInspecao = dtpDataInspecao.Value.Date;
+                    // The picker shows only the day; the time of the inspection is kept.
+                    _inspecao.DataInspecao = dtpDataInspecao.Value.Date + _inspecao.DataInspecao.TimeOfDay;
                     _inspecao.Proprietario = txtProprietario.Text;
                     _inspecao.NumeroPlaca = string.IsNullOrEmpty(mskPlaca.Text) ? null : mskPlaca.Text;
                     _inspecao.NumeroChassi = mskChassi.Text;
@@ -172,7 +173,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
             // 
             // FormCadastrarDescontaminacao
             // 
-            this.ClientSize = new System.Drawing.Size(568, 472);
+            this.ClientSize = new System.Drawing.Size(640, 540);
             this.Name = "FormCadastrarDescontaminacao";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Editar Descontaminação";
