@@ -199,7 +199,9 @@ namespace ZenvaTro.OIC.Testes.Telas
         {
             Emitir(41, "ABC1D23", "9BWZZZ377VT004251");
             string impressora = Path.Combine(Path.GetTempPath(), "impressora");
-            DateTime inicio = DateTime.Now.AddSeconds(-1);
+            Directory.CreateDirectory(impressora);
+            // Outras execuções podem imprimir na mesma pasta: o arquivo é o que não estava lá antes.
+            var antes = Directory.GetFiles(impressora);
             using (var tela = new FormRelatorioDescontaminacao(false))
             {
                 tela.Show();
@@ -210,7 +212,7 @@ namespace ZenvaTro.OIC.Testes.Telas
                     Apoio.Clicar(janela, "btnImprimir");
                 });
             }
-            string pdf = Directory.GetFiles(impressora, "rptCertificadoDescontaminacao_*.pdf").Single(f => File.GetLastWriteTime(f) >= inicio);
+            string pdf = Directory.GetFiles(impressora, "rptCertificadoDescontaminacao_*.pdf").Except(antes).First();
             string texto = Leitor.Texto(File.ReadAllBytes(pdf));
             Assert.Equal(new[] { "000041" }, Leitor.Valores(texto, "dtsInspecao", "NumeroCertificado"));
             Assert.Equal(new[] { "5000", "Gasolina" }, Leitor.Valores(texto, "dtsCompartimento", "Compartimento1"));
