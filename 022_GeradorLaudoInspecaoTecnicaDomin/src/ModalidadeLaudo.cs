@@ -21,6 +21,7 @@ namespace GeradorLaudoInspecaoTecnicaDominio
         FRETAMENTO,
         APLICATIVO,
         LAUDOTECNICO,
-        EXECUTIVO
+        EXECUTIVO,
+        AMB, BIT, BIV, LIP, LIS, LIV, LVE, NAT, NAV, LGNV, LIN, LTCE, LIR, LIA
     }
 }

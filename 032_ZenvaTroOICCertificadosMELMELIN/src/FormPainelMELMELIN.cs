@@ -28,6 +28,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN
             AdicionaTela("Consultas", "Consultar GLP Série de Formulários", () => new FormRelatorioSolicitacaoGLPNumeracao());
             AdicionaTela("Rotinas", "Solicitar GLP Série de Formulários", () => new FormSolicitarInspecaoGLPNumeracao());
             AdicionaTela("Consultas", "Consultar Certificados de Inspeção de Produtos Perigosos", () => new FormRelatorioCIPP(false));
+            AdicionaTela("Consultas", "Consultar Laudo de Inspeção Técnica", () => new FormRelatorioLIT(false));
         }
     }
 }

@@ -6,7 +6,7 @@ using GeradorLaudoInspecaoTecnicaDominio;
 using Microsoft.Reporting.WinForms;
 using ZenvaTro.OIC.Negocio;
 using ZenvaTro.OIC.Negocio.Enums;
-using ZALDENEX.Comum.Negocio.Dominio;
+using UGC.Comum.Negocio.Dominio;
 using ItemTeste = GeradorLaudoInspecaoTecnicaDominio.ItemTeste;
 
 
@@ -68,12 +68,6 @@ namespace ZenvaTro.OIC.Relatorios
                     grupoAux.CodGrupo = g.ItemTeste.Codigo;
                     grupoAux.NomeGrupo = g.ItemTeste.Nome;
                     grupoAux.Itens = new List<ItemTeste>();
-                    // Every group goes into Inconformidades with all its tests, before the loop
-                    // below may add a second entry for the same code holding only the failed ones;
-                    // the check at the Add below compares codes, so once grupoAux is in, grupoInc
-                    // is never added.
-                    dados.Inconformidades.Add(grupoAux);
-
                     var grupoInc = new GrupoTeste();
                     grupoInc.CodGrupo = g.ItemTeste.Codigo;
                     grupoInc.NomeGrupo = g.ItemTeste.Nome;
@@ -136,7 +130,7 @@ namespace ZenvaTro.OIC.Relatorios
             {
                 FotoLinha linha = new FotoLinha();
 
-                linha.Foto1 = this._inspecao.Fotos[i].Foto;
+                linha.Foto1 = this._inspecao.Fotos[i].Binario;
                 // A photo with no type gets an empty caption rather than failing.
                 linha.DescricaoFoto1 = this._inspecao.Fotos[i].TipoFoto != null ? this._inspecao.Fotos[i].TipoFoto.Nome : string.Empty;
 
@@ -144,7 +138,7 @@ namespace ZenvaTro.OIC.Relatorios
                 int proximo = i + 1;
                 if (proximo < this._inspecao.Fotos.Count)
                 {
-                    linha.Foto2 = this._inspecao.Fotos[proximo].Foto;
+                    linha.Foto2 = this._inspecao.Fotos[proximo].Binario;
                     linha.DescricaoFoto2 = this._inspecao.Fotos[proximo].TipoFoto != null ? this._inspecao.Fotos[proximo].TipoFoto.Nome : string.Empty;
                 }
 

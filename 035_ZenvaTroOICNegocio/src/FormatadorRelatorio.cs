@@ -44,6 +44,18 @@ namespace ZenvaTro.OIC.Negocio
             return valor.HasValue ? valor.Value.ToString("0.00", Brasil) : string.Empty;
         }
 
+        /// <summary>O número sem casas decimais (1600).</summary>
+        public static string FormataInteiro(decimal valor)
+        {
+            return valor.ToString("0", Brasil);
+        }
+
+        /// <summary>O número com duas casas decimais (4,75).</summary>
+        public static string FormataDecimal2Casa(decimal valor)
+        {
+            return valor.ToString("0.00", Brasil);
+        }
+
         /// <summary>O texto sem espaços nas pontas; vazio quando não há texto.</summary>
         public static string TrataCampoDocumento(string valor)
         {

@@ -23,6 +23,7 @@ namespace ZenvaTro.OIC.Negocio
         public string CEP { get; set; }
         public string Telefone { get; set; }
         public string Email { get; set; }
+        public string Fax { get; set; }
         /// <summary>Município da sede do organismo.</summary>
         public Municipio Municipio { get; set; }
         /// <summary>Número do organismo como OIA-SV, impresso com o nome nos selos.</summary>
@@ -46,6 +47,7 @@ namespace ZenvaTro.OIC.Negocio
                 orgao.CEP = linha["CEP"] as string;
                 orgao.Telefone = linha["Telefone"] as string;
                 orgao.Email = linha["Email"] as string;
+                orgao.Fax = linha["Fax"] as string;
                 orgao.Municipio = new Municipio { Nome = linha["Municipio"] as string, UF = UF.Obter(linha["UF"] as string) };
                 orgao.NumeroOIASV = linha["NumeroOIASV"] == DBNull.Value ? 0 : Convert.ToInt32(linha["NumeroOIASV"]);
                 orgao.NumeroOIAPP = linha["NumeroOIAPP"] == DBNull.Value ? (int?)null : Convert.ToInt32(linha["NumeroOIAPP"]);
@@ -57,8 +59,8 @@ namespace ZenvaTro.OIC.Negocio
         public void Grava()
         {
             Banco.Executar("DELETE FROM Orgao");
-            Banco.Executar("INSERT INTO Orgao (Codigo, Tipo, RazaoSocial, NomeFantasia, CNPJ, Endereco, CEP, Telefone, Email, Municipio, UF, NumeroOIASV, NumeroOIAPP) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10, @p11, @p12)",
-                Codigo, (int)Tipo, RazaoSocial, NomeFantasia, CNPJ, Endereco, CEP, Telefone, Email, Municipio?.Nome, Municipio?.UF?.Sigla, NumeroOIASV, NumeroOIAPP);
+            Banco.Executar("INSERT INTO Orgao (Codigo, Tipo, RazaoSocial, NomeFantasia, CNPJ, Endereco, CEP, Telefone, Email, Municipio, UF, NumeroOIASV, NumeroOIAPP, Fax) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10, @p11, @p12, @p13)",
+                Codigo, (int)Tipo, RazaoSocial, NomeFantasia, CNPJ, Endereco, CEP, Telefone, Email, Municipio?.Nome, Municipio?.UF?.Sigla, NumeroOIASV, NumeroOIAPP, Fax);
             _instancia = null;
         }
     }

@@ -71,6 +71,10 @@ namespace ZenvaTro.OIC.Negocio
         public decimal MargemEsquerdaGLP { get; set; }
         public decimal MargemSuperiorGLP { get; set; }
 
+        /// <summary>Prefixo e sufixo do número impresso no laudo de inspeção técnica.</summary>
+        public string PrefixoNumeroLIT { get; set; }
+        public string SufixoNumeroLIT { get; set; }
+
         private static Parametro Carregar()
         {
             var parametro = new Parametro();

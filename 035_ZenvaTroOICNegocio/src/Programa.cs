@@ -33,7 +33,8 @@ namespace ZenvaTro.OIC.Negocio
             "CREATE TABLE RelatorioLinhaMedicao (CodRelatorio INTEGER, Grupo TEXT, Nome TEXT, Valor TEXT);",
             "CREATE TABLE DeclaracaoSeloGNV (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, NumeroInspecao TEXT, Data TEXT, NomeCondutor TEXT, CPFCondutor TEXT, Placa TEXT, Chassi TEXT, MarcaModelo TEXT, Motivo TEXT, CodUsuarioPortal INTEGER);",
             "CREATE TABLE IF NOT EXISTS AutoCompletar (Campo TEXT, Valor TEXT, PRIMARY KEY (Campo, Valor));",
-            "ALTER TABLE Orgao ADD COLUMN NumeroOIAPP INTEGER;"
+            "ALTER TABLE Orgao ADD COLUMN NumeroOIAPP INTEGER;",
+            "ALTER TABLE Orgao ADD COLUMN Fax TEXT;"
         };
 
         #endregion

@@ -174,6 +174,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Relatorios
             this.gridMestre.Columns.Clear();
             this.gridMestre.DataSource = this._inspecoes; //Carrega o DataGridView pai
             this.gridMestre.Columns.Clear();
+            this.gridMestre.AutoGenerateColumns = false;
             // The order here fixes the indexes used below. Column 0 must hold NumeroLIT, because
             // SelecionaRegistro and the click handler parse it back from that column.
             this.gridMestre.Columns.AddRange(cmnNumero, cmnNumeroLaudo, cmnDataInspecao, cmnModalidade, cmnConforme, cmnProprietario, cmnPlaca, cmnChassi, this._cmnEditar, this._cmnCancelar, this._cmnImprimir);

@@ -5,6 +5,8 @@ namespace ZenvaTro.OIC.Negocio.Enums
     {
         Conforme = 1,
         Nao_Conforme = 2,
-        NaoSeAplica = 3
+        NaoSeAplica = 3,
+        /// <summary>O não conforme com o nome que o laudo de inspeção técnica usa.</summary>
+        Reprovado = Nao_Conforme
     }
 }

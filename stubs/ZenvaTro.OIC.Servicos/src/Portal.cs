@@ -37,7 +37,9 @@ namespace ZenvaTro.OIC.Servicos
             "CREATE TABLE IF NOT EXISTS SolicitacaoNumeracaoGLP (NumeroOrdemConfeccao INTEGER PRIMARY KEY AUTOINCREMENT, CodOrgao INTEGER, DataSolicitado TEXT, QuantidadeCIV INTEGER, QuantidadeCIPP INTEGER, QuantidadeSelo INTEGER, QuantidadePlaca INTEGER, Status TEXT, DescricaoStatus TEXT, DataStatus TEXT, MotivoCancelamento TEXT, DataConfirmacaoRecebido TEXT, " +
                 "NumeroInicialCiv INTEGER, NumeroFinalCiv INTEGER, NumeroInicialCipp INTEGER, NumeroFinalCipp INTEGER, NumeroInicialSelo INTEGER, NumeroFinalSelo INTEGER, NumeroInicialPlacaInspecao INTEGER, NumeroFinalPlacaInspecao INTEGER, " +
                 "ConfirmadoCiv INTEGER DEFAULT 0, ConfirmadoCipp INTEGER DEFAULT 0, ConfirmadoSelo INTEGER DEFAULT 0, ConfirmadoPlacaInspecao INTEGER DEFAULT 0);" +
-            "CREATE TABLE IF NOT EXISTS InspecaoCIPP (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, CodOrgao INTEGER, Situacao INTEGER, Placa TEXT, Chassi TEXT, Dados TEXT, CodUsuarioCancelamento INTEGER, MotivoCancelamento INTEGER, ObservacaoCancelamento TEXT);";
+            "CREATE TABLE IF NOT EXISTS InspecaoCIPP (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, CodOrgao INTEGER, Situacao INTEGER, Placa TEXT, Chassi TEXT, Dados TEXT, CodUsuarioCancelamento INTEGER, MotivoCancelamento INTEGER, ObservacaoCancelamento TEXT);" +
+            "CREATE TABLE IF NOT EXISTS InspecaoLIT (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, CodOrgao INTEGER, NumeroLIT INTEGER, NumeroLaudo TEXT, DataInspecao TEXT, CodModalidade INTEGER, NomeModalidade TEXT, Conforme INTEGER DEFAULT 0, Proprietario TEXT, Placa TEXT, Chassi TEXT, Situacao INTEGER DEFAULT 1, Conteudo TEXT, CodUsuarioCancelamento INTEGER, MotivoCancelamento INTEGER, ObservacaoCancelamento TEXT, DataCancelamento TEXT);" +
+            "CREATE TABLE IF NOT EXISTS FotoInspecao (Certificado TEXT, CodInspecao INTEGER, Ordem INTEGER, Binario BLOB);";
 
         /// <summary>Abre o arquivo do portal, criando as tabelas que faltam.</summary>
         public static SqliteConnection Abrir()

@@ -1,0 +1,35 @@
+using System.Collections.Generic;
+using ZenvaTro.OIC.Servicos.UGC;
+
+namespace ZenvaTro.OIC.Negocio
+{
+    /// <summary>
+    /// Base das inspeções: o código, o endereço do proprietário e as fotos. As fotos são guardadas
+    /// pelo portal à parte do registro e só são lidas quando se vai imprimir (ObterFotosBinarios).
+    /// </summary>
+    public abstract class Inspecao
+    {
+        public int Codigo { get; set; }
+
+        #region Proprietário
+
+        public string Endereco { get; set; }
+        public string CEP { get; set; }
+        public string Telefone { get; set; }
+
+        #endregion
+
+        public List<InspecaoFoto> Fotos { get; set; } = new List<InspecaoFoto>();
+
+        /// <summary>Nome com que o portal guarda as fotos desse tipo de inspeção.</summary>
+        protected abstract string NomeCertificado { get; }
+
+        /// <summary>Lê do portal o conteúdo das fotos da inspeção, na ordem em que foram gravadas.</summary>
+        public void ObterFotosBinarios()
+        {
+            List<byte[]> binarios = WSEnvioUGC.ObterFotos(NomeCertificado, Codigo);
+            for (int i = 0; i < Fotos.Count && i < binarios.Count; i++)
+                Fotos[i].Binario = binarios[i];
+        }
+    }
+}

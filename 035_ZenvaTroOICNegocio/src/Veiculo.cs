@@ -1,0 +1,63 @@
+using System.Xml.Serialization;
+using UGC.Comum.Negocio.Dominio;
+
+namespace ZenvaTro.OIC.Negocio
+{
+    /// <summary>Dados do veículo inspecionado.</summary>
+    public class Veiculo
+    {
+        [XmlIgnore]
+        public NumeroPlaca Placa { get; set; }
+
+        /// <summary>A placa como texto, para gravar o registro.</summary>
+        public string PlacaTexto
+        {
+            get { return Placa?.Valor; }
+            set { Placa = string.IsNullOrEmpty(value) ? null : value; }
+        }
+
+        public string Chassi { get; set; }
+        public MarcaModelo Marca { get; set; }
+        public TipoVeiculo Tipo { get; set; }
+        public Especie Especie { get; set; }
+        public Cor Cor { get; set; }
+        public Combustivel Combustivel { get; set; }
+        public Carrocaria Carrocaria { get; set; }
+        public string SiglaUF { get; set; }
+
+        [XmlIgnore]
+        public UF UF
+        {
+            get { return UF.Obter(SiglaUF); }
+            set { SiglaUF = value?.Sigla; }
+        }
+
+        public decimal AnoFabricacao { get; set; }
+        public decimal AnoModelo { get; set; }
+        public decimal Potencia { get; set; }
+        public decimal Cilindradas { get; set; }
+        public decimal CapacidadePassageiros { get; set; }
+        public decimal CMT { get; set; }
+        public decimal PBT { get; set; }
+        public decimal Tara { get; set; }
+    }
+
+    /// <summary>Item das tabelas de veículos (marca/modelo, tipo, espécie, cor, combustível, carroçaria).</summary>
+    public abstract class TabelaVeiculo
+    {
+        public int Codigo { get; set; }
+        public string Nome { get; set; }
+    }
+
+    public class MarcaModelo : TabelaVeiculo { }
+
+    public class TipoVeiculo : TabelaVeiculo { }
+
+    public class Especie : TabelaVeiculo { }
+
+    public class Cor : TabelaVeiculo { }
+
+    public class Combustivel : TabelaVeiculo { }
+
+    public class Carrocaria : TabelaVeiculo { }
+}
