@@ -1,10 +1,12 @@
 using System.Collections.Generic;
+using System.Linq;
+using System.Xml.Serialization;
 using ZenvaTro.OIC.Servicos.UGC;
 
 namespace ZenvaTro.OIC.Negocio
 {
     /// <summary>
-    /// Base das inspeções: o código, o endereço do proprietário e as fotos. As fotos são guardadas
+    /// Base das inspeções: o código, o proprietário do veículo e as fotos. As fotos são guardadas
     /// pelo portal à parte do registro e só são lidas quando se vai imprimir (ObterFotosBinarios).
     /// </summary>
     public abstract class Inspecao
@@ -13,9 +15,21 @@ namespace ZenvaTro.OIC.Negocio
 
         #region Proprietário
 
+        public string NomeProprietario { get; set; }
+        public string DocumentoProprietario { get; set; }
         public string Endereco { get; set; }
+        public string Bairro { get; set; }
+        public string MunicipioProprietario { get; set; }
+        public string UFProprietario { get; set; }
         public string CEP { get; set; }
         public string Telefone { get; set; }
+        public string Email { get; set; }
+
+        /// <summary>Marca o proprietário como sem endereço conhecido.</summary>
+        public void SemEndereco()
+        {
+            Endereco = "NÃO INFORMADO";
+        }
 
         #endregion
 
@@ -30,6 +44,12 @@ namespace ZenvaTro.OIC.Negocio
             List<byte[]> binarios = WSEnvioUGC.ObterFotos(NomeCertificado, Codigo);
             for (int i = 0; i < Fotos.Count && i < binarios.Count; i++)
                 Fotos[i].Binario = binarios[i];
+        }
+
+        /// <summary>Envia ao portal o conteúdo das fotos da inspeção.</summary>
+        protected void GravarFotos()
+        {
+            WSEnvioUGC.GravarFotos(NomeCertificado, Codigo, Fotos.Select(f => f.Binario).ToList());
         }
     }
 }

@@ -57,6 +57,8 @@ namespace ZenvaTro.OIC.Negocio
         /// <summary>Linhas em branco no topo da frente e do verso do CIPP impressos em segunda via.</summary>
         public int MargemSuperiorSegundaViaFrenteCIPP { get; set; }
         public int MargemSuperiorSegundaViaVersoCIPP { get; set; }
+        /// <summary>Exporta o relatório de inspeção em PDF quando ele é impresso depois do cadastro.</summary>
+        public bool ExportarCI { get; set; }
 
         /// <summary>Margens da impressão do CIV (frente e verso), em milímetros.</summary>
         public decimal MargemEsquerdaCIVFrente { get; set; }

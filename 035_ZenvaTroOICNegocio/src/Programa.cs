@@ -34,7 +34,23 @@ namespace ZenvaTro.OIC.Negocio
             "CREATE TABLE DeclaracaoSeloGNV (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, NumeroInspecao TEXT, Data TEXT, NomeCondutor TEXT, CPFCondutor TEXT, Placa TEXT, Chassi TEXT, MarcaModelo TEXT, Motivo TEXT, CodUsuarioPortal INTEGER);",
             "CREATE TABLE IF NOT EXISTS AutoCompletar (Campo TEXT, Valor TEXT, PRIMARY KEY (Campo, Valor));",
             "ALTER TABLE Orgao ADD COLUMN NumeroOIAPP INTEGER;",
-            "ALTER TABLE Orgao ADD COLUMN Fax TEXT;"
+            "ALTER TABLE Orgao ADD COLUMN Fax TEXT;",
+            // Tabelas de veículos e textos padronizados dos relatórios de inspeção.
+            "CREATE TABLE TipoVeiculo (Codigo INTEGER PRIMARY KEY, Nome TEXT);" +
+            "INSERT INTO TipoVeiculo (Codigo, Nome) VALUES (1, 'AUTOMOVEL'), (2, 'CAMINHAO'), (3, 'CAMINHAO TRATOR'), (4, 'CAMINHONETE'), (5, 'CAMIONETA'), (6, 'CICLOMOTOR'), (7, 'MICROONIBUS'), (8, 'MOTOCICLETA'), (9, 'MOTONETA'), (10, 'ONIBUS'), (11, 'QUADRICICLO'), (12, 'REBOQUE'), (13, 'SEMI-REBOQUE'), (14, 'TRICICLO'), (15, 'UTILITARIO');" +
+            "CREATE TABLE Especie (Codigo INTEGER PRIMARY KEY, Nome TEXT);" +
+            "INSERT INTO Especie (Codigo, Nome) VALUES (1, 'PASSAGEIRO'), (2, 'CARGA'), (3, 'MISTO'), (4, 'COMPETICAO'), (5, 'TRACAO'), (6, 'ESPECIAL'), (7, 'COLECAO');" +
+            "CREATE TABLE Cor (Codigo INTEGER PRIMARY KEY, Nome TEXT);" +
+            "INSERT INTO Cor (Codigo, Nome) VALUES (1, 'AMARELA'), (2, 'AZUL'), (3, 'BEGE'), (4, 'BRANCA'), (5, 'CINZA'), (6, 'DOURADA'), (7, 'GRENA'), (8, 'LARANJA'), (9, 'MARROM'), (10, 'PRATA'), (11, 'PRETA'), (12, 'ROSA'), (13, 'ROXA'), (14, 'VERDE'), (15, 'VERMELHA'), (16, 'FANTASIA');" +
+            "CREATE TABLE Combustivel (Codigo INTEGER PRIMARY KEY, Nome TEXT);" +
+            "INSERT INTO Combustivel (Codigo, Nome) VALUES (1, 'ALCOOL'), (2, 'GASOLINA'), (3, 'DIESEL'), (4, 'GAS NATURAL VEICULAR'), (5, 'ALCOOL/GASOLINA'), (6, 'GASOLINA/GNV'), (7, 'ALCOOL/GASOLINA/GNV'), (8, 'ELETRICO');" +
+            "CREATE TABLE Carrocaria (Codigo INTEGER PRIMARY KEY, Nome TEXT);" +
+            "INSERT INTO Carrocaria (Codigo, Nome) VALUES (1, 'NAO APLICAVEL'), (2, 'ABERTA'), (3, 'FECHADA/BAU'), (4, 'TANQUE'), (5, 'BASCULANTE'), (6, 'GRANELEIRO'), (7, 'FURGAO'), (8, 'SIDER'), (9, 'CARROCERIA ONIBUS');" +
+            "CREATE TABLE Checklist (Codigo INTEGER PRIMARY KEY, Nome TEXT);" +
+            "CREATE TABLE EscopoAcreditacao (Codigo INTEGER PRIMARY KEY, Nome TEXT, DocumentoLegal TEXT, CI INTEGER, Ativo INTEGER);" +
+            "CREATE TABLE ProcedimentoInterno (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, Titulo TEXT, Descricao TEXT);" +
+            "CREATE TABLE Observacao (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, Titulo TEXT, Descricao TEXT);" +
+            "CREATE TABLE DocumentoReferencia (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, Titulo TEXT, Descricao TEXT);"
         };
 
         #endregion

@@ -17,7 +17,9 @@ namespace ZenvaTro.OIC.Negocio
         }
 
         public string Chassi { get; set; }
+        public string Renavam { get; set; }
         public MarcaModelo Marca { get; set; }
+        public string MarcaCarroceriaOnibus { get; set; }
         public TipoVeiculo Tipo { get; set; }
         public Especie Especie { get; set; }
         public Cor Cor { get; set; }
@@ -40,24 +42,6 @@ namespace ZenvaTro.OIC.Negocio
         public decimal CMT { get; set; }
         public decimal PBT { get; set; }
         public decimal Tara { get; set; }
+        public decimal CapacidadeCarga { get; set; }
     }
-
-    /// <summary>Item das tabelas de veículos (marca/modelo, tipo, espécie, cor, combustível, carroçaria).</summary>
-    public abstract class TabelaVeiculo
-    {
-        public int Codigo { get; set; }
-        public string Nome { get; set; }
-    }
-
-    public class MarcaModelo : TabelaVeiculo { }
-
-    public class TipoVeiculo : TabelaVeiculo { }
-
-    public class Especie : TabelaVeiculo { }
-
-    public class Cor : TabelaVeiculo { }
-
-    public class Combustivel : TabelaVeiculo { }
-
-    public class Carrocaria : TabelaVeiculo { }
 }

@@ -66,8 +66,8 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Relatorios
         {
             // A plate or chassis that fails validation is passed as null, so that field does not
             // filter the search.
-            OIC.Negocio.NumeroPlaca numeroPlaca = null;
-            if (OIC.Negocio.NumeroPlaca.Validar(this.mskPlaca.Text))
+            NumeroPlaca numeroPlaca = null;
+            if (NumeroPlaca.Validar(this.mskPlaca.Text))
                 numeroPlaca = this.mskPlaca.Text;
 
             UGC.Comum.Negocio.Dominio.NumeroChassi numeroChassi = null;
@@ -217,7 +217,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Relatorios
 
             // Plate and chassis are only checked when something was typed. An empty field is
             // simply not used as a filter.
-            if (!String.IsNullOrEmpty(mskPlaca.Text) && !OIC.Negocio.NumeroPlaca.Validar(mskPlaca.Text))
+            if (!String.IsNullOrEmpty(mskPlaca.Text) && !NumeroPlaca.Validar(mskPlaca.Text))
             {
                 AdicionaErro(mskPlaca, "Informe uma Placa válida!");
             }

@@ -1,15 +1,8 @@
 using System;
 using System.Windows.Forms;
 using ZenvaTro.OIC.Negocio;
-using ZenvaTro.OIC.Negocio.Auxiliares;
 using ZenvaTro.OIC.Negocio.Enums;
-using ZenvaTro.OIC.Utilidades;
 using ZenvaTro.OIC.Controles.Formularios;
-using ZenvaTro.OIC.Negocio.Servicos;
-using ZenvaTro.OIC.Negocio.Servicos.ExpectativaDados;
-using Negocio;
-using ZenvaTro.OIC.Negocio.Comunicacao;
-using ZenvaTro.OIC.Negocio.Servicos.Sincronizadores.Certificados;
 namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
 {
     public partial class FormCancelarCI : FormCadastro

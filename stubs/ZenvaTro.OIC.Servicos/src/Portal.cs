@@ -39,6 +39,8 @@ namespace ZenvaTro.OIC.Servicos
                 "ConfirmadoCiv INTEGER DEFAULT 0, ConfirmadoCipp INTEGER DEFAULT 0, ConfirmadoSelo INTEGER DEFAULT 0, ConfirmadoPlacaInspecao INTEGER DEFAULT 0);" +
             "CREATE TABLE IF NOT EXISTS InspecaoCIPP (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, CodOrgao INTEGER, Situacao INTEGER, Placa TEXT, Chassi TEXT, Dados TEXT, CodUsuarioCancelamento INTEGER, MotivoCancelamento INTEGER, ObservacaoCancelamento TEXT);" +
             "CREATE TABLE IF NOT EXISTS InspecaoLIT (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, CodOrgao INTEGER, NumeroLIT INTEGER, NumeroLaudo TEXT, DataInspecao TEXT, CodModalidade INTEGER, NomeModalidade TEXT, Conforme INTEGER DEFAULT 0, Proprietario TEXT, Placa TEXT, Chassi TEXT, Situacao INTEGER DEFAULT 1, Conteudo TEXT, CodUsuarioCancelamento INTEGER, MotivoCancelamento INTEGER, ObservacaoCancelamento TEXT, DataCancelamento TEXT);" +
+            "CREATE TABLE IF NOT EXISTS InspecaoCI (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, CodOrgao INTEGER, NumeroCIGlobal INTEGER, NumeroCIConforme INTEGER, NumeroCINaoConforme INTEGER, Situacao INTEGER, DataInspecao TEXT, Placa TEXT, Chassi TEXT, NumeroCSV INTEGER, NumeroCSVNovo TEXT, NumeroOS TEXT, NumeracaoEspecial TEXT, Conteudo TEXT, CodUsuarioCancelamento INTEGER, MotivoCancelamento INTEGER, ObservacaoCancelamento TEXT);" +
+            "CREATE TABLE IF NOT EXISTS SaldoPrePago (CodOrgao INTEGER PRIMARY KEY, QuantidadeDisponivel INTEGER, SaldoMatriz REAL);" +
             "CREATE TABLE IF NOT EXISTS FotoInspecao (Certificado TEXT, CodInspecao INTEGER, Ordem INTEGER, Binario BLOB);";
 
         /// <summary>Abre o arquivo do portal, criando as tabelas que faltam.</summary>

@@ -1,0 +1,10 @@
+namespace ZenvaTro.OIC.Negocio.Enums
+{
+    /// <summary>Monta (gravidade) do dano de um veículo sinistrado.</summary>
+    public enum TipoMonta
+    {
+        Pequena = 1,
+        Media = 2,
+        Grande = 3
+    }
+}

@@ -1,0 +1,86 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using ZenvaTro.OIC.Negocio.Persistencia;
+
+namespace ZenvaTro.OIC.Negocio
+{
+    /// <summary>Texto padronizado do banco local (procedimentos, observações, documentos de referência).</summary>
+    public abstract class TextoPadrao
+    {
+        public int Codigo { get; set; }
+        public string Titulo { get; set; }
+        public string Descricao { get; set; }
+
+        /// <summary>Os textos da tabela com o nome da classe, em ordem de título.</summary>
+        protected static List<T> Buscar<T>() where T : TextoPadrao, new()
+        {
+            return Banco.Consultar("SELECT Codigo, Titulo, Descricao FROM " + typeof(T).Name + " ORDER BY Titulo").Rows.Cast<DataRow>()
+                .Select(l => new T { Codigo = Convert.ToInt32(l["Codigo"]), Titulo = (string)l["Titulo"], Descricao = l["Descricao"] as string }).ToList();
+        }
+
+        public override string ToString()
+        {
+            return Titulo;
+        }
+    }
+
+    public class ProcedimentoInterno : TextoPadrao
+    {
+        public static List<ProcedimentoInterno> BuscarTodos() { return Buscar<ProcedimentoInterno>(); }
+    }
+
+    public class Observacao : TextoPadrao
+    {
+        public static List<Observacao> BuscarTodos() { return Buscar<Observacao>(); }
+    }
+
+    public class DocumentoReferencia : TextoPadrao
+    {
+        public static List<DocumentoReferencia> BuscarTodos() { return Buscar<DocumentoReferencia>(); }
+    }
+
+    /// <summary>Lista de verificação usada numa inspeção.</summary>
+    public class Checklist
+    {
+        public int Codigo { get; set; }
+        public string Nome { get; set; }
+
+        public static List<Checklist> BuscarTodos()
+        {
+            return Banco.Consultar("SELECT Codigo, Nome FROM Checklist ORDER BY Nome").Rows.Cast<DataRow>()
+                .Select(l => new Checklist { Codigo = Convert.ToInt32(l["Codigo"]), Nome = (string)l["Nome"] }).ToList();
+        }
+    }
+
+    /// <summary>Escopo em que o organismo é acreditado.</summary>
+    public class EscopoAcreditacao
+    {
+        public int Codigo { get; set; }
+        public string Nome { get; set; }
+        public string DocumentoLegal { get; set; }
+
+        /// <summary>Escopos do relatório de inspeção; uma inspeção nova só recebe os ativos.</summary>
+        public static List<EscopoAcreditacao> BuscarTodosCI(bool novaInspecao)
+        {
+            return Banco.Consultar("SELECT Codigo, Nome, DocumentoLegal FROM EscopoAcreditacao WHERE CI = 1 AND (@p0 = 0 OR Ativo = 1) ORDER BY Nome", novaInspecao ? 1 : 0).Rows.Cast<DataRow>()
+                .Select(l => new EscopoAcreditacao { Codigo = Convert.ToInt32(l["Codigo"]), Nome = (string)l["Nome"], DocumentoLegal = l["DocumentoLegal"] as string }).ToList();
+        }
+
+        public override bool Equals(object obj)
+        {
+            return obj is EscopoAcreditacao outro && outro.Codigo == Codigo;
+        }
+
+        public override int GetHashCode()
+        {
+            return Codigo;
+        }
+
+        public override string ToString()
+        {
+            return Nome;
+        }
+    }
+}
