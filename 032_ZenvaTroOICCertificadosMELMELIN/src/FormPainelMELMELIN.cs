@@ -17,6 +17,9 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN
             InicializaPendentes();
             AdicionaTela("Rotinas", "Cadastro de Reclamação/Apelação Inmetro", () => new FormCadastrarReclamacaoInmetro());
             AdicionaTela("Consultas", "Consultar Reclamação/Apelação Inmetro", () => new FormRelatorioReclamacaoInmetro());
+            AdicionaTela("Rotinas", "Cadastro de Relatório de Inspeção", () => new FormCadastrarCI());
+            AdicionaTela("Consultas", "Consultar Relatório de Inspeção", () => new FormRelatorioCI());
+            AdicionaCadastro("Relatório de Inspeção", inspecao => new FormCadastrarCI(inspecao));
             AdicionaTela("Impressões", "5 - Imprimir Selo Acessibilidade Urbano", () => new FormImprimirSeloUrbano());
             AdicionaTela("Impressões", "5 - Imprimir Selo Acessibilidade Rodoviário", () => new FormImprimirSeloRodoviario());
             AdicionaTela("Consultas", "Consultar Relatórios de Inspeção de Linha", () => new FormRelatorioLinha());

@@ -40,6 +40,12 @@ namespace ZenvaTro.OIC.Negocio
             Situacao = registro.Situacao;
         }
 
+        /// <summary>Uma inspeção nova com o veículo e as fotos da inspeção feita na linha.</summary>
+        public InspecaoCI(InspecaoMovelCSV inspecaoMovel) : this()
+        {
+            CopiarInspecaoMovel(inspecaoMovel);
+        }
+
         private static readonly XmlSerializer Serializador = new XmlSerializer(typeof(InspecaoCI));
 
         protected override string NomeCertificado { get { return "CI"; } }
@@ -97,6 +103,30 @@ namespace ZenvaTro.OIC.Negocio
         public bool Conforme
         {
             get { return TodosItensChecklist.All(t => t.Resultado != ResultadoTeste.Nao_Conforme); }
+        }
+
+        #endregion
+
+        #region Cópia de outras inspeções
+
+        private void CopiarInspecaoMovel(InspecaoMovelCSV inspecaoMovel)
+        {
+            Veiculo.Placa = inspecaoMovel.PlacaLogica ?? inspecaoMovel.Placa;
+            Veiculo.Chassi = inspecaoMovel.Chassi?.Valor;
+            DataInspecao = inspecaoMovel.DataHoraAquisicaoLocal;
+            Fotos = inspecaoMovel.Fotos.Select(f => new InspecaoFoto { Descricao = f.Descricao, Binario = f.Foto }).ToList();
+        }
+
+        /// <summary>Copia o veículo e as fotos da inspeção da linha da qual o CSV (NumeroCSV) foi emitido.</summary>
+        public void CopiarCSV()
+        {
+            CopiarInspecaoMovel(InspecaoMovelCSV.BuscarInspecaoMovelNumeroCSV(NumeroCSV.Value));
+        }
+
+        /// <summary>Copia o veículo e as fotos da inspeção da linha da qual o CSV novo (NumeroCSVNovo) foi emitido.</summary>
+        public void CopiarCSVNovo()
+        {
+            CopiarInspecaoMovel(InspecaoMovelCSV.BuscarInspecaoMovelNumeroCSV(Convert.ToInt32(NumeroCSVNovo.Trim())));
         }
 
         #endregion

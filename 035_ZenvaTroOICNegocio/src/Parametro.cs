@@ -76,6 +76,8 @@ namespace ZenvaTro.OIC.Negocio
         /// <summary>Prefixo e sufixo do número impresso no laudo de inspeção técnica.</summary>
         public string PrefixoNumeroLIT { get; set; }
         public string SufixoNumeroLIT { get; set; }
+        /// <summary>O número da OS dos laudos vem da ordem de serviço escolhida, e não digitado.</summary>
+        public bool IntegrarOSEmissaoLaudo { get; set; }
 
         private static Parametro Carregar()
         {

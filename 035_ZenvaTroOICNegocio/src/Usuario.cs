@@ -8,6 +8,8 @@ namespace ZenvaTro.OIC.Negocio
     /// <summary>Usuário do programa: quem já entrou pelo portal fica conhecido no banco local.</summary>
     public class Usuario
     {
+        /// <summary>Código do usuário no portal, o que as listas de usuários das telas usam como valor.</summary>
+        public int Codigo { get; set; }
         public int? CodUGC { get; set; }
         public string Nome { get; set; }
         public string CPF { get; set; }
@@ -28,6 +30,7 @@ namespace ZenvaTro.OIC.Negocio
             Programa.Instancia.CodigoUsuarioPortal = portal.Codigo;
             return new Usuario
             {
+                Codigo = portal.Codigo,
                 CodUGC = portal.Codigo,
                 Nome = portal.Nome,
                 CPF = portal.CPF,
@@ -50,7 +53,7 @@ namespace ZenvaTro.OIC.Negocio
 
         private static Usuario DoPortal(UsuarioPortal portal)
         {
-            return new Usuario { CodUGC = portal.Codigo, Nome = portal.Nome, CPF = portal.CPF, CREA = portal.CREA, NumeroDENATRAN = portal.NumeroDENATRAN };
+            return new Usuario { Codigo = portal.Codigo, CodUGC = portal.Codigo, Nome = portal.Nome, CPF = portal.CPF, CREA = portal.CREA, NumeroDENATRAN = portal.NumeroDENATRAN };
         }
     }
 }

@@ -18,13 +18,6 @@ namespace ZenvaTro.OIC.Testes.Telas
             Apoio.Identificar();
         }
 
-        /// <summary>Tela de cadastro registrada na escolha como as telas de cadastro se registram.</summary>
-        private class Cadastro : Form
-        {
-            public readonly InspecaoMovelCSV Inspecao;
-            public Cadastro(InspecaoMovelCSV inspecao) { Inspecao = inspecao; }
-        }
-
         private static string[] Placas(DataGridView grade)
         {
             return grade.Rows.Cast<DataGridViewRow>().Select(l => Convert.ToString(l.Cells[0].FormattedValue)).ToArray();
@@ -53,16 +46,15 @@ namespace ZenvaTro.OIC.Testes.Telas
             Apoio.InspecaoDaLinha("BBB2B22", SituacaoInspecaoMovel.Vistoriada);
             using (var painel = new FormPainelMELMELIN())
             {
-                typeof(FormPainelMELMELIN).GetMethod("AdicionaCadastro", BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Invoke(painel, new object[] { "Cadastro de teste", (Func<InspecaoMovelCSV, Form>)(m => new Cadastro(m)) });
                 painel.Show();
+                Apoio.Campo<ComboBox>(painel, "cmbCadastro").SelectedItem = "Relatório de Inspeção";
                 Application.DoEvents();
                 var grade = Apoio.Campo<DataGridView>(painel, "gridPendentes");
                 grade.CurrentCell = grade.Rows[1].Cells[0];
                 string aberta = null;
                 Apoio.Mensagens(() => Apoio.Clicar(painel, "btnCadastrar"), DialogResult.OK, tela =>
                 {
-                    aberta = ((Cadastro)tela).Inspecao.PlacaLogica;
+                    aberta = Apoio.Campo<MaskedTextBox>(tela, "mskPlaca").Text;
                     tela.Close();
                 });
                 Assert.Equal("BBB2B22", aberta);

@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 using UGC.Comum.Negocio.Dominio;
 using ZenvaTro.OIC.Negocio;
@@ -18,48 +20,47 @@ namespace ZenvaTro.OIC.Controles.Controles
         private readonly TextBox txtCEP = new TextBox();
         private readonly TextBox txtTelefone = new TextBox();
         private readonly TextBox txtEmail = new TextBox();
+        private readonly Dictionary<TextBox, string> _propriedades = new Dictionary<TextBox, string>();
+        private Inspecao _inspecao;
 
         public Proprietario()
         {
             tblCampos = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, AutoScroll = true };
             errorProvider = new ErrorProvider();
-            Adiciona("Nome *", txtNome);
-            Adiciona("CPF/CNPJ *", txtDocumento);
-            Adiciona("Endereço", txtEndereco);
-            Adiciona("Bairro", txtBairro);
-            Adiciona("Município", txtMunicipio);
-            Adiciona("UF", txtUF);
-            Adiciona("CEP", txtCEP);
-            Adiciona("Telefone", txtTelefone);
-            Adiciona("E-mail", txtEmail);
+            Adiciona("Nome *", txtNome, "NomeProprietario");
+            Adiciona("CPF/CNPJ *", txtDocumento, "DocumentoProprietario");
+            Adiciona("Endereço", txtEndereco, "Endereco");
+            Adiciona("Bairro", txtBairro, "Bairro");
+            Adiciona("Município", txtMunicipio, "MunicipioProprietario");
+            Adiciona("UF", txtUF, "UFProprietario");
+            Adiciona("CEP", txtCEP, "CEP");
+            Adiciona("Telefone", txtTelefone, "Telefone");
+            Adiciona("E-mail", txtEmail, "Email");
             Controls.Add(tblCampos);
         }
 
-        private void Adiciona(string rotulo, TextBox campo)
+        private void Adiciona(string rotulo, TextBox campo, string propriedade)
         {
+            _propriedades[campo] = propriedade;
             campo.Width = 350;
+            campo.TextChanged += Alterado;
             tblCampos.Controls.Add(new Label { Text = rotulo, AutoSize = true, Anchor = AnchorStyles.Left });
             tblCampos.Controls.Add(campo);
         }
 
-        /// <summary>Liga os campos ao proprietário da inspeção.</summary>
+        /// <summary>Mostra o proprietário da inspeção nos campos; cada mudança de um campo volta para a inspeção.</summary>
         public void AtualizarProprietario(Inspecao inspecao)
         {
-            Liga(txtNome, inspecao, "NomeProprietario");
-            Liga(txtDocumento, inspecao, "DocumentoProprietario");
-            Liga(txtEndereco, inspecao, "Endereco");
-            Liga(txtBairro, inspecao, "Bairro");
-            Liga(txtMunicipio, inspecao, "MunicipioProprietario");
-            Liga(txtUF, inspecao, "UFProprietario");
-            Liga(txtCEP, inspecao, "CEP");
-            Liga(txtTelefone, inspecao, "Telefone");
-            Liga(txtEmail, inspecao, "Email");
+            _inspecao = null;
+            foreach (var ligacao in _propriedades)
+                ligacao.Key.Text = (string)typeof(Inspecao).GetProperty(ligacao.Value).GetValue(inspecao);
+            _inspecao = inspecao;
         }
 
-        private static void Liga(TextBox campo, Inspecao inspecao, string propriedade)
+        private void Alterado(object sender, EventArgs e)
         {
-            campo.DataBindings.Clear();
-            campo.DataBindings.Add("Text", inspecao, propriedade, false, DataSourceUpdateMode.OnPropertyChanged);
+            if (_inspecao != null)
+                typeof(Inspecao).GetProperty(_propriedades[(TextBox)sender]).SetValue(_inspecao, ((TextBox)sender).Text);
         }
 
         /// <summary>O nome é obrigatório e o documento tem de ser um CPF ou um CNPJ válido.</summary>
