@@ -5,6 +5,8 @@ cd "$(dirname "$0")/.."
 dotnet build ZenvaTro.OIC.CertificadosMELMELIN.slnx -nologo -v q || exit 1
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 saida=$(mktemp)
+# Each run prints into its own temporary folder, so runs side by side do not see each other's files.
+export TMPDIR=$(mktemp -d)
 MONO_IOMAP=all xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner" tests/bin/Debug/net48/ZenvaTro.OIC.Testes.dll -noappdomain -parallel none -noshadow 2>&1 | tee "$saida"
 linha=$(grep -E "Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+" "$saida" | tail -1)
 rm -f "$saida"

@@ -26,6 +26,8 @@ namespace ZenvaTro.OIC.Controles.Controles
         public Proprietario()
         {
             tblCampos = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, AutoScroll = true };
+            tblCampos.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 120));
+            tblCampos.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 400));
             errorProvider = new ErrorProvider();
             Adiciona("Nome *", txtNome, "NomeProprietario");
             Adiciona("CPF/CNPJ *", txtDocumento, "DocumentoProprietario");
