@@ -815,13 +815,12 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
             this.txtModificacao.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bsInspecao, "Modificacao", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.txtNFVeiculo.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bsInspecao, "NotaFiscalVeiculo", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.mskRenavam.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bsVeiculo, "Renavam", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
-            this.txtMarcaModelo.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bsVeiculo, "MarcaModelo", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.txtMarcaCarroceriaOnibus.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bsVeiculo, "MarcaCarroceriaOnibus", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.nudAnoFabricacao.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.bsVeiculo, "AnoFabricacao", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.nudAnoModelo.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.bsVeiculo, "AnoModelo", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.nudPotencia.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.bsVeiculo, "Potencia", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.nudCilindradas.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.bsVeiculo, "Cilindradas", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
-            this.nudPassageiros.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.bsVeiculo, "Passageiros", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.nudPassageiros.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.bsVeiculo, "CapacidadePassageiros", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.nudCMT.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.bsVeiculo, "CMT", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.nudPBT.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.bsVeiculo, "PBT", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.nudTara.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.bsVeiculo, "Tara", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
