@@ -136,7 +136,16 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
             // tabCadastro
             // 
             this.tabCadastro.Controls.Add(this.pnlTudo2);
+            this.tabCadastro.Size = new System.Drawing.Size(592, 336);
             this.tabCadastro.Text = "Editar";
+            // 
+            // pnlControles, tabControl1, pnlRodape, pnlConteudo
+            // 
+            this.pnlControles.Size = new System.Drawing.Size(600, 362);
+            this.tabControl1.Size = new System.Drawing.Size(600, 362);
+            this.pnlRodape.Location = new System.Drawing.Point(0, 412);
+            this.pnlRodape.Size = new System.Drawing.Size(600, 33);
+            this.pnlConteudo.Size = new System.Drawing.Size(600, 445);
             // 
             // lblTitulo
             // 
@@ -177,7 +186,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
             // 
             // FormCadastrarCIPP
             // 
-            this.ClientSize = new System.Drawing.Size(568, 520);
+            this.ClientSize = new System.Drawing.Size(640, 560);
             this.Name = "FormCadastrarCIPP";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Editar CIPP";
