@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using Xunit;
 using ZenvaTro.OIC.CertificadosMELMELIN.Relatorios;
+using ZenvaTro.OIC.CertificadosMELMELIN.Rotinas;
 using ZenvaTro.OIC.Negocio;
 using ZenvaTro.OIC.Servicos;
 using ZenvaTro.OIC.Servicos.UGC;
@@ -102,6 +103,28 @@ namespace ZenvaTro.OIC.Testes.Telas
             var edicao = WSEnvioUGC.BuscarInspecaoCIPP(null, null, null, null, null, 345, null, null).Single().Edicoes.Single();
             Assert.True(edicao.Correcao);
             Assert.Equal("Nome do proprietário corrigido", edicao.Detalhamento);
+        }
+
+        [Theory]
+        [InlineData("", "9BWZZZ377VT004251", true, "Corrigido", "txtProprietario")]
+        [InlineData("Transportes Beta", "", true, "Corrigido", "mskChassi")]
+        [InlineData("Transportes Beta", "9BWZZZ377VT004251", false, "Corrigido", "chkAcrescimo")]
+        [InlineData("Transportes Beta", "9BWZZZ377VT004251", true, "", "txtDetalhamento")]
+        public void EdicaoSemCampoObrigatorioNaoGrava(string proprietario, string chassi, bool correcao, string detalhamento, string campoComErro)
+        {
+            Registrar(Novo(345));
+            var registro = WSEnvioUGC.ObterInspecaoCIPP(1);
+            using (var tela = new FormCadastrarCIPP(new ZenvaTro.OIC.Negocio.InspecaoCIPP(registro)))
+            {
+                tela.Show();
+                Apoio.Campo<TextBox>(tela, "txtProprietario").Text = proprietario;
+                Apoio.Campo<MaskedTextBox>(tela, "mskChassi").Text = chassi;
+                Apoio.Campo<CheckBox>(tela, "chkCorrecao").Checked = correcao;
+                Apoio.Campo<TextBox>(tela, "txtDetalhamento").Text = detalhamento;
+                Assert.Equal("Verifique o preenchimento do formulário!", Apoio.Mensagens(() => Apoio.Clicar(tela, "btnSalvar")).Single());
+                Assert.NotEmpty(Apoio.Campo<ErrorProvider>(tela, "errorProvider1").GetError(Apoio.Campo<Control>(tela, campoComErro)));
+            }
+            Assert.Empty(WSEnvioUGC.ObterInspecaoCIPP(1).Edicoes);
         }
 
         [Fact]

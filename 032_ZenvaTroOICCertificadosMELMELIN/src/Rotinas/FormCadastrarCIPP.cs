@@ -66,7 +66,8 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
             if (!string.IsNullOrEmpty(mskPlaca.Text) && !NumeroPlaca.Validar(mskPlaca.Text))
                 AdicionaErro(mskPlaca, "Informe uma placa válida");
 
-            if (!string.IsNullOrEmpty(mskChassi.Text) && !NumeroChassi.Validar(mskChassi.Text))
+            // A consulta mostra o chassi de todo CIPP: ele não pode ficar vazio.
+            if (!NumeroChassi.Validar(mskChassi.Text))
                 AdicionaErro(mskChassi, "Informe um chassi válido");
 
             if (!chkCorrecao.Checked && !chkAcrescimo.Checked)
@@ -81,7 +82,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
             _inspecao.Proprietario = txtProprietario.Text;
             _inspecao.NomeCliente = txtCliente.Text;
             _inspecao.Placa = string.IsNullOrEmpty(mskPlaca.Text) ? null : mskPlaca.Text;
-            _inspecao.Chassi = string.IsNullOrEmpty(mskChassi.Text) ? null : mskChassi.Text;
+            _inspecao.Chassi = mskChassi.Text;
             _inspecao.RENAVAM = txtRenavam.Text;
             _inspecao.NumeroFrota = txtFrota.Text;
             _inspecao.Observacao = txtObservacao.Text;
@@ -167,7 +168,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
             Posiciona(this.lblCliente, "Cliente:", this.txtCliente, 68);
             Posiciona(this.lblPlaca, "Placa:", this.mskPlaca, 96);
             this.mskPlaca.Mask = ">AAAAAAA";
-            Posiciona(this.lblChassi, "Chassi:", this.mskChassi, 124);
+            Posiciona(this.lblChassi, "* Chassi:", this.mskChassi, 124);
             this.mskChassi.Mask = ">AAAAAAAAAAAAAAAAA";
             this.mskChassi.AsciiOnly = true;
             Posiciona(this.lblRenavam, "RENAVAM:", this.txtRenavam, 152);
