@@ -32,6 +32,8 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN
             AdicionaTela("Rotinas", "Solicitar GLP Série de Formulários", () => new FormSolicitarInspecaoGLPNumeracao());
             AdicionaTela("Consultas", "Consultar Certificados de Inspeção de Produtos Perigosos", () => new FormRelatorioCIPP(false));
             AdicionaTela("Consultas", "Consultar Laudo de Inspeção Técnica", () => new FormRelatorioLIT(false));
+            AdicionaTela("Rotinas", "1 - Recepcionar Veículo", () => new FormRecepcionarMELMELIN());
+            AdicionaTela("Rotinas", "2 - Cadastro de Ordem de Serviço", () => new FormCadastrarOS());
         }
     }
 }

@@ -78,6 +78,9 @@ namespace ZenvaTro.OIC.Negocio
         public string SufixoNumeroLIT { get; set; }
         /// <summary>O número da OS dos laudos vem da ordem de serviço escolhida, e não digitado.</summary>
         public bool IntegrarOSEmissaoLaudo { get; set; }
+        /// <summary>Referência do modelo e frase de assinatura impressas na ordem de serviço.</summary>
+        public string ReferenciaModeloOS { get; set; }
+        public string FraseAssinaturaOS { get; set; }
 
         private static Parametro Carregar()
         {

@@ -50,7 +50,15 @@ namespace ZenvaTro.OIC.Negocio
             "CREATE TABLE EscopoAcreditacao (Codigo INTEGER PRIMARY KEY, Nome TEXT, DocumentoLegal TEXT, CI INTEGER, Ativo INTEGER);" +
             "CREATE TABLE ProcedimentoInterno (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, Titulo TEXT, Descricao TEXT);" +
             "CREATE TABLE Observacao (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, Titulo TEXT, Descricao TEXT);" +
-            "CREATE TABLE DocumentoReferencia (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, Titulo TEXT, Descricao TEXT);"
+            "CREATE TABLE DocumentoReferencia (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, Titulo TEXT, Descricao TEXT);",
+            // Recepção e ordem de serviço: categorias de veículo, modificações, municípios, CEPs e clientes.
+            "CREATE TABLE CategoriaVeiculo (Codigo INTEGER PRIMARY KEY, Nome TEXT);" +
+            "INSERT INTO CategoriaVeiculo (Codigo, Nome) VALUES (1, 'PARTICULAR'), (2, 'ALUGUEL'), (3, 'OFICIAL'), (4, 'APRENDIZAGEM'), (5, 'EXPERIENCIA/FABRICANTE'), (6, 'MISSAO DIPLOMATICA'), (7, 'COLECAO');" +
+            "CREATE TABLE Escopo (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, Nome TEXT);" +
+            "CREATE TABLE Municipio (Nome TEXT, UF TEXT);" +
+            "CREATE TABLE Logradouro (Cep TEXT PRIMARY KEY, Nome TEXT, Bairro TEXT, Municipio TEXT, Uf TEXT);" +
+            "CREATE TABLE Cliente (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, Proprietario TEXT, CPF TEXT, CNPJ TEXT, Endereco TEXT, CEP TEXT, UF TEXT, Municipio TEXT, Telefone TEXT, Fax TEXT, Email TEXT);" +
+            "ALTER TABLE Checklist ADD COLUMN TipoChecklist INTEGER;"
         };
 
         #endregion

@@ -46,11 +46,13 @@ namespace ZenvaTro.OIC.Negocio
     {
         public int Codigo { get; set; }
         public string Nome { get; set; }
+        /// <summary>0: checklist de recebimento; 1: de inspeção.</summary>
+        public int TipoChecklist { get; set; }
 
         public static List<Checklist> BuscarTodos()
         {
-            return Banco.Consultar("SELECT Codigo, Nome FROM Checklist ORDER BY Nome").Rows.Cast<DataRow>()
-                .Select(l => new Checklist { Codigo = Convert.ToInt32(l["Codigo"]), Nome = (string)l["Nome"] }).ToList();
+            return Banco.Consultar("SELECT Codigo, Nome, TipoChecklist FROM Checklist ORDER BY Nome").Rows.Cast<DataRow>()
+                .Select(l => new Checklist { Codigo = Convert.ToInt32(l["Codigo"]), Nome = (string)l["Nome"], TipoChecklist = Convert.ToInt32(l["TipoChecklist"] is DBNull ? 0 : l["TipoChecklist"]) }).ToList();
         }
     }
 
@@ -60,6 +62,13 @@ namespace ZenvaTro.OIC.Negocio
         public int Codigo { get; set; }
         public string Nome { get; set; }
         public string DocumentoLegal { get; set; }
+
+        /// <summary>Os escopos ativos do organismo.</summary>
+        public static List<EscopoAcreditacao> BuscarTodos()
+        {
+            return Banco.Consultar("SELECT Codigo, Nome, DocumentoLegal FROM EscopoAcreditacao WHERE Ativo = 1 ORDER BY Nome").Rows.Cast<DataRow>()
+                .Select(l => new EscopoAcreditacao { Codigo = Convert.ToInt32(l["Codigo"]), Nome = (string)l["Nome"], DocumentoLegal = l["DocumentoLegal"] as string }).ToList();
+        }
 
         /// <summary>Escopos do relatório de inspeção; uma inspeção nova só recebe os ativos.</summary>
         public static List<EscopoAcreditacao> BuscarTodosCI(bool novaInspecao)

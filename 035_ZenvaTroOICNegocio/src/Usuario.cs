@@ -1,3 +1,5 @@
+using System;
+using System.Data;
 using System.Collections.Generic;
 using System.Linq;
 using ZenvaTro.OIC.Negocio.Persistencia;
@@ -49,6 +51,20 @@ namespace ZenvaTro.OIC.Negocio
         public static List<Usuario> ListarUsuarioPortalInspetor()
         {
             return WSEnvioUGC.ListarUsuarioPortal(false).Select(DoPortal).ToList();
+        }
+
+        /// <summary>Os usuários que o programa conhece (os que já entraram pelo portal), em ordem de nome.</summary>
+        public static List<Usuario> BuscarTodos()
+        {
+            return Banco.Consultar("SELECT CodUGC, Nome, CPF, CREA, NumeroDENATRAN FROM Usuario ORDER BY Nome").Rows.Cast<DataRow>()
+                .Select(l => DoPortal(new UsuarioPortal
+                {
+                    Codigo = Convert.ToInt32(l["CodUGC"]),
+                    Nome = l["Nome"] as string,
+                    CPF = l["CPF"] as string,
+                    CREA = l["CREA"] as string,
+                    NumeroDENATRAN = l["NumeroDENATRAN"] == DBNull.Value ? (long?)null : Convert.ToInt64(l["NumeroDENATRAN"])
+                })).ToList();
         }
 
         private static Usuario DoPortal(UsuarioPortal portal)

@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq;
 using System.Data;
 using System.Drawing;
 using System.Text;
@@ -7,6 +9,11 @@ using System.Windows.Forms;
 using ZenvaTro.OIC.Controles.Controles;
 using ZenvaTro.OIC.Negocio;
 using ZenvaTro.OIC.Controles.Formularios;
+using ZenvaTro.OIC.Controles.Dialogos;
+using ZenvaTro.OIC.Controles.Formularios.Consultas;
+using ZenvaTro.OIC.Servicos.UGC;
+using ZenvaTro.OIC.Uteis;
+using UGC.Comum.Negocio.Dominio;
 namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
 {
 	/// <summary>
@@ -279,97 +286,392 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
 		/// </summary>
 		private BindingSource bsOS;
 
+		/// <summary>A ordem em edição; bsOS mostra ela.</summary>
+		private OrdemServico _os;
+
+		/// <summary>Falso enquanto as listas são carregadas, para a escolha inicial dos combos não acrescentar textos.</summary>
+		private bool _carregou;
+
 		public FormCadastrarOS()
 		{
 			InitializeComponent();
+			AnulaVazios(this);
+			CarregaListas();
+			NovaOrdemServico();
+		}
+
+		/// <summary>Passa para a ordem o que está na tela (os campos ligados a bsOS, menos os rótulos), lido antes de gravar.</summary>
+		private void LeTela()
+		{
+			var campos = bsOS.CurrencyManager.Bindings.Cast<Binding>().Where(b => !(b.Control is Label))
+				.Select(b => new { Propriedade = typeof(OrdemServico).GetProperty(b.BindingMemberInfo.BindingField), Valor = b.Control.GetType().GetProperty(b.PropertyName).GetValue(b.Control) }).ToList();
+			foreach (var campo in campos)
+				campo.Propriedade.SetValue(_os, campo.Valor);
+		}
+
+		/// <summary>O campo sem valor (combo sem escolha) grava null na ordem, e não DBNull.</summary>
+		private static void AnulaVazios(Control controle)
+		{
+			foreach (Binding campo in controle.DataBindings)
+				campo.DataSourceNullValue = null;
+			foreach (Control filho in controle.Controls)
+				AnulaVazios(filho);
+		}
+
+		private void NovaOrdemServico()
+		{
+			_carregou = false;
+			_os = new OrdemServico { ReferenciaModelo = Parametro.Instancia.ReferenciaModeloOS, FraseAssinatura = Parametro.Instancia.FraseAssinaturaOS.ReplaceNewLine() };
+			bsOS.DataSource = _os;
+			foreach (ComboBox combo in new[] { cmbObservacaoPadronizada, cmbProcedimento, cmbDocumentoReferencia, cmbUFCliente, cmbUFProprietario })
+				combo.SelectedItem = null;
+			mskPlaca.Text = mskChassi.Text = mskRenavam.Text = string.Empty;
+			_carregou = true;
+		}
+
+		/// <summary>As listas dos combos, como na aba "Criar OS" da recepção.</summary>
+		private void CarregaListas()
+		{
+			Action<ComboBox, object, string> lista = (combo, itens, texto) => { combo.DisplayMember = texto; combo.DataSource = itens; };
+			lista(cmbCategoriaVeiculo, CategoriaVeiculo.BuscarTodos(), "Nome");
+			lista(cmbTipo, TipoVeiculo.BuscarTodos(), "Nome");
+			lista(cmbEspecie, Especie.BuscarTodos(), "Nome");
+			lista(cmbCor, Cor.BuscarTodos(), "Nome");
+			lista(cmbCombustivel, Combustivel.BuscarTodos(), "Nome");
+			lista(cmbCarrocaria, Carrocaria.BuscarTodos(), "Nome");
+			lista(cmbUFVeiculo, UF.BuscarTodos(), "Sigla");
+			lista(cmbUFCliente, UF.BuscarTodos(), "Sigla");
+			lista(cmbUFProprietario, UF.BuscarTodos(), "Sigla");
+			lista(cmbServico, WSEnvioUGC.ListarServicoPorParteNome(string.Empty), "Nome");
+			lista(cmbCaptador, OrdemServico.ListarCaptador(), "Nome");
+			lista(cmbEscopoAcreditacao, EscopoAcreditacao.BuscarTodos().Where(w => w.DocumentoLegal != String.Empty).ToList(), "DocumentoLegal");
+			lista(cmbInspetor, Usuario.BuscarTodos().Where(w => w.CodUGC != null).ToList(), "Nome");
+			lista(cmbResponsavelTecnico, Usuario.BuscarTodos().Where(w => w.CodUGC != null).ToList(), "Nome");
+			lista(cmbChecklistInspecao, Checklist.BuscarTodos().Where(w => w.TipoChecklist == 1).ToList(), "Nome");
+			lista(cmbChecklistRecebimento, Checklist.BuscarTodos().Where(w => w.TipoChecklist == 0).ToList(), "Nome");
+			lista(cmbProcedimento, ProcedimentoInterno.BuscarTodos(), "Titulo");
+			lista(cmbDocumentoReferencia, DocumentoReferencia.BuscarTodos(), "Titulo");
+			lista(cmbObservacaoPadronizada, Observacao.BuscarTodos(), "Titulo");
+		}
+
+		/// <summary>Acrescenta o texto ao que já há, separado por " / " (como na recepção).</summary>
+		private static string Acrescenta(string atual, string texto)
+		{
+			return String.IsNullOrWhiteSpace(atual) ? texto : atual + " / " + texto;
 		}
 
 		private void cmbObservacaoPadronizada_SelectedIndexChanged(object sender, EventArgs e)
 		{
+			if (_carregou && cmbObservacaoPadronizada.SelectedItem != null)
+			{
+				LeTela();
+				_os.Observacao = Acrescenta(_os.Observacao, ((Observacao)cmbObservacaoPadronizada.SelectedItem).Descricao);
+				bsOS.ResetBindings(false);
+			}
 		}
 
+		/// <summary>Valida como a aba "Criar OS" da recepção, grava a ordem no portal e começa outra.</summary>
 		private void btnSalvar_Click(object sender, EventArgs e)
 		{
+			LeTela();
+			errorProvider1.Clear();
+			TemErroFormulario = false;
+			mskPlaca_Validating(mskPlaca, new CancelEventArgs());
+			mskChassi_Validating(mskChassi, new CancelEventArgs());
+			if (!NumeroPlaca.Validar(_os.Placa) && !NumeroChassi.Validar(_os.Chassi))
+				AdicionaErro(mskPlaca, "Informe placa ou chassi válido!");
+			if (_os.Servico == null)
+				AdicionaErro(cmbServico, "Informe o Serviço!");
+			else if (_os.Desconto > _os.Servico.DescontoMaximo)
+				AdicionaErro(nudDesconto, "Desconto maior que o Desconto Máximo do Serviço!");
+			if (_os.Captador == null)
+				AdicionaErro(cmbCaptador, "Informe o Captador!");
+			if (_os.Cortesia && _os.Desconto > 0)
+				AdicionaErro(chkCortesia, "A Ordem de Serviço não pode ser cortesia e possuir Desconto maior que zero!");
+			if (_os.Valor <= 0)
+				AdicionaErro(nudValor, "Campo \"Valor\" Inválido!");
+			if (!String.IsNullOrEmpty(_os.EmailCliente) && !_os.EmailCliente.Split(';').All(FormRecepcionarMELMELIN.ValidaEmail))
+				AdicionaErro(txtEmailCliente, "Email do Cliente Inválido!");
+			if (!String.IsNullOrEmpty(_os.EmailProprietario) && !_os.EmailProprietario.Split(';').All(FormRecepcionarMELMELIN.ValidaEmail))
+				AdicionaErro(txtEmailProprietario, "Email do Proprietário Inválido!");
+			if (TemErroFormulario)
+			{
+				Dialogo.MostraAlerta("Verifique o preenchimento do formulário!");
+				return;
+			}
+			_os.Renavam = mskRenavam.Text;
+			ExecutaMetodo("Gravando a Ordem de Serviço", _os.Grava);
+			Dialogo.MostraInformacao("Ordem de Serviço nº " + _os.Numero + " (" + _os.NumeroMensal + "/" + _os.Data.ToString("MM/yyyy") + ") gravada!");
+			NovaOrdemServico();
 		}
 
 		private void mskPlaca_Validating(object sender, CancelEventArgs e)
 		{
+			errorProvider1.SetError(mskPlaca, mskPlaca.Text != string.Empty && !NumeroPlaca.Validar(mskPlaca.Text) ? "Placa inválida!" : string.Empty);
+			_os.Placa = NumeroPlaca.Validar(mskPlaca.Text) ? mskPlaca.Text : null;
 		}
 
 		private void mskChassi_Validating(object sender, CancelEventArgs e)
 		{
+			errorProvider1.SetError(mskChassi, mskChassi.Text != string.Empty && !NumeroChassi.Validar(mskChassi.Text) ? "Chassi inválido!" : string.Empty);
+			_os.Chassi = NumeroChassi.Validar(mskChassi.Text) ? mskChassi.Text : null;
 		}
 
+		/// <summary>Consulta o veículo na base (como a recepção) e copia os dados dele para a ordem.</summary>
 		private void btnConsultarBIN_Click(object sender, EventArgs e)
 		{
+			mskPlaca_Validating(mskPlaca, new CancelEventArgs());
+			mskChassi_Validating(mskChassi, new CancelEventArgs());
+			if (!NumeroPlaca.Validar(_os.Placa) && !NumeroChassi.Validar(_os.Chassi))
+			{
+				Dialogo.MostraAlerta("Informe placa ou chassi válido!");
+				return;
+			}
+			RecepcaoMELMELIN dados = null;
+			ExecutaMetodo("Consultando dados (DENATRAN / DETRAN / UGC)", () => dados = Recepcao.RecepcionarMELMELIN(_os.Placa, _os.Chassi, FinalidadeRecepcao.SegurancaVeicular));
+			LeTela();
+			_os.Placa = dados.Placa?.Valor;
+			_os.Chassi = dados.Chassi?.Valor;
+			_os.MarcaModelo = dados.MarcaModelo;
+			decimal ano;
+			_os.AnoFabricacao = decimal.TryParse(dados.AnoFabricacao, out ano) ? ano : 0;
+			_os.AnoModelo = decimal.TryParse(dados.AnoModelo, out ano) ? ano : 0;
+			_os.Potencia = (decimal)dados.Potencia;
+			_os.Cilindradas = (decimal)dados.Cilindradas;
+			_os.CapacidadePassageiros = dados.CapacidadePassageiros;
+			_os.CMT = dados.CMT;
+			_os.PBT = dados.PBT;
+			_os.CapacidadeCarga = dados.CapacidadeCarga;
+			_os.TipoVeiculo = TipoVeiculo.BuscarTodos().FirstOrDefault(t => t.Nome == dados.TipoVeiculo);
+			_os.Cor = Cor.BuscarTodos().FirstOrDefault(t => t.Nome == dados.Cor?.Nome);
+			_os.Especie = Especie.BuscarTodos().FirstOrDefault(t => t.Nome == dados.Especie?.Nome);
+			_os.CategoriaVeiculo = CategoriaVeiculo.BuscarTodos().FirstOrDefault(t => t.Nome == dados.Categoria?.Nome);
+			_os.Carrocaria = Carrocaria.BuscarTodos().FirstOrDefault(t => t.Nome == dados.Carrocaria?.Nome);
+			_os.Combustivel = Combustivel.BuscarTodos().FirstOrDefault(t => t.Nome == dados.Combustivel?.Nome);
+			mskPlaca.Text = _os.Placa;
+			mskChassi.Text = _os.Chassi;
+			bsOS.ResetBindings(false);
 		}
 
+		/// <summary>Pede a marca/modelo do veículo (o rótulo só mostra).</summary>
 		private void btnMarcaModelo_Click(object sender, EventArgs e)
 		{
+			var texto = new TextBox { Name = "txtMarcaModelo", Left = 12, Top = 12, Width = 300, Text = _os.MarcaModelo };
+			var ok = new Button { Name = "btnOK", Text = "OK", Left = 237, Top = 42, DialogResult = DialogResult.OK };
+			using (var dialogo = new Form { Text = "Marca Modelo", ClientSize = new Size(324, 75), FormBorderStyle = FormBorderStyle.FixedDialog, StartPosition = FormStartPosition.CenterParent, AcceptButton = ok })
+			{
+				dialogo.Controls.AddRange(new Control[] { texto, ok });
+				if (dialogo.ShowDialog(this) == DialogResult.OK && texto.Text.Trim() != string.Empty)
+				{
+					_os.MarcaModelo = texto.Text.Trim().ToUpper();
+					bsOS.ResetBindings(false);
+				}
+			}
 		}
 
 		private void btnCopiarClienteProprietario_Click(object sender, EventArgs e)
 		{
+			LeTela();
+			_os.NomeProprietario = _os.NomeCliente;
+			_os.CPFProprietario = _os.CPFCliente;
+			_os.CNPJProprietario = _os.CNPJCliente;
+			_os.CEPProprietario = _os.CEPCliente;
+			_os.EnderecoProprietario = _os.EnderecoCliente;
+			_os.NumeroEnderecoProprietario = _os.NumeroEnderecoCliente;
+			_os.ComplementoEnderecoProprietario = _os.ComplementoEnderecoCliente;
+			_os.TelefoneProprietario = _os.TelefoneCliente;
+			_os.FaxProprietario = _os.FaxCliente;
+			_os.CelularProprietario = _os.CelularCliente;
+			_os.EmailProprietario = _os.EmailCliente;
+			Municipio cidade = _os.CidadeCliente;
+			cmbUFProprietario.SelectedIndex = cmbUFCliente.SelectedIndex;
+			_os.CidadeProprietario = cmbMunicipioProprietario.Items.Cast<Municipio>().FirstOrDefault(m => m.Nome == cidade?.Nome);
+			bsOS.ResetBindings(false);
 		}
 
 		private void btnBuscarProprietario_Click(object sender, EventArgs e)
 		{
+			BuscarCliente(false);
 		}
 
 		private void btnBuscarCEPProprietario_Click(object sender, EventArgs e)
 		{
+			BuscarCEP(false);
 		}
 
 		private void lnkSemEnderecoProprietario_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
+			SemEndereco(false);
 		}
 
 		private void cmbUFProprietario_SelectedIndexChanged(object sender, EventArgs e)
 		{
+			CarregaMunicipios(cmbUFProprietario, cmbMunicipioProprietario);
 		}
 
 		private void btnBuscarCliente_Click(object sender, EventArgs e)
 		{
+			BuscarCliente(true);
 		}
 
 		private void btnBuscarCEPCliente_Click(object sender, EventArgs e)
 		{
+			BuscarCEP(true);
 		}
 
 		private void lnkSemEnderecoCliente_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
+			SemEndereco(true);
 		}
 
 		private void cmbUFCliente_SelectedIndexChanged(object sender, EventArgs e)
 		{
+			CarregaMunicipios(cmbUFCliente, cmbMunicipioCliente);
+		}
+
+		private void CarregaMunicipios(ComboBox uf, ComboBox cidade)
+		{
+			cidade.DisplayMember = "Nome";
+			cidade.DataSource = uf.SelectedItem == null ? null : Municipio.BuscarPorUF((UF)uf.SelectedItem);
+			cidade.SelectedItem = null;
+		}
+
+		/// <summary>Pesquisa o cliente (CPF, depois CNPJ, depois nome, como na recepção) e copia o escolhido.</summary>
+		private void BuscarCliente(bool cliente)
+		{
+			LeTela();
+			string nome = cliente ? _os.NomeCliente : _os.NomeProprietario, cpf = cliente ? _os.CPFCliente : _os.CPFProprietario, cnpj = cliente ? _os.CNPJCliente : _os.CNPJProprietario;
+			var consulta = !String.IsNullOrEmpty(cpf) ? new FormCliente(nome, cpf, null)
+				: !String.IsNullOrEmpty(cnpj) ? new FormCliente(nome, null, cnpj)
+				: !String.IsNullOrEmpty(nome) ? new FormCliente(nome, null, null)
+				: new FormCliente();
+			if (consulta.ShowDialog() != DialogResult.OK)
+				return;
+			Cliente c = consulta.Cliente;
+			(cliente ? cmbUFCliente : cmbUFProprietario).SelectedItem = ((List<UF>)(cliente ? cmbUFCliente : cmbUFProprietario).DataSource).FirstOrDefault(u => u.Sigla == c.UF?.Sigla);
+			Municipio cidade = (cliente ? cmbMunicipioCliente : cmbMunicipioProprietario).Items.Cast<Municipio>().FirstOrDefault(m => m.Nome == c.Municipio);
+			if (cliente)
+			{
+				_os.NomeCliente = c.Proprietario; _os.CPFCliente = c.CPF; _os.CNPJCliente = c.CNPJ; _os.EnderecoCliente = c.Endereco; _os.CEPCliente = c.CEP;
+				_os.CidadeCliente = cidade; _os.TelefoneCliente = c.Telefone; _os.FaxCliente = c.Fax; _os.EmailCliente = c.Email;
+			}
+			else
+			{
+				_os.NomeProprietario = c.Proprietario; _os.CPFProprietario = c.CPF; _os.CNPJProprietario = c.CNPJ; _os.EnderecoProprietario = c.Endereco; _os.CEPProprietario = c.CEP;
+				_os.CidadeProprietario = cidade; _os.TelefoneProprietario = c.Telefone; _os.FaxProprietario = c.Fax; _os.EmailProprietario = c.Email;
+			}
+			bsOS.ResetBindings(false);
+		}
+
+		/// <summary>Consulta o CEP e copia o logradouro (o endereço digitado fica quando a consulta pede para manter).</summary>
+		private void BuscarCEP(bool cliente)
+		{
+			LeTela();
+			var consulta = new FormConsultaCEP(cliente ? _os.CEPCliente : _os.CEPProprietario);
+			if (consulta.ShowDialog() != DialogResult.OK)
+				return;
+			ComboBox uf = cliente ? cmbUFCliente : cmbUFProprietario, cidade = cliente ? cmbMunicipioCliente : cmbMunicipioProprietario;
+			uf.SelectedIndex = uf.FindStringExact(consulta.Logradouro.Uf);
+			Municipio municipio = cidade.Items.Cast<Municipio>().FirstOrDefault(m => m.Nome == consulta.Logradouro.Municipio);
+			if (cliente)
+			{
+				_os.CEPCliente = consulta.Logradouro.Cep;
+				_os.CidadeCliente = municipio;
+				if (!consulta.ManterEndereco) { _os.EnderecoCliente = consulta.Logradouro.Nome; _os.BairroCliente = consulta.Logradouro.Bairro; }
+			}
+			else
+			{
+				_os.CEPProprietario = consulta.Logradouro.Cep;
+				_os.CidadeProprietario = municipio;
+				if (!consulta.ManterEndereco) { _os.EnderecoProprietario = consulta.Logradouro.Nome; _os.BairroProprietario = consulta.Logradouro.Bairro; }
+			}
+			bsOS.ResetBindings(false);
+		}
+
+		/// <summary>Sem endereço: a nota legal no lugar dele, como na recepção.</summary>
+		private void SemEndereco(bool cliente)
+		{
+			LeTela();
+			const string nota = "Preenchimento não necessário, conforme artigo 3º da Resolução CONTRAN nº 310/2009";
+			if (cliente)
+			{
+				_os.CEPCliente = _os.NumeroEnderecoCliente = _os.ComplementoEnderecoCliente = string.Empty;
+				_os.EnderecoCliente = nota;
+				cmbUFCliente.SelectedIndex = -1;
+			}
+			else
+			{
+				_os.CEPProprietario = _os.NumeroEnderecoProprietario = _os.ComplementoEnderecoProprietario = string.Empty;
+				_os.EnderecoProprietario = nota;
+				cmbUFProprietario.SelectedIndex = -1;
+			}
+			bsOS.ResetBindings(false);
 		}
 
 		private void btnCopiarClienteCondutor_Click(object sender, EventArgs e)
 		{
+			LeTela();
+			_os.NomeCondutor = _os.NomeCliente;
+			_os.CPFCondutor = _os.CPFCliente;
+			bsOS.ResetBindings(false);
 		}
 
+		/// <summary>O serviço escolhido traz o preço, as condições contratuais e a Portaria/RTQ (como na recepção).</summary>
 		private void cmbServico_SelectedIndexChanged(object sender, EventArgs e)
 		{
+			var servico = cmbServico.SelectedItem as Servico;
+			if (!_carregou || servico == null)
+				return;
+			LeTela();
+			_os.Servico = servico;
+			_os.Valor = servico.Valor;
+			_os.CondicoesContratuais = WSEnvioUGC.ObterServicoPorCodigo(servico.Codigo).CondicoesContratuais.ReplaceNewLine();
+			if (servico.EscopoAcreditacao != null && !String.IsNullOrWhiteSpace(servico.EscopoAcreditacao.DocumentoLegal))
+				_os.EscopoAcreditacao = cmbEscopoAcreditacao.Items.Cast<EscopoAcreditacao>().FirstOrDefault(w => w.DocumentoLegal == servico.EscopoAcreditacao.DocumentoLegal);
+			bsOS.ResetBindings(false);
 		}
 
+		/// <summary>Avisa, como a recepção, quando o responsável técnico tem mais de 5 inspeções no mês para o captador.</summary>
 		private void cmbCaptador_SelectedIndexChanged(object sender, EventArgs e)
 		{
+			var captador = cmbCaptador.SelectedItem as Pessoa;
+			var rt = cmbResponsavelTecnico.SelectedItem as Usuario;
+			if (_carregou && captador != null && rt != null && WSEnvioUGC.QuantidadeInspecoesRT(rt.CodUGC.Value, captador.Codigo) > 5)
+				Dialogo.MostraAlerta("Responsável Técnico possui mais de 5 Inspeções realizadas no mês para este captador!");
 		}
 
 		private void nudDesconto_ValueChanged(object sender, EventArgs e)
 		{
+			_os.Desconto = nudDesconto.Value;
+			txtValorTotal.Text = _os.ValorTotal.ToString("N2");
 		}
 
+		/// <summary>A ordem cortesia não tem desconto.</summary>
 		private void chkCortesia_CheckedChanged(object sender, EventArgs e)
 		{
+			if (chkCortesia.Checked)
+				nudDesconto.Value = 0;
+			nudDesconto.Enabled = !chkCortesia.Checked;
 		}
 
 		private void cmbProcedimento_SelectedIndexChanged(object sender, EventArgs e)
 		{
+			if (_carregou && cmbProcedimento.SelectedItem != null)
+			{
+				LeTela();
+				_os.Procedimentos = Acrescenta(_os.Procedimentos, ((ProcedimentoInterno)cmbProcedimento.SelectedItem).Descricao);
+				bsOS.ResetBindings(false);
+			}
 		}
 
 		private void cmbDocumentoReferencia_SelectedIndexChanged(object sender, EventArgs e)
 		{
+			if (_carregou && cmbDocumentoReferencia.SelectedItem != null)
+			{
+				LeTela();
+				_os.DocumentosReferencia = Acrescenta(_os.DocumentosReferencia, ((DocumentoReferencia)cmbDocumentoReferencia.SelectedItem).Descricao);
+				bsOS.ResetBindings(false);
+			}
 		}
 
 		/// <summary>

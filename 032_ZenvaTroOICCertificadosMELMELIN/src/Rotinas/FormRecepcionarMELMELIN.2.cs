@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using UGC.Comum.Negocio.Dominio;
 using ZenvaTro.OIC.Controles;
 using ZenvaTro.OIC.Controles.Dialogos;
-using ZenvaTro.OIC.Controles.DTO;
 using ZenvaTro.OIC.Controles.Formularios;
 using ZenvaTro.OIC.Negocio;
 using ZenvaTro.OIC.Servicos;
@@ -244,7 +243,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
 					DataGridViewTextBoxColumn colCarroceria = new DataGridViewTextBoxColumn { HeaderText = "Carroceria", ReadOnly = true };
 					DataGridViewTextBoxColumn colCombustivel = new DataGridViewTextBoxColumn { HeaderText = "Combustível", ReadOnly = true };
 					DataGridViewTextBoxColumn colLotacao = new DataGridViewTextBoxColumn { HeaderText = "Lotação", ReadOnly = true };
-					DataGridViewLinkColumn colImprimir = new DataGridViewLinkColumn { HeaderText = "Imprimir", Text="Imprimir", ReadOnly = true };
+					DataGridViewLinkColumn colImprimir = new DataGridViewLinkColumn { HeaderText = "Imprimir", ReadOnly = true };
 
 
 					gridAutorizacoesNovo.Columns.Insert(0, colNumero);

@@ -103,7 +103,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
             {
                 // The document list comes from the web service on every selection change, so each
                 // pick makes one remote call.
-                List<DocumentoReferencia> listaDocumentos = WSEnvioUGC.ListarDocumentoReferencia(null);
+                List<DocumentoReferencia> listaDocumentos = DocumentoReferencia.BuscarTodos();
                 txtDocumentosReferencia.Text += String.IsNullOrWhiteSpace(txtDocumentosReferencia.Text)
                                                     ? listaDocumentos.Where(
                                                         w => w.Titulo == cmbDocumentosDeReferencia.Text).

@@ -7,7 +7,6 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using Microsoft.Reporting.WinForms;
-using ZenvaTro.OIC.Controles.Interface;
 using ZenvaTro.OIC.Controles;
 using ZenvaTro.OIC.Negocio;
 using ZenvaTro.OIC.Servicos;
@@ -289,7 +288,6 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
             lnkImprimir = new DataGridViewLinkColumn()
             {
                 HeaderText= "Imprimir",
-                Text = "Imprimir",
                 ReadOnly = true
             };
         }
@@ -416,7 +414,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
             cmbObservacao.SelectedItem = null;
 
             // An empty name fragment asks the service for all services rather than a filtered set.
-            cmbServico.DataSource = WSEnvioUGC.ListarServicoPorParteNome(string.Empty);
+            cmbServico.DataSource = Servicos.UGC.WSEnvioUGC.ListarServicoPorParteNome(string.Empty);
             cmbServico.ValueMember = "Nome";
             cmbServico.SelectedItem = null;
 

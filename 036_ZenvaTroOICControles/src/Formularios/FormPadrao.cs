@@ -123,6 +123,9 @@ namespace ZenvaTro.OIC.Controles.Formularios
         private void PosicionaCursorMascara(object sender, EventArgs e)
         {
             var mascara = (MaskedTextBox)sender;
+            // Antes de a janela existir (o foco inicial dado no construtor) não há o que posicionar.
+            if (!IsHandleCreated)
+                return;
             // Adiado: ao entrar, a caixa ainda seleciona o texto depois deste evento.
             BeginInvoke((Action)delegate
             {

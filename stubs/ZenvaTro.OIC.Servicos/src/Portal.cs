@@ -41,7 +41,14 @@ namespace ZenvaTro.OIC.Servicos
             "CREATE TABLE IF NOT EXISTS InspecaoLIT (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, CodOrgao INTEGER, NumeroLIT INTEGER, NumeroLaudo TEXT, DataInspecao TEXT, CodModalidade INTEGER, NomeModalidade TEXT, Conforme INTEGER DEFAULT 0, Proprietario TEXT, Placa TEXT, Chassi TEXT, Situacao INTEGER DEFAULT 1, Conteudo TEXT, CodUsuarioCancelamento INTEGER, MotivoCancelamento INTEGER, ObservacaoCancelamento TEXT, DataCancelamento TEXT);" +
             "CREATE TABLE IF NOT EXISTS InspecaoCI (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, CodOrgao INTEGER, NumeroCIGlobal INTEGER, NumeroCIConforme INTEGER, NumeroCINaoConforme INTEGER, Situacao INTEGER, DataInspecao TEXT, Placa TEXT, Chassi TEXT, NumeroCSV INTEGER, NumeroCSVNovo TEXT, NumeroOS TEXT, NumeracaoEspecial TEXT, Conteudo TEXT, CodUsuarioCancelamento INTEGER, MotivoCancelamento INTEGER, ObservacaoCancelamento TEXT);" +
             "CREATE TABLE IF NOT EXISTS SaldoPrePago (CodOrgao INTEGER PRIMARY KEY, QuantidadeDisponivel INTEGER, SaldoMatriz REAL);" +
-            "CREATE TABLE IF NOT EXISTS FotoInspecao (Certificado TEXT, CodInspecao INTEGER, Ordem INTEGER, Binario BLOB);";
+            "CREATE TABLE IF NOT EXISTS FotoInspecao (Certificado TEXT, CodInspecao INTEGER, Ordem INTEGER, Binario BLOB);" +
+            "CREATE TABLE IF NOT EXISTS Veiculo (Placa TEXT, Chassi TEXT, Renavam TEXT, CpfCnpjProprietario TEXT, MarcaModelo TEXT, TipoVeiculo TEXT, AnoFabricacao INTEGER, AnoModelo INTEGER, Potencia REAL, Cilindradas REAL, CapacidadePassageiros INTEGER, CMT REAL, PBT REAL, CapacidadeCarga REAL, Cor TEXT, Especie TEXT, Categoria TEXT, Carrocaria TEXT, Combustivel TEXT, Indicadores TEXT, Observacoes TEXT);" +
+            "CREATE TABLE IF NOT EXISTS AutorizacaoVeiculo (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, Chassi TEXT, DataCadastro TEXT, DataValidade TEXT, Situacao TEXT, Descricao TEXT);" +
+            "CREATE TABLE IF NOT EXISTS EscopoCSV (Codigo INTEGER PRIMARY KEY, Nome TEXT);" +
+            "CREATE TABLE IF NOT EXISTS AutorizacaoPrevia (Numero INTEGER PRIMARY KEY, Chassi TEXT, CodEscopo INTEGER, Descricao TEXT, Especie TEXT, TipoVeiculo TEXT, Carroceria TEXT, Combustivel TEXT, Lotacao INTEGER, Pdf BLOB);" +
+            "CREATE TABLE IF NOT EXISTS Servico (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, CodOrgao INTEGER, Nome TEXT, Valor REAL, DescontoMaximo REAL, CondicoesContratuais TEXT, DocumentoLegal TEXT);" +
+            "CREATE TABLE IF NOT EXISTS Captador (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, CodOrgao INTEGER, Nome TEXT);" +
+            "CREATE TABLE IF NOT EXISTS OrdemServico (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, CodOrgao INTEGER, NumeroMensal INTEGER, Data TEXT, Placa TEXT, Chassi TEXT, CodServico INTEGER, CodCaptador INTEGER, CodResponsavelTecnico INTEGER, Situacao TEXT, Preencheu INTEGER DEFAULT 0, Pagou INTEGER DEFAULT 0, EmitiuDocumento INTEGER DEFAULT 0, Conteudo TEXT);";
 
         /// <summary>Abre o arquivo do portal, criando as tabelas que faltam.</summary>
         public static SqliteConnection Abrir()

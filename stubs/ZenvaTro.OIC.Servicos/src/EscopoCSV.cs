@@ -1,0 +1,22 @@
+// Stand-in for the UGC portal's record types (see Portal.cs): the CSV inspection scopes of the
+// portal's registry.
+namespace ZenvaTro.OIC.Servicos
+{
+    /// <summary>Escopo de inspeção de segurança veicular.</summary>
+    public class EscopoCSV
+    {
+        public long Codigo { get; set; }
+        public string Nome { get; set; }
+
+        /// <summary>Os escopos CSV do portal, em ordem de código.</summary>
+        public static System.Collections.Generic.List<EscopoCSV> BuscarTodos()
+        {
+            return UGC.WSEnvioUGC.ListarEscopoCSV();
+        }
+
+        public override string ToString()
+        {
+            return (10 + Codigo) + " - " + Nome;
+        }
+    }
+}
