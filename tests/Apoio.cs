@@ -221,5 +221,15 @@ namespace ZenvaTro.OIC.Testes
                     return comando.ExecuteScalar();
             }
         }
+
+        /// <summary>Põe no PATH da pasta um xdg-open (o leitor de PDF do sistema) que só anota o que mandaram abrir.</summary>
+        public static void LeitorDePdf(string pasta)
+        {
+            string bin = Path.Combine(pasta, "bin");
+            Directory.CreateDirectory(bin);
+            File.WriteAllText(Path.Combine(bin, "xdg-open"), "#!/bin/sh\necho \"$1\" >> \"" + Path.Combine(pasta, "aberto.txt") + "\"\n");
+            Process.Start("chmod", "+x \"" + Path.Combine(bin, "xdg-open") + "\"").WaitForExit();
+            Environment.SetEnvironmentVariable("PATH", bin + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
+        }
     }
 }

@@ -34,6 +34,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN
             AdicionaTela("Consultas", "Consultar Laudo de Inspeção Técnica", () => new FormRelatorioLIT(false));
             AdicionaTela("Rotinas", "1 - Recepcionar Veículo", () => new FormRecepcionarMELMELIN());
             AdicionaTela("Rotinas", "2 - Cadastro de Ordem de Serviço", () => new FormCadastrarOS());
+            AdicionaTela("Consultas", "Consultar Laudo SISLIT", () => new FormRelatorioLaudoSISLIT());
         }
     }
 }

@@ -58,7 +58,10 @@ namespace ZenvaTro.OIC.Negocio
             "CREATE TABLE Municipio (Nome TEXT, UF TEXT);" +
             "CREATE TABLE Logradouro (Cep TEXT PRIMARY KEY, Nome TEXT, Bairro TEXT, Municipio TEXT, Uf TEXT);" +
             "CREATE TABLE Cliente (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, Proprietario TEXT, CPF TEXT, CNPJ TEXT, Endereco TEXT, CEP TEXT, UF TEXT, Municipio TEXT, Telefone TEXT, Fax TEXT, Email TEXT);" +
-            "ALTER TABLE Checklist ADD COLUMN TipoChecklist INTEGER;"
+            "ALTER TABLE Checklist ADD COLUMN TipoChecklist INTEGER;",
+            // Laudos DAER-RS (o laudo inteiro em Conteudo).
+            "CREATE TABLE LaudoDAERRS (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, NumeroLaudo INTEGER, DigitoVerificador INTEGER, DataInspecao TEXT, Placa TEXT, Chassi TEXT, Situacao INTEGER, Conteudo TEXT, " +
+                "CodUsuarioCancelamento INTEGER, MotivoCancelamento INTEGER, ObservacaoCancelamento TEXT);"
         };
 
         #endregion

@@ -43,5 +43,7 @@ namespace ZenvaTro.OIC.Negocio
         public decimal PBT { get; set; }
         public decimal Tara { get; set; }
         public decimal CapacidadeCarga { get; set; }
+        public CategoriaVeiculo Categoria { get; set; }
+        public decimal NumeroEixos { get; set; }
     }
 }

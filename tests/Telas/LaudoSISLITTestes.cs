@@ -1,0 +1,105 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+using ZenvaTro.OIC.CertificadosMELMELIN.Relatorios;
+using ZenvaTro.OIC.Negocio;
+using ZenvaTro.OIC.Servicos;
+using Leitor = ZenvaTro.OIC.Testes.Geradores.Leitor;
+
+namespace ZenvaTro.OIC.Testes.Telas
+{
+    /// <summary>Laudos SISLIT: consulta, exportação e cancelamento pela biometria do responsável técnico.</summary>
+    public class LaudoSISLITTestes
+    {
+        private readonly string _pasta;
+
+        public LaudoSISLITTestes()
+        {
+            _pasta = Apoio.NovaPasta();
+            Apoio.Identificar();
+            Apoio.LeitorDePdf(_pasta);
+            Apoio.CadastrarUsuarioPortal("rita", "1", "Rita Tecnica");
+            using (var conexao = Portal.Abrir())
+            using (var comando = Portal.Comando(conexao, "UPDATE UsuarioPortal SET RT = 1"))
+                comando.ExecuteNonQuery();
+        }
+
+        /// <summary>Laudo enviado ao SISLIT pelo cadastro; devolve o número dele.</summary>
+        private static int Enviar(string placa, bool conforme = true)
+        {
+            var laudo = new InspecaoLaudoSISLIT { Proprietario = "Maria Souza", Conforme = conforme };
+            laudo.Veiculo.Placa = placa;
+            laudo.Veiculo.Chassi = "9BWZZZ377VT004251";
+            laudo.AutenticarResponsavelTecnico(Usuario.ListarUsuarioPortalRT().Single());
+            laudo.SalvarLaudoSISLIT();
+            return laudo.NumeroLaudo;
+        }
+
+        private static DataGridView Pesquisar(FormRelatorioLaudoSISLIT tela, string placa)
+        {
+            Apoio.Campo<MaskedTextBox>(tela, "mskPlaca").Text = placa;
+            Apoio.Mensagens(() => Apoio.Clicar(tela, "btnPesquisar"));
+            return Apoio.Campo<DataGridView>(tela, "gridMestre");
+        }
+
+        private static object Celula(DataGridView grade, string coluna)
+        {
+            return grade[grade.Columns.Cast<DataGridViewColumn>().First(c => c.HeaderText == coluna).Index, 0].Value;
+        }
+
+        private static Action<Form> LerDigital(int indice)
+        {
+            return janela =>
+            {
+                Apoio.Campo<ComboBox>(janela, "cmbUsuario").SelectedIndex = indice;
+                Apoio.Clicar(janela, "btnLer");
+            };
+        }
+
+        [Fact]
+        public void ConsultaExportaOPDFECancelaPelaBiometria()
+        {
+            int numero = Enviar("ABC1D23");
+            Enviar("XYZ9876");
+            using (var tela = new FormRelatorioLaudoSISLIT())
+            {
+                tela.Show();
+                var grade = Pesquisar(tela, "ABC1D23");
+                Assert.Equal(1, grade.Rows.Count);
+                Assert.Equal(numero, Celula(grade, "Número"));
+                Assert.Equal("Aprovado", Celula(grade, "Situação"));
+
+                Apoio.Mensagens(() => Apoio.ClicarColuna(grade, "Imprimir"), DialogResult.OK, Apoio.EscolherPasta(_pasta));
+                string pdf = Leitor.Texto(File.ReadAllBytes(Path.Combine(_pasta, "LaudoSISLIT" + numero + ".pdf")));
+                Assert.Contains("Maria Souza", pdf);
+                Assert.Contains("ABC1D23", pdf);
+
+                Apoio.ClicarColuna(grade, "");
+                var mensagens = Apoio.Mensagens(() => Apoio.Clicar(tela, "btnDesativar"), DialogResult.OK, LerDigital(0));
+                Assert.Equal(new[] { "1 Laudo(s) cancelado(s) com sucesso." }, mensagens);
+                Assert.Equal("Cancelado", Celula(grade, "Situação"));
+            }
+        }
+
+        [Fact]
+        public void SoLaudoAprovadoOuReprovadoPodeSerCancelado()
+        {
+            Enviar("ABC1D23", false);
+            using (var tela = new FormRelatorioLaudoSISLIT())
+            {
+                tela.Show();
+                var grade = Pesquisar(tela, "ABC1D23");
+                Assert.Equal("Reprovado", Celula(grade, "Situação"));
+                Apoio.ClicarColuna(grade, "");
+                Apoio.Mensagens(() => Apoio.Clicar(tela, "btnDesativar"), DialogResult.OK, LerDigital(0));
+                Assert.Equal("Cancelado", Celula(grade, "Situação"));
+
+                Apoio.ClicarColuna(grade, "");
+                var mensagens = Apoio.Mensagens(() => Apoio.Clicar(tela, "btnDesativar"), DialogResult.OK, LerDigital(0));
+                Assert.StartsWith("Os seguintes Laudos não podem ser desativados", mensagens.Single());
+            }
+        }
+    }
+}
