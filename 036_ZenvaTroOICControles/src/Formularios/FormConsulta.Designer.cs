@@ -165,6 +165,7 @@ namespace ZenvaTro.OIC.Controles.Formularios
             // 
             this.gridMestre.AllowUserToAddRows = false;
             this.gridMestre.AllowUserToDeleteRows = false;
+            this.gridMestre.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
             this.gridMestre.BackgroundColor = System.Drawing.Color.White;
             this.gridMestre.Dock = System.Windows.Forms.DockStyle.Fill;
             this.gridMestre.Location = new System.Drawing.Point(0, 0);
