@@ -101,8 +101,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
             if (cmbDocumentosDeReferencia.Text != typeof(DocumentoReferencia).ToString() &&
                 cmbDocumentosDeReferencia.Text != String.Empty)
             {
-                // The document list comes from the web service on every selection change, so each
-                // pick makes one remote call.
+                // The document list is read again on every selection change.
                 List<DocumentoReferencia> listaDocumentos = DocumentoReferencia.BuscarTodos();
                 txtDocumentosReferencia.Text += String.IsNullOrWhiteSpace(txtDocumentosReferencia.Text)
                                                     ? listaDocumentos.Where(
