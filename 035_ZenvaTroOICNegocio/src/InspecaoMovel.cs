@@ -23,6 +23,8 @@ namespace ZenvaTro.OIC.Negocio
         public Image FotoTraseira { get; set; }
         public Image FotoDianteira { get; set; }
         public Image FotoPanoramica { get; set; }
+        /// <summary>A linha gravou vídeo da inspeção.</summary>
+        public bool GravouVideo { get; set; }
 
         /// <summary>Lê de novo do banco local a inspeção, a linha e as fotos.</summary>
         public void CarregaObjeto()
@@ -35,6 +37,23 @@ namespace ZenvaTro.OIC.Negocio
             FotoTraseira = Imagem("Traseira");
             FotoDianteira = Imagem("Dianteira");
             FotoPanoramica = Imagem("Panoramica");
+        }
+
+        /// <summary>
+        /// Grava a situação e a linha da inspeção capturada sem o leitor de placas (OCR); com
+        /// gravarFotos, as fotos traseira, dianteira e panorâmica anexadas substituem as gravadas.
+        /// </summary>
+        public void CapturarSemOCR(bool gravarFotos)
+        {
+            Banco.Executar("UPDATE InspecaoMovel SET Situacao = @p0, CodLinha = @p1 WHERE Codigo = @p2", (int)Situacao, Linha?.Codigo, Codigo);
+            if (gravarFotos)
+                foreach (var foto in new Dictionary<string, Image> { { "Traseira", FotoTraseira }, { "Dianteira", FotoDianteira }, { "Panoramica", FotoPanoramica } })
+                {
+                    Banco.Executar("DELETE FROM InspecaoMovelFoto WHERE CodInspecaoMovel = @p0 AND Descricao = @p1", Codigo, foto.Key);
+                    if (foto.Value != null)
+                        Banco.Executar("INSERT INTO InspecaoMovelFoto (CodInspecaoMovel, Descricao, Foto) VALUES (@p0, @p1, @p2)", Codigo, foto.Key, Uteis.Imagem.ImageToBytes(foto.Value));
+                }
+            CarregaObjeto();
         }
 
         /// <summary>Preenche os campos a partir de uma linha da tabela InspecaoMovel.</summary>

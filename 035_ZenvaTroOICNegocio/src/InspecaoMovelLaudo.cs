@@ -1,0 +1,7 @@
+namespace ZenvaTro.OIC.Negocio
+{
+    /// <summary>Inspeção da linha da qual se emite um laudo.</summary>
+    public class InspecaoMovelLaudo : InspecaoMovel
+    {
+    }
+}
