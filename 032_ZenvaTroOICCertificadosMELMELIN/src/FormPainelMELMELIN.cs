@@ -35,6 +35,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN
             AdicionaTela("Rotinas", "1 - Recepcionar Veículo", () => new FormRecepcionarMELMELIN());
             AdicionaTela("Rotinas", "2 - Cadastro de Ordem de Serviço", () => new FormCadastrarOS());
             AdicionaTela("Consultas", "Consultar Laudo SISLIT", () => new FormRelatorioLaudoSISLIT());
+            AdicionaTela("Consultas", "Consultar Autorizações CSV - Antigo", () => new FormRelatorioAutorizacao());
         }
     }
 }

@@ -6,7 +6,7 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using ZALDENEX.Comum.Negocio.Dominio;
+using UGC.Comum.Negocio.Dominio;
 using ZenvaTro.OIC.Controles.Dialogos;
 using ZenvaTro.OIC.Controles.Formularios;
 using ZenvaTro.OIC.Negocio;

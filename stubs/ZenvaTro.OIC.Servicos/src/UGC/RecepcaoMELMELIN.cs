@@ -107,6 +107,8 @@ namespace ZenvaTro.OIC.Servicos.UGC
         public DateTime DataValidade { get; set; }
         public string Situacao { get; set; }
         public string Descricao { get; set; }
+        public string Chassi { get; set; }
+        public string Placa { get; set; }
     }
 
     /// <summary>Escopos de inspeção CSV autorizados para o chassi.</summary>
