@@ -35,7 +35,10 @@ namespace ZenvaTro.OIC.Negocio
         }
     }
 
-    public class MarcaModelo : TabelaVeiculo { }
+    public class MarcaModelo : TabelaVeiculo
+    {
+        public static List<MarcaModelo> BuscarTodos() { return Buscar<MarcaModelo>(); }
+    }
 
     public class TipoVeiculo : TabelaVeiculo
     {
