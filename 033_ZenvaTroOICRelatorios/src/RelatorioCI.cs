@@ -81,7 +81,7 @@ namespace ZenvaTro.OIC.Relatorios
             entrada.Inspecao.DataAprovacao = _inspecao.DataAprovacao.ToString("dd/MM/yyyy");
             entrada.Inspecao.DataEmissao = _inspecao.DataEmissao.ToString("dd/MM/yyyy");
             entrada.Inspecao.DataVencimento = _inspecao.DataValidade.ToString("dd/MM/yyyy");
-            entrada.Inspecao.TipoInspecao = Negocio.Enums.Enums.TiposCI()[_inspecao.Tipo];
+            entrada.Inspecao.TipoInspecao = Negocio.Enums.Enums.TiposCI(true)[_inspecao.Tipo];
             entrada.Inspecao.EscopoAcreditacao = _inspecao.EscopoAcreditacao?.Nome;
             entrada.Inspecao.NomeCondutor = _inspecao.NomeCondutor;
             entrada.Inspecao.Inspetor = _inspecao.Inspetor?.Nome;
@@ -113,8 +113,8 @@ namespace ZenvaTro.OIC.Relatorios
             {
                 entrada.GNV = new GNV(gnv.MarcaRedutor, gnv.NumeroSerieRedutor, gnv.NumeroSelo, gnv.KitCAGN, gnv.NumeroCAGN, gnv.EmpresaDetentoraCAGN,
                     gnv.AtestadoQualidade, gnv.Instalador, false, gnv.DataProximaInspecao?.ToString("dd/MM/yyyy"));
-                entrada.GNV.Cilindros = gnv.Cilindros.Select(c => new GNVCilindro(c.Marca, c.NumeroSerie, c.CapacidadeVolumetrica.ToString(CultureInfo.CurrentCulture),
-                    c.Fabricacao.ToString("MM/yyyy"), c.UltimaRequalificacao?.ToString("MM/yyyy"), c.ProximaRequalificacao.ToString("MM/yyyy"), c.Certificado, null)).ToList();
+                entrada.GNV.Cilindros = gnv.Cilindros.Select(c => new GNVCilindro(c.Marca, c.NumeroSerie, c.Capacidade.ToString(CultureInfo.CurrentCulture),
+                    c.Fabricacao?.ToString("MM/yyyy"), c.UltimaRequalificacao?.ToString("MM/yyyy"), c.ProximaRequalificacao?.ToString("MM/yyyy"), c.Certificado, null)).ToList();
                 entrada.ComponentesGNV = gnv.Componentes.Select(c => new GNVComponente(c.Componente, c.MarcaModelo, c.NumeroSerie, c.CertificadoSBAC)).ToList();
             }
 

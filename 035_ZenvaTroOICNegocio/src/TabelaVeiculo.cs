@@ -19,6 +19,12 @@ namespace ZenvaTro.OIC.Negocio
                 .Select(l => new T { Codigo = Convert.ToInt32(l["Codigo"]), Nome = (string)l["Nome"] }).ToList();
         }
 
+        /// <summary>O item da tabela com esse código, ou null.</summary>
+        protected static T Obter<T>(int codigo) where T : TabelaVeiculo, new()
+        {
+            return Buscar<T>().FirstOrDefault(x => x.Codigo == codigo);
+        }
+
         public override bool Equals(object obj)
         {
             return obj != null && obj.GetType() == GetType() && ((TabelaVeiculo)obj).Codigo == Codigo;
@@ -35,19 +41,18 @@ namespace ZenvaTro.OIC.Negocio
         }
     }
 
-    public class MarcaModelo : TabelaVeiculo
-    {
-        public static List<MarcaModelo> BuscarTodos() { return Buscar<MarcaModelo>(); }
-    }
+    public class MarcaModelo : TabelaVeiculo { }
 
     public class TipoVeiculo : TabelaVeiculo
     {
         public static List<TipoVeiculo> BuscarTodos() { return Buscar<TipoVeiculo>(); }
+        public static TipoVeiculo Obter(int codigo) { return Obter<TipoVeiculo>(codigo); }
     }
 
     public class Especie : TabelaVeiculo
     {
         public static List<Especie> BuscarTodos() { return Buscar<Especie>(); }
+        public static Especie Obter(int codigo) { return Obter<Especie>(codigo); }
     }
 
     public class Cor : TabelaVeiculo
@@ -63,5 +68,6 @@ namespace ZenvaTro.OIC.Negocio
     public class Carrocaria : TabelaVeiculo
     {
         public static List<Carrocaria> BuscarTodos() { return Buscar<Carrocaria>(); }
+        public static Carrocaria Obter(int codigo) { return Obter<Carrocaria>(codigo); }
     }
 }

@@ -9,22 +9,17 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas {
     using ZenvaTro.OIC.Controles.Controles;
     using ZenvaTro.OIC.Controles.Dialogos;
     using ZenvaTro.OIC.Controles.Formularios;
-    using ZenvaTro.OIC.Controles.Formularios.CSV;
     using ZenvaTro.OIC.Controles.Formularios.Consultas;
     using ZenvaTro.OIC.Controles.Formularios.Rotinas;
     using ZenvaTro.OIC.Controles.Formularios.Util;
-    using ZenvaTro.OIC.Controles.Menu;
     using ZenvaTro.OIC.Controles.Web;
     using ZenvaTro.OIC.CertificadosMELMELIN.Impressoes;
     using ZenvaTro.OIC.Negocio;
     using ZenvaTro.OIC.Negocio.Enums;
     using ZenvaTro.OIC.Negocio.Exceptions;
-    using ZenvaTro.OIC.Negocio.FrenagemPerfisMT;
     using ZenvaTro.OIC.Relatorios;
     using ZenvaTro.OIC.Uteis;
     using ZenvaTro.OIC.Uteis.exception;
-    using UGC.Comum.Negocio.Excecoes;
-    using ZenvaTro.OIC.Negocio.Alcoolemia;
 
     public partial class FormCadastrarCSVCiclomotor : FormConfiguracao {
 

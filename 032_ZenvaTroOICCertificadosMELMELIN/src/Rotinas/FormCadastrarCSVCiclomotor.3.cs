@@ -4,21 +4,11 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using ZenvaTro.OIC.Controles.Caixas;
 using ZenvaTro.OIC.Controles.Controles;
 using ZenvaTro.OIC.Controles.Formularios;
-using ZenvaTro.OIC.Controles.Rotinas;
-using ZenvaTro.OIC.Cryptography;
-using ZenvaTro.OIC.Data;
-using ZenvaTro.OIC.Data.Arguments;
-using ZenvaTro.OIC.Exceptions;
 using ZenvaTro.OIC.Negocio;
 using ZenvaTro.OIC.Negocio.Enums;
-using ZenvaTro.OIC.Negocio.Integracao.Denatran.CSV;
 using ZenvaTro.OIC.Negocio.Persistencia;
-using ZenvaTro.OIC.Relatorios.Relatorio.CertificadosMELMELIN;
-using ZenvaTro.OIC.Servicos.Servicos.ServicosDenatran;
-using ZenvaTro.OIC.Uteis.Helpers;
 
 namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
 {

@@ -12,8 +12,7 @@ using ZenvaTro.OIC.Uteis;
 using ZenvaTro.OIC.Controles;
 using ZenvaTro.OIC.Controles.Web;
 using ZenvaTro.OIC.Relatorios;
-using ZenvaTro.OIC.Uteis.Log;
-using ZenvaTro.OIC.Uteis.Threads;
+using ZenvaTro.OIC.Servicos;
 namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
 {
     public partial class FormCadastrarCSVCiclomotor : FormConfiguracao

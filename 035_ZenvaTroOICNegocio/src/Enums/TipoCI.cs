@@ -6,6 +6,8 @@ namespace ZenvaTro.OIC.Negocio.Enums
         Periodica = 1,
         Modificacao = 2,
         Sinistro = 3,
-        Voluntaria = 4
+        Voluntaria = 4,
+        CicloDeLuz = 5,
+        Ciclomotor = 6
     }
 }
