@@ -113,8 +113,8 @@ namespace ZenvaTro.OIC.Relatorios
             {
                 entrada.GNV = new GNV(gnv.MarcaRedutor, gnv.NumeroSerieRedutor, gnv.NumeroSelo, gnv.KitCAGN, gnv.NumeroCAGN, gnv.EmpresaDetentoraCAGN,
                     gnv.AtestadoQualidade, gnv.Instalador, false, gnv.DataProximaInspecao?.ToString("dd/MM/yyyy"));
-                entrada.GNV.Cilindros = gnv.Cilindros.Select(c => new GNVCilindro(c.Marca, c.NumeroSerie, c.Capacidade.ToString(CultureInfo.CurrentCulture),
-                    c.Fabricacao?.ToString("MM/yyyy"), c.UltimaRequalificacao?.ToString("MM/yyyy"), c.ProximaRequalificacao?.ToString("MM/yyyy"), c.Certificado, null)).ToList();
+                entrada.GNV.Cilindros = gnv.Cilindros.Select(c => new GNVCilindro(c.Marca, c.NumeroSerie, c.CapacidadeVolumetrica.ToString(CultureInfo.CurrentCulture),
+                    c.Fabricacao.ToString("MM/yyyy"), c.UltimaRequalificacao?.ToString("MM/yyyy"), c.ProximaRequalificacao.ToString("MM/yyyy"), c.Certificado, null)).ToList();
                 entrada.ComponentesGNV = gnv.Componentes.Select(c => new GNVComponente(c.Componente, c.MarcaModelo, c.NumeroSerie, c.CertificadoSBAC)).ToList();
             }
 

@@ -9,6 +9,7 @@ using Microsoft.Reporting.WinForms;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using ZenvaTro.OIC.Negocio;
+using GrupoTeste = GeradorCIDominio.GrupoTeste;
 
 namespace ZenvaTro.OIC.Relatorios
 {

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using GeradorLaudoInspecaoTecnicaDominio;
 using Microsoft.Reporting.WinForms;
 using ZenvaTro.OIC.Negocio;
+using GrupoTeste = GeradorLaudoInspecaoTecnicaDominio.GrupoTeste;
 using ZenvaTro.OIC.Negocio.Enums;
 using UGC.Comum.Negocio.Dominio;
 using ItemTeste = GeradorLaudoInspecaoTecnicaDominio.ItemTeste;

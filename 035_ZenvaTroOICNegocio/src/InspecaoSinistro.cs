@@ -6,7 +6,7 @@ namespace ZenvaTro.OIC.Negocio
     /// <summary>Dados do sinistro do veículo: a monta do dano, boletim e notas fiscais.</summary>
     public class InspecaoSinistro
     {
-        public TipoMonta? Monta { get; set; }
+        public TipoMonta Monta { get; set; }
         public string BOSimilar { get; set; }
         public string NotaFiscalCompra { get; set; }
         public string NotaFiscalReparo { get; set; }

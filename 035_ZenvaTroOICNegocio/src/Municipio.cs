@@ -18,6 +18,22 @@ namespace ZenvaTro.OIC.Negocio
                 .Select(l => new Municipio { Nome = (string)l["Nome"], UF = uf }).ToList();
         }
 
+        /// <summary>Os municípios da unidade da federação com essa sigla, em ordem de nome.</summary>
+        public static List<Municipio> BuscarTodosUF(string siglaUF)
+        {
+            return BuscarPorUF(UF.Obter(siglaUF));
+        }
+
+        public override bool Equals(object obj)
+        {
+            return obj is Municipio outro && outro.Nome == Nome && outro.UF?.Sigla == UF?.Sigla;
+        }
+
+        public override int GetHashCode()
+        {
+            return (Nome ?? string.Empty).GetHashCode();
+        }
+
         public override string ToString()
         {
             return Nome;

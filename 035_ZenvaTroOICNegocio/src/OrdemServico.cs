@@ -128,6 +128,12 @@ namespace ZenvaTro.OIC.Negocio
             return WSEnvioUGC.ListarOrdemServicoVeiculo(placa, chassi, true).Select(os => (OrdemServico)os).ToList();
         }
 
+        /// <summary>Ordens de serviço para a placa ou o chassi; soOrgao deixa só as do organismo.</summary>
+        public static List<OrdemServico> ListarOrdemServicoVeiculo(string placa, string chassi, bool soOrgao)
+        {
+            return WSEnvioUGC.ListarOrdemServicoVeiculo(placa, chassi, soOrgao).Select(os => (OrdemServico)os).ToList();
+        }
+
         /// <summary>
         /// Registra a ordem no portal (que dá o número e o número mensal) e guarda o cliente e o
         /// proprietário no banco local, para as próximas buscas.

@@ -30,6 +30,11 @@ namespace ZenvaTro.OIC.Negocio
         public int NumeroOIASV { get; set; }
         /// <summary>Número do organismo (OIA-PP) no Inmetro, impresso nos CIPPs e RNCs.</summary>
         public int? NumeroOIAPP { get; set; }
+        /// <summary>Organismo MELMELIN com sede na Bahia.</summary>
+        public bool MELMELINBahia
+        {
+            get { return Tipo == TipoOrgao.MELMELIN && Municipio != null && Municipio.UF != null && Municipio.UF.Sigla == "BA"; }
+        }
 
         private static Orgao Carregar()
         {

@@ -81,6 +81,18 @@ namespace ZenvaTro.OIC.Negocio
         /// <summary>Referência do modelo e frase de assinatura impressas na ordem de serviço.</summary>
         public string ReferenciaModeloOS { get; set; }
         public string FraseAssinaturaOS { get; set; }
+        /// <summary>A ordem de serviço é paga depois da emissão: sem OS do veículo, o cadastro abre uma nova.</summary>
+        public bool PagarOSAposEmissaoLaudo { get; set; }
+        /// <summary>Depois de emitir o CSV, abre a impressão dos selos GNV e de acessibilidade.</summary>
+        public bool ImprimirSelosAposEmissaoCertificados { get; set; }
+        /// <summary>Código do checklist oferecido no cadastro do CSV (novo).</summary>
+        public int ChecklistCSVNovo { get; set; }
+        /// <summary>Cor da tarja com o local e a data gravada nas fotos (nome da cor, ex.: Yellow).</summary>
+        public string CorTarja { get; set; } = "Yellow";
+        /// <summary>Texto padrão (sistema de freios) que a observação do relatório de inspeção deve conter.</summary>
+        public string ObservacaoCI { get; set; }
+        /// <summary>Dispensa a marca e o número de série do redutor de pressão no GNV.</summary>
+        public bool SuprimirCAGNCI { get; set; }
 
         private static Parametro Carregar()
         {

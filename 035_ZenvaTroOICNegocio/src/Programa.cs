@@ -61,7 +61,13 @@ namespace ZenvaTro.OIC.Negocio
             "ALTER TABLE Checklist ADD COLUMN TipoChecklist INTEGER;",
             // Laudos DAER-RS (o laudo inteiro em Conteudo).
             "CREATE TABLE LaudoDAERRS (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, NumeroLaudo INTEGER, DigitoVerificador INTEGER, DataInspecao TEXT, Placa TEXT, Chassi TEXT, Situacao INTEGER, Conteudo TEXT, " +
-                "CodUsuarioCancelamento INTEGER, MotivoCancelamento INTEGER, ObservacaoCancelamento TEXT);"
+                "CodUsuarioCancelamento INTEGER, MotivoCancelamento INTEGER, ObservacaoCancelamento TEXT);",
+            // Cadastro do CSV: marcas/modelos de veículos (preenchida pelo administrador do organismo),
+            // fotos dos certificados guardadas com a inspeção salva localmente e testes de cada lista
+            // de verificação, por grupo.
+            "CREATE TABLE MarcaModelo (Codigo INTEGER PRIMARY KEY, Nome TEXT);" +
+            "CREATE TABLE InspecaoFotoLocal (Certificado TEXT, CodInspecao INTEGER, Ordem INTEGER, Descricao TEXT, Binario BLOB);" +
+            "CREATE TABLE ChecklistTeste (CodChecklist INTEGER, Grupo TEXT, Teste TEXT);"
         };
 
         #endregion

@@ -41,7 +41,10 @@ namespace ZenvaTro.OIC.Negocio
         }
     }
 
-    public class MarcaModelo : TabelaVeiculo { }
+    public class MarcaModelo : TabelaVeiculo
+    {
+        public static List<MarcaModelo> BuscarTodos() { return Buscar<MarcaModelo>(); }
+    }
 
     public class TipoVeiculo : TabelaVeiculo
     {

@@ -54,6 +54,29 @@ namespace ZenvaTro.OIC.Negocio
             return Banco.Consultar("SELECT Codigo, Nome, TipoChecklist FROM Checklist ORDER BY Nome").Rows.Cast<DataRow>()
                 .Select(l => new Checklist { Codigo = Convert.ToInt32(l["Codigo"]), Nome = (string)l["Nome"], TipoChecklist = Convert.ToInt32(l["TipoChecklist"] is DBNull ? 0 : l["TipoChecklist"]) }).ToList();
         }
+
+        private List<GrupoTeste> _gruposTeste;
+
+        /// <summary>Os grupos de testes da lista, na ordem em que foram cadastrados.</summary>
+        public List<GrupoTeste> GruposTeste
+        {
+            get
+            {
+                if (_gruposTeste == null)
+                    _gruposTeste = Banco.Consultar("SELECT Grupo, Teste FROM ChecklistTeste WHERE CodChecklist = @p0 ORDER BY rowid", Codigo).Rows.Cast<DataRow>()
+                        .GroupBy(l => (string)l["Grupo"])
+                        .Select(g => new GrupoTeste { Nome = g.Key, Testes = g.Select(l => new TesteRTQ { Descricao = (string)l["Teste"] }).ToList() }).ToList();
+                return _gruposTeste;
+            }
+            set { _gruposTeste = value; }
+        }
+    }
+
+    /// <summary>Grupo de testes de uma lista de verificação.</summary>
+    public class GrupoTeste
+    {
+        public string Nome { get; set; }
+        public List<TesteRTQ> Testes { get; set; } = new List<TesteRTQ>();
     }
 
     /// <summary>Escopo em que o organismo é acreditado.</summary>
@@ -68,6 +91,12 @@ namespace ZenvaTro.OIC.Negocio
         {
             return Banco.Consultar("SELECT Codigo, Nome, DocumentoLegal FROM EscopoAcreditacao WHERE Ativo = 1 ORDER BY Nome").Rows.Cast<DataRow>()
                 .Select(l => new EscopoAcreditacao { Codigo = Convert.ToInt32(l["Codigo"]), Nome = (string)l["Nome"], DocumentoLegal = l["DocumentoLegal"] as string }).ToList();
+        }
+
+        /// <summary>Todos os escopos do relatório de inspeção, ativos ou não.</summary>
+        public static List<EscopoAcreditacao> BuscarTodosCI()
+        {
+            return BuscarTodosCI(false);
         }
 
         /// <summary>Escopos do relatório de inspeção; uma inspeção nova só recebe os ativos.</summary>

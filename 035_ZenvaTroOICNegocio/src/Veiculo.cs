@@ -1,3 +1,4 @@
+using System;
 using System.Xml.Serialization;
 using UGC.Comum.Negocio.Dominio;
 
@@ -45,6 +46,41 @@ namespace ZenvaTro.OIC.Negocio
         public decimal CapacidadeCarga { get; set; }
         public CategoriaVeiculo Categoria { get; set; }
         public decimal NumeroEixos { get; set; }
+        public Municipio Municipio { get; set; }
+        /// <summary>Nota fiscal de compra do veículo zero-quilômetro (sem placa).</summary>
+        public string NumeroNF { get; set; }
+        /// <summary>Motivo de os dados diferirem dos que a BIN trouxe.</summary>
+        public string MotivoDivergenciaBIN { get; set; } = string.Empty;
+
+        /// <summary>Capacidade de carga = PBT - tara; sem recalcular, só quando ainda não foi informada.</summary>
+        public void CalculaCapacidadeCarga(bool recalcular)
+        {
+            if (recalcular || CapacidadeCarga == 0)
+                CapacidadeCarga = Math.Max(PBT - Tara, 0);
+        }
+
+        /// <summary>Traz os dados de outro veículo (ex.: o da inspeção anterior), menos placa e chassi.</summary>
+        public void CopiarDadosVeiculo(Veiculo outro)
+        {
+            if (outro == null)
+                return;
+            Marca = outro.Marca;
+            Tipo = outro.Tipo;
+            Especie = outro.Especie;
+            Cor = outro.Cor;
+            Combustivel = outro.Combustivel;
+            Carrocaria = outro.Carrocaria;
+            Categoria = outro.Categoria;
+            AnoFabricacao = outro.AnoFabricacao;
+            AnoModelo = outro.AnoModelo;
+            Potencia = outro.Potencia;
+            Cilindradas = outro.Cilindradas;
+            CapacidadePassageiros = outro.CapacidadePassageiros;
+            CMT = outro.CMT;
+            PBT = outro.PBT;
+            Tara = outro.Tara;
+            CapacidadeCarga = outro.CapacidadeCarga;
+        }
         /// <summary>Número de identificação do ciclomotor, que não tem placa.</summary>
         public string IdentificadorCiclomotor { get; set; }
     }

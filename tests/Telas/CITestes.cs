@@ -122,7 +122,7 @@ namespace ZenvaTro.OIC.Testes.Telas
                 Preencher(tela, "ABC1D23", Chassi, "Joao");
                 var gnv = Apoio.Campo<InspecaoVeiculoGNV>(tela, "_gnv");
                 gnv.NumeroSelo = "S-1";
-                gnv.Cilindros.Add(new CilindroGNV { NumeroSerie = "CIL-9", ProximaRequalificacao = DateTime.Today.AddDays(-1) });
+                gnv.Cilindros.Add(new InspecaoVeiculoCilindroGNV { NumeroSerie = "CIL-9", ProximaRequalificacao = DateTime.Today.AddDays(-1) });
                 Apoio.Campo<CheckBox>(tela, "chkValidarProximaRequalificacao").Checked = true;
                 Apoio.Mensagens(() => Apoio.Clicar(tela, "btnSalvar"));
                 Assert.Equal("A requalificação do cilindro CIL-9 está vencida",

@@ -56,7 +56,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
             }
             if (cmbTipoMonta.SelectedValue != null || !string.IsNullOrWhiteSpace(_sinistro.BOSimilar))
             {
-                _sinistro.Monta = (TipoMonta?)cmbTipoMonta.SelectedValue;
+                _sinistro.Monta = (TipoMonta?)cmbTipoMonta.SelectedValue ?? TipoMonta.ACrescentar;
                 _sinistro.UFOrigem = cmbUFOrigem.SelectedItem as UF;
                 _inspecao.Sinistro = _sinistro;
             }
@@ -82,7 +82,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
                 AdicionaErro(grpProprietario, "Verifique os dados do proprietário");
             if (_inspecao.GNV != null && chkValidarProximaRequalificacao.Checked)
             {
-                CilindroGNV vencido = _inspecao.GNV.CilindroRequalificacaoVencida(_inspecao.DataInspecao);
+                InspecaoVeiculoCilindroGNV vencido = _inspecao.GNV.CilindroRequalificacaoVencida(_inspecao.DataInspecao);
                 if (vencido != null)
                     AdicionaErro(grdCilindrosGNV, "A requalificação do cilindro " + vencido.NumeroSerie + " está vencida");
             }

@@ -729,7 +729,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
             this.cmnProximaRequalificacao.DataPropertyName = "ProximaRequalificacao";
             this.cmnProximaRequalificacao.Name = "cmnProximaRequalificacao";
             this.cmnCapacidade.HeaderText = "Capacidade";
-            this.cmnCapacidade.DataPropertyName = "Capacidade";
+            this.cmnCapacidade.DataPropertyName = "CapacidadeVolumetrica";
             this.cmnCapacidade.Name = "cmnCapacidade";
             this.grdCilindrosGNV.AutoGenerateColumns = false;
             this.grdCilindrosGNV.AllowUserToAddRows = false;

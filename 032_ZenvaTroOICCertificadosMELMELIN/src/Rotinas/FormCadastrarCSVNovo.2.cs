@@ -248,7 +248,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
                 DataGridViewTextBoxColumn lotaca = new DataGridViewTextBoxColumn()
                                                        { HeaderText = "Lotação", ReadOnly = true };
                 DataGridViewLinkColumn imprimir = new DataGridViewLinkColumn()
-                                                      { HeaderText = "Imprimir", Text = "Imprimir", ReadOnly = true };
+                                                      { HeaderText = "Imprimir", ReadOnly = true };
 
                 // Columns are inserted by explicit position, so Escopo ends up at index 1 before
                 // Descrição. The cell indexes in the loop below rely on this order.
@@ -279,6 +279,8 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
                 this.gridAutorizacoesNovo.Columns.Insert(
                     8,
                     imprimir);
+                // Under Mono the link text can only be set once the column is in the grid.
+                imprimir.Text = "Imprimir";
 
                 for (int i = 0; i < lista.Count; i++)
                 {

@@ -7,23 +7,12 @@ using System.Data.SqlTypes;
 using System.Linq;
 using System.Windows.Forms;
 using ZenvaTro.OIC.Negocio;
-using ZenvaTro.OIC.Negocio.Controller;
 using ZenvaTro.OIC.Negocio.Enums;
-using ZenvaTro.OIC.Negocio.Excessoes;
 using ZenvaTro.OIC.Negocio.Persistencia;
-using ZenvaTro.OIC.Controles.Comboboxes;
-using ZenvaTro.OIC.Negocio.Servicos;
+using UGC.Comum.Negocio.Dominio;
 using ZenvaTro.OIC.Uteis;
-using ZenvaTro.OIC.Relatorios.CSV;
 using ZenvaTro.OIC.Controles.Formularios;
-using ZenvaTro.OIC.Controles.Combinados;
-using ZenvaTro.Uteis.Compressao;
-using ZenvaTro.Uteis.FormConfig;
-using ZenvaTro.OIC.Controles.Extensions;
-using ZenvaTro.UteisNuvem;
-using ZenvaTro.OIC.CertificadosMELMELIN.Relatorios.CSV;
 using System.Drawing;
-using ZenvaTro.OIC.Negocio.Ext;
 
 #endregion
 
@@ -616,7 +605,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
             {
                 // When the inspection is an accident inspection, a damage level must be chosen;
                 // ACrescentar is treated as not yet chosen.
-                if (_sinistro.Monta != TipoMonta.ACrescentar)
+                if (_sinistro.Monta == TipoMonta.ACrescentar)
                 {
                     oK = false;
                     errorProvider1.SetError(cmbTipoMonta, "Selecione o tipo de monta.");

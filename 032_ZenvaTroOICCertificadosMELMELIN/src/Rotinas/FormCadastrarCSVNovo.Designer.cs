@@ -93,7 +93,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
                 {
                     if (Dialogo.MostraPergunta("Carregar dados anteriores?"))
                     {
-                        if (Negocio.NumeroPlaca.Validar(txtPlacaInspecaoMovel.Text))
+                        if (UGC.Comum.Negocio.Dominio.NumeroPlaca.Validar(txtPlacaInspecaoMovel.Text))
                         {
                             base.ExecutaMetodo("Buscando inspeção anterior...", delegate
                             {

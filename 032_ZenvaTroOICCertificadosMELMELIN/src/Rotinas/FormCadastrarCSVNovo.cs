@@ -1,33 +1,157 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using Instalacao.UGC.Comum.Servicos.ObterUsuarioTrabalho;
 using Negocio = ZenvaTro.OIC.Negocio;
-using UGC.Comum.Negocio.Exceptions;
-using UGC.Comum.Negocio.Helpers;
-using ZenvaTro.Componentes.Comum.TreeView.Negocio;
 using ZenvaTro.OIC.Controles.Componentes.DadosEspecificos;
+using ZenvaTro.OIC.Controles;
 using ZenvaTro.OIC.Controles.Dialogos;
 using ZenvaTro.OIC.Controles.Formularios;
-using ZenvaTro.OIC.Controles.Formularios.Identificacao;
 using ZenvaTro.OIC.Controles.Formularios.Util;
-using Rotinas = ZenvaTro.OIC.Rotinas;
 using ZenvaTro.OIC.Negocio;
 using ZenvaTro.OIC.Negocio.Enums;
+using ZenvaTro.OIC.Relatorios;
 using ZenvaTro.OIC.Servicos;
-using ZenvaTro.OIC.Servicos.BDOSvc;
-using ZenvaTro.OIC.Servicos.IntegracaoSerpro;
-using ZenvaTro.OIC.Servicos.IntegracaoSerpro.Modelo;
 using ZenvaTro.OIC.Uteis;
-using ZenvaTro.OIC.Uteis.CertificadosMelmelin;
 
 namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
 {
     public partial class FormCadastrarCSVNovo : FormConfiguracao
     {
+        private AutoCompletar _autoCompletar;
+        private Controles.Web.BrowserControl _browserControl;
+        private bool _carregou;
+        private bool _novo;
+        private bool estaConsultando;
+        private InspecaoCSVSerpro _inspecao;
+        private InspecaoMovelCSV _inspecaoMovel;
+        private InspecaoCSVSerproCI _ci;
+        private InspecaoCITV _citv;
+        private InspecaoVeiculoGNV _gnv;
+        private InspecaoSinistro _sinistro;
+        private TabPage _ultimaTabVisitada;
+        private List<int> _codigosEscopos;
+        private string _modificacaoPreenchimentoAnterior;
+
+        public FormCadastrarCSVNovo(InspecaoMovelCSV inspecaoMovel)
+        {
+            InitializeComponent();
+            _inspecaoMovel = inspecaoMovel;
+        }
+
+        /// <summary>
+        /// Edição de um CSV já emitido, aberta pela consulta: só se envia de novo pelo botão do
+        /// UGC.
+        /// </summary>
+        public FormCadastrarCSVNovo(string numeroCSV)
+        {
+            InitializeComponent();
+            _inspecao = new InspecaoCSVSerpro(numeroCSV);
+            _inspecao.Edicao = true;
+            _inspecaoMovel = _inspecao.InspecaoMovelCSV;
+            btnSalvarLocalmente.Visible = false;
+            lblTitulo.Text = string.Format("4 - Edição de CSV nº {0}", _inspecao.NumeroCSV);
+        }
+
+        #region Eventos
+
+        private void FormCadastrarCSVNovo_Load(object sender, EventArgs e)
+        {
+            Inicializa();
+            ActiveControl = btnConsultarBIN;
+            rptViewerGnv.RefreshReport();
+            rptViewerCITV.RefreshReport();
+            rptANTT.RefreshReport();
+            rptViewerCI.RefreshReport();
+        }
+
+        /// <summary>
+        /// O timer dos alertas para antes de os visualizadores serem fechados.
+        /// </summary>
+        private void FormCadastrarCSVNovo_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            timerAlertas.Stop();
+            Viewer.Close(rptViewerCI);
+            Viewer.Close(rptViewerCITV);
+            Viewer.Close(rptViewerGnv);
+            Viewer.Close(rptANTT);
+        }
+
+        #endregion
+
+        #region Inicializa
+
+        /// <summary>
+        /// InicializaObjeto cria a inspeção e os registros ligados a ela antes de BindingControles
+        /// ligá-los aos controles.
+        /// </summary>
+        private void Inicializa()
+        {
+            lblCreditos.Text = string.Empty;
+            timerAlertas.Start();
+            InicializaObjeto();
+            BindingControles();
+            DesabilitaSalvar();
+            ConfigurarAutoCompletar();
+            pctDianteiraCSV.Image = _inspecao.InspecaoMovelCSV.FotoDianteira;
+            pctTraseiraCSV.Image = _inspecao.InspecaoMovelCSV.FotoTraseira;
+            pctPanoramicaCSV.Image = _inspecao.InspecaoMovelCSV.FotoPanoramica;
+            _carregou = true;
+            Icon = Tema.Instancia.Icone;
+            btnSalvarLocalmente.BackgroundImage = Tema.Instancia.FundoBotaoLogin;
+            btnSalvarUGC.BackgroundImage = Tema.Instancia.FundoBotaoLogin;
+            PosicionarCampoMascara(this);
+            HabilitarIntegracaoOS();
+            VerificaCreditosThread();
+        }
+
+        private void ConfigurarAutoCompletar()
+        {
+            RodaThreadControles(() =>
+            {
+                var abas = new ArrayList { tabDadosAtuais, tbpProprietario, tbpCI, tbpGNV, tbpSinistro, tbpMedicao };
+                _autoCompletar = new AutoCompletar(abas, new ArrayList());
+            });
+        }
+
+        /// <summary>
+        /// Sem inspeção (aberta da lista de pendentes), cria o CSV da inspeção da linha. GNV,
+        /// sinistro, CI e CITV têm sempre um objeto, para os controles nunca ficarem sem fonte.
+        /// </summary>
+        private void InicializaObjeto()
+        {
+            if (_inspecao == null)
+            {
+                _inspecaoMovel.CarregaObjeto();
+                _inspecao = new InspecaoCSVSerpro(_inspecaoMovel);
+                _novo = true;
+            }
+
+            _gnv = _inspecao.GNV ?? new InspecaoVeiculoGNV();
+            _sinistro = _inspecao.Sinistro ?? new InspecaoSinistro();
+            _ci = _inspecao.CI ?? new InspecaoCSVSerproCI(_inspecao.DataInspecao);
+            _citv = _inspecao.CITV ?? new InspecaoCITV();
+
+            // Em manutenção, as medições e o CI anteriores não são reaproveitados.
+            if (_novo && _inspecaoMovel.Situacao == SituacaoInspecaoMovel.Manutencao)
+            {
+                _inspecao.Opacidade = null;
+                _inspecao.AnaliseGasesCL = null;
+                _inspecao.AnaliseGasesGNV = null;
+                _inspecao.CI = null;
+                _inspecao.LinhaMecanizada = null;
+                _inspecao.FrenagemMotocicleta = null;
+            }
+
+            _inspecao.MensagemIntegracao = AlertaMensagemIntegracao;
+            _inspecao.MetodoAnoFabricacaoInterface = AlteraAnoFabricacao;
+        }
+
+        #endregion
+
         private void BindingControles()
         {
             // Handlers are attached before any DataSource is set so that the first bindings also
@@ -436,7 +560,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
 
             // The plate is optional. Text that is present must be valid, and an empty box clears
             // the plate. Invalid input only shows an error and leaves the stored value as it was.
-            if (!Negocio.NumeroPlaca.Validar(txtPlacaInspecaoMovel.Text) && !string.IsNullOrEmpty(txtPlacaInspecaoMovel.Text))
+            if (!UGC.Comum.Negocio.Dominio.NumeroPlaca.Validar(txtPlacaInspecaoMovel.Text) && !string.IsNullOrEmpty(txtPlacaInspecaoMovel.Text))
                 errorProvider1.SetError(txtPlacaInspecaoMovel, "É necessário informar uma placa valida.");
             else if (!string.IsNullOrEmpty(txtPlacaInspecaoMovel.Text))
                 _inspecao.InspecaoMovelCSV.CorrigePlaca(txtPlacaInspecaoMovel.Text, true);

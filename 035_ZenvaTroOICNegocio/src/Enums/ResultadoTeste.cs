@@ -7,6 +7,8 @@ namespace ZenvaTro.OIC.Negocio.Enums
         Nao_Conforme = 2,
         NaoSeAplica = 3,
         /// <summary>O não conforme com o nome que o laudo de inspeção técnica usa.</summary>
-        Reprovado = Nao_Conforme
+        Reprovado = Nao_Conforme,
+        /// <summary>O não conforme com o nome que o cadastro do CSV usa.</summary>
+        NaoConforme = Nao_Conforme
     }
 }

@@ -2,9 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using ZenvaTro.OIC.Negocio;
 using ZenvaTro.OIC.Negocio.Enums;
+using ZenvaTro.OIC.Servicos.UGC;
 using ZenvaTro.OIC.Uteis;
 
 namespace ZenvaTro.OIC.Controles.Controles
@@ -40,6 +42,46 @@ namespace ZenvaTro.OIC.Controles.Controles
             _fotos = fotos ?? new List<InspecaoFoto>();
             btnAdicionar.Enabled = btnRemover.Enabled = editavel;
             Atualiza();
+        }
+
+        /// <summary>
+        /// Mostra as fotos guardadas no banco local com a inspeção ou, se não houver, as dadas
+        /// (ex.: as da linha de inspeção).
+        /// </summary>
+        public void InicializaLocal(Certificado certificado, int codigo, List<InspecaoFoto> fotos, bool editavel = true)
+        {
+            Certificado = certificado;
+            var locais = codigo > 0 ? InspecaoFoto.BuscarLocal(certificado, codigo) : new List<InspecaoFoto>();
+            _fotos = locais.Count > 0 ? locais : fotos ?? new List<InspecaoFoto>();
+            btnAdicionar.Enabled = btnRemover.Enabled = editavel;
+            Atualiza();
+        }
+
+        /// <summary>Guarda as fotos no banco local com a inspeção salva localmente.</summary>
+        public void SalvarFotoLocal(int codigo, Certificado certificado)
+        {
+            InspecaoFoto.GravarLocal(certificado, codigo, _fotos);
+        }
+
+        /// <summary>Envia as fotos ao portal com a inspeção emitida.</summary>
+        public void SalvarFoto(int codigo)
+        {
+            WSEnvioUGC.GravarFotos(Certificado.ToString(), codigo, _fotos.Select(f => f.Binario).ToList());
+        }
+
+        /// <summary>
+        /// A quantidade de fotos fica entre o mínimo e o máximo; uma inspeção não conforme precisa
+        /// de ao menos uma foto. O erro é marcado neste controle.
+        /// </summary>
+        public bool Validar(ErrorProvider erros, bool conforme, int minimo, int maximo)
+        {
+            int minimoExigido = conforme ? minimo : Math.Max(minimo, 1);
+            if (_fotos.Count < minimoExigido || _fotos.Count > maximo)
+            {
+                erros.SetError(this, string.Format("Anexe de {0} a {1} fotos.", minimoExigido, maximo));
+                return false;
+            }
+            return true;
         }
 
         public List<InspecaoFoto> GetFotos()

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using ZenvaTro.OIC.Servicos;
+using ZenvaTro.OIC.Servicos.UGC;
 
 namespace ZenvaTro.OIC.Controles.Controles
 {
@@ -26,6 +27,16 @@ namespace ZenvaTro.OIC.Controles.Controles
         public List<EscopoCSV> Selecionados
         {
             get { return lstEscopos.CheckedItems.Cast<EscopoCSV>().ToList(); }
+        }
+
+        /// <summary>Os dados específicos pedidos pelos escopos marcados, cada código uma vez.</summary>
+        public List<DadoEspecificoCSV> DadosEspecificosSelecionados
+        {
+            get
+            {
+                return Selecionados.SelectMany(e => WSEnvioUGC.ListarDadoEspecificoEscopo(e.Codigo))
+                    .GroupBy(d => d.Codigo).Select(g => g.First()).OrderBy(d => d.Codigo).ToList();
+            }
         }
 
         /// <summary>Lista os escopos, marcando os dados.</summary>

@@ -1,3 +1,4 @@
+using System;
 using System.Windows.Forms;
 using ZenvaTro.OIC.Negocio;
 
@@ -8,6 +9,7 @@ namespace ZenvaTro.OIC.Controles.Controles
     {
         private readonly ListView lstMedicoes;
         private IMedicao _medicao;
+        private readonly ErrorProvider erros = new ErrorProvider();
 
         public Medicoes()
         {
@@ -16,6 +18,50 @@ namespace ZenvaTro.OIC.Controles.Controles
             lstMedicoes.Columns.Add("Valor", 150);
             lstMedicoes.Columns.Add("Resultado", 100);
             Controls.Add(lstMedicoes);
+        }
+
+        /// <summary>Linha de inspeção em que as medições foram feitas.</summary>
+        public LinhaInspecao Linha { get; set; }
+
+        /// <summary>Placa (ou chassi) do veículo medido.</summary>
+        public string Placa { get; set; }
+
+        /// <summary>A linha é mecanizada: as medições vêm dos equipamentos e não se digitam.</summary>
+        public void SetLinhaMecanizada(bool mecanizada)
+        {
+            lstMedicoes.Enabled = true;
+            LinhaMecanizada = mecanizada;
+        }
+
+        public bool LinhaMecanizada { get; private set; }
+
+        /// <summary>
+        /// Para o envio ao SERPRO, uma medição feita tem de estar aprovada; o erro é marcado neste
+        /// controle.
+        /// </summary>
+        public bool ValidarSerpro(TipoVeiculo tipo)
+        {
+            if (_medicao == null)
+                return true;
+            foreach (Medicao medicao in new[] { _medicao.Opacidade, _medicao.AnaliseGasesCL, _medicao.AnaliseGasesGNV, _medicao.LinhaMecanizada, _medicao.FrenagemMotocicleta })
+                if (medicao != null && !medicao.Aprovado)
+                {
+                    erros.SetError(this, "A medição " + medicao.Descricao + " não foi aprovada.");
+                    return false;
+                }
+            erros.SetError(this, string.Empty);
+            return true;
+        }
+
+        /// <summary>
+        /// Converte a tara digitada em daN para kg (1 daN = 1,0197 kg), põe o valor na tara e o
+        /// devolve.
+        /// </summary>
+        public decimal ConverteTara(NumericUpDown tara, NumericUpDown pbt, NumericUpDown taraDaN)
+        {
+            decimal kg = Math.Round(taraDaN.Value * 1.0197m, 0);
+            tara.Value = Math.Min(Math.Max(kg, tara.Minimum), tara.Maximum);
+            return tara.Value;
         }
 
         public IMedicao Medicao

@@ -65,6 +65,24 @@ namespace ZenvaTro.OIC.Controles.Controles
                 typeof(Inspecao).GetProperty(_propriedades[(TextBox)sender]).SetValue(_inspecao, ((TextBox)sender).Text);
         }
 
+        /// <summary>O proprietário como está nos campos.</summary>
+        public Cliente RetornarProprietario()
+        {
+            bool cpf = NumeroCPF.Validar(txtDocumento.Text);
+            return new Cliente
+            {
+                Proprietario = txtNome.Text,
+                CPF = cpf ? txtDocumento.Text : string.Empty,
+                CNPJ = cpf ? string.Empty : txtDocumento.Text,
+                Endereco = txtEndereco.Text,
+                CEP = txtCEP.Text,
+                UF = UF.Obter(txtUF.Text),
+                Municipio = txtMunicipio.Text,
+                Telefone = txtTelefone.Text,
+                Email = txtEmail.Text
+            };
+        }
+
         /// <summary>O nome é obrigatório e o documento tem de ser um CPF ou um CNPJ válido.</summary>
         public bool ValidarProprietario()
         {

@@ -50,7 +50,10 @@ namespace ZenvaTro.OIC.Servicos
             "CREATE TABLE IF NOT EXISTS Captador (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, CodOrgao INTEGER, Nome TEXT);" +
             "CREATE TABLE IF NOT EXISTS OrdemServico (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, CodOrgao INTEGER, NumeroMensal INTEGER, Data TEXT, Placa TEXT, Chassi TEXT, CodServico INTEGER, CodCaptador INTEGER, CodResponsavelTecnico INTEGER, Situacao TEXT, Preencheu INTEGER DEFAULT 0, Pagou INTEGER DEFAULT 0, EmitiuDocumento INTEGER DEFAULT 0, Conteudo TEXT);" +
             "CREATE TABLE IF NOT EXISTS InspecaoLaudoSISLIT (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, CodOrgao INTEGER, NumeroLaudo INTEGER, DigitoVerificador INTEGER, DataInspecao TEXT, Situacao INTEGER, Conforme INTEGER, Proprietario TEXT, Placa TEXT, Chassi TEXT, Conteudo TEXT, CodUsuarioCancelamento INTEGER, DataCancelamento TEXT);" +
-            "CREATE TABLE IF NOT EXISTS AutorizacaoVeiculoEscopo (CodAutorizacao INTEGER, CodEscopo INTEGER);";
+            "CREATE TABLE IF NOT EXISTS AutorizacaoVeiculoEscopo (CodAutorizacao INTEGER, CodEscopo INTEGER);" +
+            "CREATE TABLE IF NOT EXISTS KitGNV (Numero INTEGER PRIMARY KEY, Ano TEXT, EmpresaDetentora TEXT, Descricao TEXT, MarcaRedutor TEXT);" +
+            "CREATE TABLE IF NOT EXISTS InstaladorGNV (Numero INTEGER PRIMARY KEY, Nome TEXT, AtestadoQualidade TEXT);" +
+            "CREATE TABLE IF NOT EXISTS EscopoCSVDadoEspecifico (CodEscopo INTEGER, Codigo INTEGER, Nome TEXT);";
 
         /// <summary>Abre o arquivo do portal, criando as tabelas que faltam.</summary>
         public static SqliteConnection Abrir()
