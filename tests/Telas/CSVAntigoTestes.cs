@@ -4,12 +4,15 @@ using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 using ZenvaTro.OIC.CertificadosMELMELIN.Relatorios;
+using ZenvaTro.OIC.CertificadosMELMELIN.Rotinas;
+using ZenvaTro.OIC.Negocio.Enums;
 using ZenvaTro.OIC.Servicos;
+using CSV = ZenvaTro.OIC.Negocio.InspecaoCSV;
 using Leitor = ZenvaTro.OIC.Testes.Geradores.Leitor;
 
 namespace ZenvaTro.OIC.Testes.Telas
 {
-    /// <summary>CSV do fluxo antigo (DENATRAN): autorizações.</summary>
+    /// <summary>CSV do fluxo antigo (DENATRAN): autorizações, consulta e cancelamento.</summary>
     public class CSVAntigoTestes
     {
         private readonly string _pasta;
@@ -26,7 +29,12 @@ namespace ZenvaTro.OIC.Testes.Telas
                 "INSERT INTO EscopoCSV VALUES (3, 'Rebaixamento de suspensão'), (5, 'Troca de motor');" +
                 "INSERT INTO AutorizacaoVeiculo VALUES (41, '9BWZZZ377VT004251', '2026-01-01 00:00:00', '2099-01-01 00:00:00', 'Ativa', 'Modificação de suspensão');" +
                 "INSERT INTO AutorizacaoVeiculo VALUES (42, '9BWZZZ377VT004251', '2020-01-01 00:00:00', '2021-01-01 00:00:00', 'Ativa', 'Troca de motor');" +
-                "INSERT INTO AutorizacaoVeiculoEscopo VALUES (41, 3), (41, 5);"))
+                "INSERT INTO AutorizacaoVeiculoEscopo VALUES (41, 3), (41, 5);" +
+                // CSVs que o DENATRAN numerou para o organismo.
+                "INSERT INTO InspecaoCSV (NumeroCSV, DigitoVerificador, CodOrgao, DataInspecao, DataEmissao, Situacao, Proprietario, Placa, Chassi, CodTipo, NomeTipo, CodAutorizacao) VALUES " +
+                "(501, 7, 10, '2026-12-01 10:00:00', '2026-12-01 11:00:00', 1, 'Maria Souza', 'ABC1D23', '9BWZZZ377VT004251', 2, 'Modificação', 41), " +
+                "(502, 3, 10, '2026-12-02 10:00:00', '2026-12-02 11:00:00', 0, 'Jose Lima', 'XYZ9876', '9BWZZZ377VT004252', 2, 'Modificação', NULL), " +
+                "(503, 1, 11, '2026-12-02 10:00:00', '2026-12-02 11:00:00', 1, 'Outro Organismo', 'ABC1D23', '9BWZZZ377VT004251', 2, 'Modificação', NULL);"))
                 comando.ExecuteNonQuery();
         }
 
@@ -54,6 +62,40 @@ namespace ZenvaTro.OIC.Testes.Telas
                 Assert.Contains("Modificação de suspensão", pdf);
                 Assert.Contains("Troca de motor", pdf);
             }
+        }
+
+        [Fact]
+        public void CancelamentoExigeMotivoEObservacao()
+        {
+            using (var tela = new FormCancelarCSV())
+            {
+                tela.Show();
+                Apoio.Mensagens(() => Apoio.Clicar(tela, "btnSalvar"));
+                var erros = Apoio.Campo<ErrorProvider>(tela, "errorProvider1");
+                Assert.Equal("Selecione o motivo do cancelamento", erros.GetError(Apoio.Campo<Control>(tela, "cmbMotivo")));
+                Assert.Equal("Detalhe o cancelamento", erros.GetError(Apoio.Campo<Control>(tela, "txtMotivo")));
+                Assert.NotEqual(DialogResult.OK, tela.DialogResult);
+
+                Apoio.Campo<ComboBox>(tela, "cmbMotivo").SelectedIndex = 1;
+                Apoio.Campo<TextBox>(tela, "txtMotivo").Text = "Placa errada";
+                Apoio.Mensagens(() => Apoio.Clicar(tela, "btnSalvar"));
+                Assert.Equal(new object[] { DialogResult.OK, MotivoCancelamento.ErroImpressao, "Placa errada" }, new object[] { tela.DialogResult, tela.Motivo, tela.Observacao });
+            }
+        }
+
+        [Fact]
+        public void BuscaDoOrganismoCancelaEPDFDasVias()
+        {
+            Assert.Equal(new[] { 501 }, CSV.Buscar(DateTime.MinValue, DateTime.MinValue, 0, 0, "ABC1D23", null).Select(c => c.NumeroCSV));
+            Assert.Equal(new[] { 502 }, CSV.Buscar(new DateTime(2026, 12, 2), new DateTime(2026, 12, 2, 23, 59, 59), 0, 0, null, null).Select(c => c.NumeroCSV));
+            Assert.Equal(new[] { 501 }, CSV.Buscar(DateTime.MinValue, DateTime.MinValue, 0, 41, null, null).Select(c => c.NumeroCSV));
+
+            CSV.Desativar(501, 7, MotivoCancelamento.ErroPreenchimento, "Placa errada", 1234);
+            Assert.Equal(ZenvaTro.OIC.Servicos.UGC.SituacaoCSV.Cancelado, CSV.Buscar(DateTime.MinValue, DateTime.MinValue, 501, 0, null, null).Single().Situacao);
+            Assert.Throws<InvalidOperationException>(() => CSV.Desativar(501, 8, MotivoCancelamento.ErroPreenchimento, "Dígito errado", 1234));
+
+            Assert.Contains("2ª Via", Leitor.Texto(CSV.ObterBinarioFinal(502, 3, false)));
+            Assert.Contains("Jose Lima", Leitor.Texto(CSV.ObterBinarioFinal(502, 3, true)));
         }
     }
 }

@@ -53,7 +53,8 @@ namespace ZenvaTro.OIC.Servicos
             "CREATE TABLE IF NOT EXISTS AutorizacaoVeiculoEscopo (CodAutorizacao INTEGER, CodEscopo INTEGER);" +
             "CREATE TABLE IF NOT EXISTS KitGNV (Numero INTEGER PRIMARY KEY, Ano TEXT, EmpresaDetentora TEXT, Descricao TEXT, MarcaRedutor TEXT);" +
             "CREATE TABLE IF NOT EXISTS InstaladorGNV (Numero INTEGER PRIMARY KEY, Nome TEXT, AtestadoQualidade TEXT);" +
-            "CREATE TABLE IF NOT EXISTS EscopoCSVDadoEspecifico (CodEscopo INTEGER, Codigo INTEGER, Nome TEXT);";
+            "CREATE TABLE IF NOT EXISTS EscopoCSVDadoEspecifico (CodEscopo INTEGER, Codigo INTEGER, Nome TEXT);" +
+            "CREATE TABLE IF NOT EXISTS InspecaoCSV (NumeroCSV INTEGER PRIMARY KEY AUTOINCREMENT, DigitoVerificador INTEGER, CodOrgao INTEGER, DataInspecao TEXT, DataEmissao TEXT, Situacao INTEGER, Proprietario TEXT, CNPJ TEXT, CPF TEXT, Placa TEXT, Chassi TEXT, CodTipo INTEGER, NomeTipo TEXT, CodAutorizacao INTEGER, Conteudo TEXT, MotivoCancelamento INTEGER, ObservacaoCancelamento TEXT, NumeroDENATRANCancelamento INTEGER);";
 
         /// <summary>Abre o arquivo do portal, criando as tabelas que faltam.</summary>
         public static SqliteConnection Abrir()
