@@ -36,6 +36,8 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN
             AdicionaTela("Rotinas", "2 - Cadastro de Ordem de Serviço", () => new FormCadastrarOS());
             AdicionaTela("Consultas", "Consultar Laudo SISLIT", () => new FormRelatorioLaudoSISLIT());
             AdicionaTela("Consultas", "Consultar Autorizações CSV - Antigo", () => new FormRelatorioAutorizacao());
+            AdicionaTela("Consultas", "Consultar CPSV", () => new FormRelatorioCPSV());
+            AdicionaCadastro("CPSV", inspecao => new FormCadastrarCPSV(inspecao));
         }
     }
 }

@@ -31,6 +31,19 @@ namespace ZenvaTro.OIC.Negocio
             Endereco = "NÃO INFORMADO";
         }
 
+        /// <summary>Traz o proprietário dos campos do proprietário.</summary>
+        public void CopiarCliente(Cliente cliente)
+        {
+            NomeProprietario = cliente.Proprietario;
+            DocumentoProprietario = string.IsNullOrEmpty(cliente.CPF) ? cliente.CNPJ : cliente.CPF;
+            Endereco = cliente.Endereco;
+            CEP = cliente.CEP;
+            UFProprietario = cliente.UF?.Sigla;
+            MunicipioProprietario = cliente.Municipio;
+            Telefone = cliente.Telefone;
+            Email = cliente.Email;
+        }
+
         #endregion
 
         public List<InspecaoFoto> Fotos { get; set; } = new List<InspecaoFoto>();

@@ -96,19 +96,6 @@ namespace ZenvaTro.OIC.Negocio
             DigitoVerificadorCSV = digitoVerificador.ToString();
         }
 
-        /// <summary>Traz o proprietário dos campos do proprietário.</summary>
-        public void CopiarCliente(Cliente cliente)
-        {
-            NomeProprietario = cliente.Proprietario;
-            DocumentoProprietario = string.IsNullOrEmpty(cliente.CPF) ? cliente.CNPJ : cliente.CPF;
-            Endereco = cliente.Endereco;
-            CEP = cliente.CEP;
-            UFProprietario = cliente.UF?.Sigla;
-            MunicipioProprietario = cliente.Municipio;
-            Telefone = cliente.Telefone;
-            Email = cliente.Email;
-        }
-
         /// <summary>Traz o número da ordem de serviço escolhida.</summary>
         public void CopiarOrdemServico(OrdemServico os)
         {

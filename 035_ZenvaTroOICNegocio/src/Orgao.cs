@@ -35,6 +35,8 @@ namespace ZenvaTro.OIC.Negocio
         {
             get { return Tipo == TipoOrgao.MELMELIN && Municipio != null && Municipio.UF != null && Municipio.UF.Sigla == "BA"; }
         }
+        /// <summary>Organismo suspenso pelo DETRAN: não envia certificados.</summary>
+        public bool Suspenso { get; set; }
 
         private static Orgao Carregar()
         {

@@ -67,7 +67,9 @@ namespace ZenvaTro.OIC.Negocio
             // de verificação, por grupo.
             "CREATE TABLE MarcaModelo (Codigo INTEGER PRIMARY KEY, Nome TEXT);" +
             "CREATE TABLE InspecaoFotoLocal (Certificado TEXT, CodInspecao INTEGER, Ordem INTEGER, Descricao TEXT, Binario BLOB);" +
-            "CREATE TABLE ChecklistTeste (CodChecklist INTEGER, Grupo TEXT, Teste TEXT);"
+            "CREATE TABLE ChecklistTeste (CodChecklist INTEGER, Grupo TEXT, Teste TEXT);",
+            // CPSVs salvos localmente antes do envio ao DETRAN (o certificado inteiro em Conteudo).
+            "CREATE TABLE InspecaoCPSV (CodInspecaoMovel INTEGER PRIMARY KEY, Conteudo TEXT);"
         };
 
         #endregion

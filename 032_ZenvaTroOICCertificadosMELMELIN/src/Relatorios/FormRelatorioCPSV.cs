@@ -10,7 +10,7 @@ using ZenvaTro.OIC.Controles;
 using ZenvaTro.OIC.Controles.Dialogos;
 using ZenvaTro.OIC.Negocio;
 using ZenvaTro.OIC.Uteis;
-using ZALDENEX.Comum.Negocio.Dominio;
+using UGC.Comum.Negocio.Dominio;
 
 #endregion
 

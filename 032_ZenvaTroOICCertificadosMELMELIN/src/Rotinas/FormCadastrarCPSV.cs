@@ -14,7 +14,7 @@ using ZenvaTro.OIC.Controles.Formularios.Autenticacao;
 using ZenvaTro.OIC.Controles.Formularios.Consultas;
 using ZenvaTro.OIC.Controles.Formularios.Rotinas;
 using ZenvaTro.OIC.Controles.Formularios.Util;
-using ZenvaTro.OIC.Controles.Tabelas;
+using ZenvaTro.OIC.Controles;
 using ZenvaTro.OIC.Controles.Web;
 using ZenvaTro.OIC.Negocio;
 using ZenvaTro.OIC.Negocio.Enums;
@@ -723,7 +723,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
         private bool ValidarIdentificacaoVeiculo()
         {
             var validou = true;
-            if (!NumeroChassi.Validar(_inspecaoMovelCsv.PlacaLogica))
+            if (!NumeroPlaca.Validar(_inspecaoMovelCsv.PlacaLogica))
             {
                 validou = false;
                 errorProvider1.SetError(pnlIdentificacao, "Digite um placa válida.");

@@ -10,7 +10,7 @@ namespace ZenvaTro.OIC.Controles.Web
     {
         private readonly WebBrowser _navegador;
 
-        public BrowserControl(WebBrowser navegador, Label rotuloStatus)
+        public BrowserControl(WebBrowser navegador, Label rotuloStatus = null)
         {
             _navegador = navegador;
             _navegador.ScriptErrorsSuppressed = true;
