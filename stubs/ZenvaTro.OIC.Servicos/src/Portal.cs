@@ -54,11 +54,8 @@ namespace ZenvaTro.OIC.Servicos
             "CREATE TABLE IF NOT EXISTS KitGNV (Numero INTEGER PRIMARY KEY, Ano TEXT, EmpresaDetentora TEXT, Descricao TEXT, MarcaRedutor TEXT);" +
             "CREATE TABLE IF NOT EXISTS InstaladorGNV (Numero INTEGER PRIMARY KEY, Nome TEXT, AtestadoQualidade TEXT);" +
             "CREATE TABLE IF NOT EXISTS EscopoCSVDadoEspecifico (CodEscopo INTEGER, Codigo INTEGER, Nome TEXT);" +
-<<<<<<< HEAD
-            "CREATE TABLE IF NOT EXISTS InspecaoCSV (NumeroCSV INTEGER PRIMARY KEY AUTOINCREMENT, DigitoVerificador INTEGER, CodOrgao INTEGER, DataInspecao TEXT, DataEmissao TEXT, Situacao INTEGER, Proprietario TEXT, CNPJ TEXT, CPF TEXT, Placa TEXT, Chassi TEXT, CodTipo INTEGER, NomeTipo TEXT, CodAutorizacao INTEGER, Conteudo TEXT, MotivoCancelamento INTEGER, ObservacaoCancelamento TEXT, NumeroDENATRANCancelamento INTEGER);";
-=======
+            "CREATE TABLE IF NOT EXISTS InspecaoCSV (NumeroCSV INTEGER PRIMARY KEY AUTOINCREMENT, DigitoVerificador INTEGER, CodOrgao INTEGER, DataInspecao TEXT, DataEmissao TEXT, Situacao INTEGER, Proprietario TEXT, CNPJ TEXT, CPF TEXT, Placa TEXT, Chassi TEXT, CodTipo INTEGER, NomeTipo TEXT, CodAutorizacao INTEGER, Conteudo TEXT, MotivoCancelamento INTEGER, ObservacaoCancelamento TEXT, NumeroDENATRANCancelamento INTEGER);" +
             "CREATE TABLE IF NOT EXISTS InspecaoCPSV (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, CodOrgao INTEGER, Numero INTEGER, DigitoVerificador INTEGER, DataHoraVistoria TEXT, DataHoraEmissao TEXT, Situacao INTEGER, Proprietario TEXT, Placa TEXT, Chassi TEXT, Conteudo TEXT, NumeroDENATRANCancelamento INTEGER, DataCancelamento TEXT);";
->>>>>>> 291b817 (CPSV: InspecaoCPSV and CPSVCabecalho in Negocio (saved locally to be resumed, sent to the state DETRAN through the portal stand-in, which numbers, keeps, renders and cancels them and answers whether another body reproved the vehicle), RelatorioCPSV's HTML preview, the registration screen joins the pending line inspections and the search the Consultas menu; FormCorrigirPlaca, FormImagem, FormNovaOS, FormOrdemServico and BrowserControl in 036; the plate check of the registration uses the plate rule)
 
         /// <summary>Abre o arquivo do portal, criando as tabelas que faltam.</summary>
         public static SqliteConnection Abrir()
