@@ -69,7 +69,8 @@ namespace ZenvaTro.OIC.Negocio
             "CREATE TABLE InspecaoFotoLocal (Certificado TEXT, CodInspecao INTEGER, Ordem INTEGER, Descricao TEXT, Binario BLOB);" +
             "CREATE TABLE ChecklistTeste (CodChecklist INTEGER, Grupo TEXT, Teste TEXT);",
             // CPSVs salvos localmente antes do envio ao DETRAN (o certificado inteiro em Conteudo).
-            "CREATE TABLE InspecaoCPSV (CodInspecaoMovel INTEGER PRIMARY KEY, Conteudo TEXT);"
+            "CREATE TABLE InspecaoCPSV (CodInspecaoMovel INTEGER PRIMARY KEY, Conteudo TEXT);",
+            "CREATE TABLE InspecaoCSVSerpro (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, CodInspecaoMovel INTEGER, Conteudo TEXT);"
         };
 
         #endregion

@@ -29,7 +29,8 @@ namespace ZenvaTro.OIC.Servicos
             "CREATE TABLE IF NOT EXISTS InstrumentoDescontaminacao (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, CodInspecao INTEGER, Tipo INTEGER, Descricao TEXT, NumeroSerie TEXT, DataCalibracao TEXT);" +
             "CREATE TABLE IF NOT EXISTS LacreDescontaminacao (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, CodInspecao INTEGER, Numero TEXT, Contem TEXT);" +
             "CREATE TABLE IF NOT EXISTS NotaDescontaminacao (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, CodInspecao INTEGER, Descricao TEXT);" +
-            "CREATE TABLE IF NOT EXISTS CSVNovo (NumeroCSV TEXT PRIMARY KEY, CodOrgao INTEGER, DataEmissao TEXT, NomeCondutor TEXT, CPF TEXT, Placa TEXT, Chassi TEXT, Marca TEXT);" +
+            "CREATE TABLE IF NOT EXISTS CSVNovo (NumeroCSV TEXT PRIMARY KEY, CodOrgao INTEGER, DataEmissao TEXT, NomeCondutor TEXT, CPF TEXT, Placa TEXT, Chassi TEXT, Marca TEXT, " +
+                "DataInspecao TEXT, SiglaSituacao TEXT, DescricaoSituacao TEXT, Conforme INTEGER, CodTipoCSV INTEGER, Proprietario TEXT, CNPJ TEXT, CodResponsavelTecnico INTEGER, Conteudo TEXT, Pdf BLOB);" +
             "CREATE TABLE IF NOT EXISTS CSVNovoEscopo (NumeroCSV TEXT, CodEscopo INTEGER);" +
             "CREATE TABLE IF NOT EXISTS InspecaoGLPFracionado (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, CodOrgao INTEGER, NumeroGLP INTEGER, NumeroBoleto INTEGER, URLBoleto TEXT, RelatorioNumeroInspecao TEXT, TipoCIV INTEGER, DataInspecao TEXT, DataValidade TEXT, Situacao INTEGER, NumeroCertificado TEXT, CertificadoAnterior TEXT, Proprietario TEXT, CPFCNPJ TEXT, Placa TEXT, Chassi TEXT, Renavam TEXT, AnoFabricacao TEXT, Marca TEXT, Modelo TEXT, TipoEspecie TEXT, TipoCarroceria TEXT, QuantidadeInspecao INTEGER, CodResponsavelTecnico INTEGER, CodInspetor INTEGER, AnexouImagemCertificado INTEGER DEFAULT 0, " +
                 "CodUsuarioCancelamento INTEGER, MotivoCancelamento INTEGER, ObservacaoCancelamento TEXT, DataCancelamento TEXT, CancelouCIV INTEGER, CancelouCIPP INTEGER, CancelouSelo INTEGER, CancelouPlaca INTEGER);" +
@@ -42,9 +43,9 @@ namespace ZenvaTro.OIC.Servicos
             "CREATE TABLE IF NOT EXISTS InspecaoCI (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, CodOrgao INTEGER, NumeroCIGlobal INTEGER, NumeroCIConforme INTEGER, NumeroCINaoConforme INTEGER, Situacao INTEGER, DataInspecao TEXT, Placa TEXT, Chassi TEXT, NumeroCSV INTEGER, NumeroCSVNovo TEXT, NumeroOS TEXT, NumeracaoEspecial TEXT, Conteudo TEXT, CodUsuarioCancelamento INTEGER, MotivoCancelamento INTEGER, ObservacaoCancelamento TEXT);" +
             "CREATE TABLE IF NOT EXISTS SaldoPrePago (CodOrgao INTEGER PRIMARY KEY, QuantidadeDisponivel INTEGER, SaldoMatriz REAL);" +
             "CREATE TABLE IF NOT EXISTS FotoInspecao (Certificado TEXT, CodInspecao INTEGER, Ordem INTEGER, Binario BLOB);" +
-            "CREATE TABLE IF NOT EXISTS Veiculo (Placa TEXT, Chassi TEXT, Renavam TEXT, CpfCnpjProprietario TEXT, MarcaModelo TEXT, TipoVeiculo TEXT, AnoFabricacao INTEGER, AnoModelo INTEGER, Potencia REAL, Cilindradas REAL, CapacidadePassageiros INTEGER, CMT REAL, PBT REAL, CapacidadeCarga REAL, Cor TEXT, Especie TEXT, Categoria TEXT, Carrocaria TEXT, Combustivel TEXT, Indicadores TEXT, Observacoes TEXT);" +
+            "CREATE TABLE IF NOT EXISTS Veiculo (Placa TEXT, Chassi TEXT, Renavam TEXT, CpfCnpjProprietario TEXT, MarcaModelo TEXT, TipoVeiculo TEXT, AnoFabricacao INTEGER, AnoModelo INTEGER, Potencia REAL, Cilindradas REAL, CapacidadePassageiros INTEGER, CMT REAL, PBT REAL, CapacidadeCarga REAL, Cor TEXT, Especie TEXT, Categoria TEXT, Carrocaria TEXT, Combustivel TEXT, UF TEXT, Indicadores TEXT, Observacoes TEXT);" +
             "CREATE TABLE IF NOT EXISTS AutorizacaoVeiculo (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, Chassi TEXT, DataCadastro TEXT, DataValidade TEXT, Situacao TEXT, Descricao TEXT);" +
-            "CREATE TABLE IF NOT EXISTS EscopoCSV (Codigo INTEGER PRIMARY KEY, Nome TEXT);" +
+            "CREATE TABLE IF NOT EXISTS EscopoCSV (Codigo INTEGER PRIMARY KEY, Nome TEXT, TipoCSV INTEGER);" +
             "CREATE TABLE IF NOT EXISTS AutorizacaoPrevia (Numero INTEGER PRIMARY KEY, Chassi TEXT, CodEscopo INTEGER, Descricao TEXT, Especie TEXT, TipoVeiculo TEXT, Carroceria TEXT, Combustivel TEXT, Lotacao INTEGER, Pdf BLOB);" +
             "CREATE TABLE IF NOT EXISTS Servico (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, CodOrgao INTEGER, Nome TEXT, Valor REAL, DescontoMaximo REAL, CondicoesContratuais TEXT, DocumentoLegal TEXT);" +
             "CREATE TABLE IF NOT EXISTS Captador (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, CodOrgao INTEGER, Nome TEXT);" +
@@ -55,7 +56,11 @@ namespace ZenvaTro.OIC.Servicos
             "CREATE TABLE IF NOT EXISTS InstaladorGNV (Numero INTEGER PRIMARY KEY, Nome TEXT, AtestadoQualidade TEXT);" +
             "CREATE TABLE IF NOT EXISTS EscopoCSVDadoEspecifico (CodEscopo INTEGER, Codigo INTEGER, Nome TEXT);" +
             "CREATE TABLE IF NOT EXISTS InspecaoCSV (NumeroCSV INTEGER PRIMARY KEY AUTOINCREMENT, DigitoVerificador INTEGER, CodOrgao INTEGER, DataInspecao TEXT, DataEmissao TEXT, Situacao INTEGER, Proprietario TEXT, CNPJ TEXT, CPF TEXT, Placa TEXT, Chassi TEXT, CodTipo INTEGER, NomeTipo TEXT, CodAutorizacao INTEGER, Conteudo TEXT, MotivoCancelamento INTEGER, ObservacaoCancelamento TEXT, NumeroDENATRANCancelamento INTEGER);" +
+<<<<<<< HEAD
             "CREATE TABLE IF NOT EXISTS InspecaoCPSV (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, CodOrgao INTEGER, Numero INTEGER, DigitoVerificador INTEGER, DataHoraVistoria TEXT, DataHoraEmissao TEXT, Situacao INTEGER, Proprietario TEXT, Placa TEXT, Chassi TEXT, Conteudo TEXT, NumeroDENATRANCancelamento INTEGER, DataCancelamento TEXT);";
+=======
+            "CREATE TABLE IF NOT EXISTS ConsultaBIN (Numero INTEGER PRIMARY KEY, CodOrgao INTEGER, Chassi TEXT, DataHora TEXT);";
+>>>>>>> bd1d4f5 (Negocio: CSV of the new flow (InspecaoCSVSerpro, its CI, CITV, BIN signals, prior authorizations), saved locally or sent through the portal, which numbers it, keeps it with its PDF and answers the BIN lookup from its vehicle register; CSV scopes and types)
 
         /// <summary>Abre o arquivo do portal, criando as tabelas que faltam.</summary>
         public static SqliteConnection Abrir()

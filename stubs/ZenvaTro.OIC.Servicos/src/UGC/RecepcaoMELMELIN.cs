@@ -110,10 +110,4 @@ namespace ZenvaTro.OIC.Servicos.UGC
         public string Chassi { get; set; }
         public string Placa { get; set; }
     }
-
-    /// <summary>Escopos de inspeção CSV autorizados para o chassi.</summary>
-    public class InspecaoCSVSerpro
-    {
-        public List<EscopoCSV> Escopos { get; set; } = new List<EscopoCSV>();
-    }
 }

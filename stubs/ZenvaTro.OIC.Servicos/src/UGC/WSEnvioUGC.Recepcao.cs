@@ -95,23 +95,15 @@ namespace ZenvaTro.OIC.Servicos.UGC
         {
             var inspecao = new InspecaoCSVSerpro();
             using (var conexao = Portal.Abrir())
-            using (var comando = Portal.Comando(conexao, "SELECT DISTINCT e.Codigo, e.Nome FROM AutorizacaoPrevia a JOIN EscopoCSV e ON e.Codigo = a.CodEscopo WHERE a.Chassi = @p0 ORDER BY e.Codigo", chassi))
-            using (var leitor = comando.ExecuteReader())
-                while (leitor.Read())
-                    inspecao.Escopos.Add(new EscopoCSV { Codigo = Convert.ToInt64(leitor["Codigo"]), Nome = leitor["Nome"] as string });
+                inspecao.Escopos = ListarEscopoCSV(conexao, "SELECT DISTINCT e.Codigo, e.Nome, e.TipoCSV FROM AutorizacaoPrevia a JOIN EscopoCSV e ON e.Codigo = a.CodEscopo WHERE a.Chassi = @p0 ORDER BY e.Codigo", chassi);
             return inspecao;
         }
 
         /// <summary>Os escopos CSV do portal.</summary>
         public static List<EscopoCSV> ListarEscopoCSV()
         {
-            var escopos = new List<EscopoCSV>();
             using (var conexao = Portal.Abrir())
-            using (var comando = Portal.Comando(conexao, "SELECT Codigo, Nome FROM EscopoCSV ORDER BY Codigo"))
-            using (var leitor = comando.ExecuteReader())
-                while (leitor.Read())
-                    escopos.Add(new EscopoCSV { Codigo = Convert.ToInt64(leitor["Codigo"]), Nome = leitor["Nome"] as string });
-            return escopos;
+                return ListarEscopoCSV(conexao, "SELECT Codigo, Nome, TipoCSV FROM EscopoCSV ORDER BY Codigo");
         }
 
         /// <summary>O PDF da autorização prévia, como o SERPRO o emitiu; null se não há.</summary>
