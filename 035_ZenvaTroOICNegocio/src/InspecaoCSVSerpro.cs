@@ -244,7 +244,6 @@ namespace ZenvaTro.OIC.Negocio
                 Cor = Item<Cor>(consulta.Cor),
                 Combustivel = Item<Combustivel>(consulta.Combustivel),
                 Carrocaria = Item<Carrocaria>(consulta.Carrocaria),
-                SiglaUF = consulta.UF,
                 AnoFabricacao = consulta.AnoFabricacao,
                 AnoModelo = consulta.AnoModelo,
                 Potencia = consulta.Potencia,

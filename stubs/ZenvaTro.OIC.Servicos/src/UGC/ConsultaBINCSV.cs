@@ -26,7 +26,6 @@ namespace ZenvaTro.OIC.Servicos.UGC
         public string Categoria { get; set; }
         public string Carrocaria { get; set; }
         public string Combustivel { get; set; }
-        public string UF { get; set; }
         public int AnoFabricacao { get; set; }
         public int AnoModelo { get; set; }
         public decimal Potencia { get; set; }

@@ -194,7 +194,6 @@ namespace ZenvaTro.OIC.Servicos.UGC
                     consulta.Categoria = leitor["Categoria"] as string;
                     consulta.Carrocaria = leitor["Carrocaria"] as string;
                     consulta.Combustivel = leitor["Combustivel"] as string;
-                    consulta.UF = leitor["UF"] as string;
                     consulta.AnoFabricacao = leitor["AnoFabricacao"] == DBNull.Value ? 0 : Convert.ToInt32(leitor["AnoFabricacao"]);
                     consulta.AnoModelo = leitor["AnoModelo"] == DBNull.Value ? 0 : Convert.ToInt32(leitor["AnoModelo"]);
                     consulta.Potencia = leitor["Potencia"] == DBNull.Value ? 0 : Convert.ToDecimal(leitor["Potencia"]);
