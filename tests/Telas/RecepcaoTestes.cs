@@ -27,7 +27,7 @@ namespace ZenvaTro.OIC.Testes.Telas
             using (var comando = Portal.Comando(conexao,
                 "INSERT INTO Orgao (Codigo, Nome) VALUES (10, 'Inspeções Teste');" +
                 "INSERT INTO Veiculo VALUES ('ABC1D23', @p0, '01234567897', '52998224725', 'VW/GOL 1.6', 'AUTOMOVEL', 2015, 2016, 100, 1600, 5, 0, 1.5, 0.4, 'PRATA', 'PASSAGEIRO', 'PARTICULAR', 'NAO APLICAVEL', 'ALCOOL/GASOLINA', 'Alarme,Recall', 'Suspensão rebaixada');" +
-                "INSERT INTO EscopoCSV (Codigo, Nome) VALUES (3, 'Rebaixamento de suspensão'), (5, 'Troca de motor');" +
+                "INSERT INTO EscopoCSV VALUES (3, 'Rebaixamento de suspensão'), (5, 'Troca de motor');" +
                 "INSERT INTO AutorizacaoPrevia VALUES (777, @p0, 3, 'Rebaixamento', 'PASSAGEIRO', 'AUTOMOVEL', 'NAO APLICAVEL', 'ALCOOL/GASOLINA', 5, @p1);" +
                 "INSERT INTO AutorizacaoVeiculo (Chassi, DataCadastro, DataValidade, Situacao, Descricao) VALUES (@p0, '2026-11-01 00:00:00', '2027-11-01 00:00:00', 'Ativa', 'Modificação de suspensão');" +
                 "INSERT INTO InspecaoCIV (CodOrgao, NumeroCIV, DataInspecao, Placa, Chassi) VALUES (10, 123, '2026-10-05 10:00:00', 'ABC1D23', @p0);" +

@@ -45,7 +45,7 @@ namespace ZenvaTro.OIC.Servicos
             "CREATE TABLE IF NOT EXISTS FotoInspecao (Certificado TEXT, CodInspecao INTEGER, Ordem INTEGER, Binario BLOB);" +
             "CREATE TABLE IF NOT EXISTS Veiculo (Placa TEXT, Chassi TEXT, Renavam TEXT, CpfCnpjProprietario TEXT, MarcaModelo TEXT, TipoVeiculo TEXT, AnoFabricacao INTEGER, AnoModelo INTEGER, Potencia REAL, Cilindradas REAL, CapacidadePassageiros INTEGER, CMT REAL, PBT REAL, CapacidadeCarga REAL, Cor TEXT, Especie TEXT, Categoria TEXT, Carrocaria TEXT, Combustivel TEXT, Indicadores TEXT, Observacoes TEXT);" +
             "CREATE TABLE IF NOT EXISTS AutorizacaoVeiculo (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, Chassi TEXT, DataCadastro TEXT, DataValidade TEXT, Situacao TEXT, Descricao TEXT);" +
-            "CREATE TABLE IF NOT EXISTS EscopoCSV (Codigo INTEGER PRIMARY KEY, Nome TEXT, TipoCSV INTEGER);" +
+            "CREATE TABLE IF NOT EXISTS EscopoCSV (Codigo INTEGER PRIMARY KEY, Nome TEXT);" +
             "CREATE TABLE IF NOT EXISTS AutorizacaoPrevia (Numero INTEGER PRIMARY KEY, Chassi TEXT, CodEscopo INTEGER, Descricao TEXT, Especie TEXT, TipoVeiculo TEXT, Carroceria TEXT, Combustivel TEXT, Lotacao INTEGER, Pdf BLOB);" +
             "CREATE TABLE IF NOT EXISTS Servico (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, CodOrgao INTEGER, Nome TEXT, Valor REAL, DescontoMaximo REAL, CondicoesContratuais TEXT, DocumentoLegal TEXT);" +
             "CREATE TABLE IF NOT EXISTS Captador (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, CodOrgao INTEGER, Nome TEXT);" +
@@ -56,11 +56,9 @@ namespace ZenvaTro.OIC.Servicos
             "CREATE TABLE IF NOT EXISTS InstaladorGNV (Numero INTEGER PRIMARY KEY, Nome TEXT, AtestadoQualidade TEXT);" +
             "CREATE TABLE IF NOT EXISTS EscopoCSVDadoEspecifico (CodEscopo INTEGER, Codigo INTEGER, Nome TEXT);" +
             "CREATE TABLE IF NOT EXISTS InspecaoCSV (NumeroCSV INTEGER PRIMARY KEY AUTOINCREMENT, DigitoVerificador INTEGER, CodOrgao INTEGER, DataInspecao TEXT, DataEmissao TEXT, Situacao INTEGER, Proprietario TEXT, CNPJ TEXT, CPF TEXT, Placa TEXT, Chassi TEXT, CodTipo INTEGER, NomeTipo TEXT, CodAutorizacao INTEGER, Conteudo TEXT, MotivoCancelamento INTEGER, ObservacaoCancelamento TEXT, NumeroDENATRANCancelamento INTEGER);" +
-<<<<<<< HEAD
-            "CREATE TABLE IF NOT EXISTS InspecaoCPSV (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, CodOrgao INTEGER, Numero INTEGER, DigitoVerificador INTEGER, DataHoraVistoria TEXT, DataHoraEmissao TEXT, Situacao INTEGER, Proprietario TEXT, Placa TEXT, Chassi TEXT, Conteudo TEXT, NumeroDENATRANCancelamento INTEGER, DataCancelamento TEXT);";
-=======
-            "CREATE TABLE IF NOT EXISTS ConsultaBIN (Numero INTEGER PRIMARY KEY, CodOrgao INTEGER, Chassi TEXT, DataHora TEXT);";
->>>>>>> bd1d4f5 (Negocio: CSV of the new flow (InspecaoCSVSerpro, its CI, CITV, BIN signals, prior authorizations), saved locally or sent through the portal, which numbers it, keeps it with its PDF and answers the BIN lookup from its vehicle register; CSV scopes and types)
+            "CREATE TABLE IF NOT EXISTS InspecaoCPSV (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, CodOrgao INTEGER, Numero INTEGER, DigitoVerificador INTEGER, DataHoraVistoria TEXT, DataHoraEmissao TEXT, Situacao INTEGER, Proprietario TEXT, Placa TEXT, Chassi TEXT, Conteudo TEXT, NumeroDENATRANCancelamento INTEGER, DataCancelamento TEXT);" +
+            "CREATE TABLE IF NOT EXISTS ConsultaBIN (Numero INTEGER PRIMARY KEY, CodOrgao INTEGER, Chassi TEXT, DataHora TEXT);" +
+            "CREATE TABLE IF NOT EXISTS TipoCSVEscopo (CodEscopo INTEGER PRIMARY KEY, TipoCSV INTEGER);";
 
         /// <summary>Abre o arquivo do portal, criando as tabelas que faltam.</summary>
         public static SqliteConnection Abrir()

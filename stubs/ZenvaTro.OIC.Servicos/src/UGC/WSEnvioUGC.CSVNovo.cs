@@ -1,7 +1,7 @@
 // Stand-in for the UGC portal's web service (see Portal.cs): the CSVs of the new flow, which the portal
 // relays to SERPRO (it numbers them, keeps them with their PDF and answers searches from what it
 // keeps), the CSV scopes, and the BIN lookup answered from the portal's vehicle register (tables
-// Veiculo, AutorizacaoPrevia, EscopoCSV).
+// Veiculo, AutorizacaoPrevia, EscopoCSV and the CSV type of each scope, TipoCSVEscopo).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -40,7 +40,7 @@ namespace ZenvaTro.OIC.Servicos.UGC
                     while (leitor.Read())
                         lista.Add(LerCSVNovo(leitor));
                 foreach (InspecaoCSVSerpro csv in lista)
-                    csv.Escopos = ListarEscopoCSV(conexao, "SELECT c.CodEscopo AS Codigo, e.Nome, e.TipoCSV FROM CSVNovoEscopo c LEFT JOIN EscopoCSV e ON e.Codigo = c.CodEscopo WHERE c.NumeroCSV = @p0 ORDER BY c.CodEscopo", csv.NumeroCSV);
+                    csv.Escopos = ListarEscopoCSV(conexao, "SELECT c.CodEscopo AS Codigo, e.Nome, t.TipoCSV FROM CSVNovoEscopo c LEFT JOIN EscopoCSV e ON e.Codigo = c.CodEscopo LEFT JOIN TipoCSVEscopo t ON t.CodEscopo = c.CodEscopo WHERE c.NumeroCSV = @p0 ORDER BY c.CodEscopo", csv.NumeroCSV);
             }
             return lista;
         }

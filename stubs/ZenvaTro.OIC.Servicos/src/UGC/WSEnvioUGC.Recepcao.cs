@@ -95,7 +95,7 @@ namespace ZenvaTro.OIC.Servicos.UGC
         {
             var inspecao = new InspecaoCSVSerpro();
             using (var conexao = Portal.Abrir())
-                inspecao.Escopos = ListarEscopoCSV(conexao, "SELECT DISTINCT e.Codigo, e.Nome, e.TipoCSV FROM AutorizacaoPrevia a JOIN EscopoCSV e ON e.Codigo = a.CodEscopo WHERE a.Chassi = @p0 ORDER BY e.Codigo", chassi);
+                inspecao.Escopos = ListarEscopoCSV(conexao, "SELECT DISTINCT e.Codigo, e.Nome, t.TipoCSV FROM AutorizacaoPrevia a JOIN EscopoCSV e ON e.Codigo = a.CodEscopo LEFT JOIN TipoCSVEscopo t ON t.CodEscopo = e.Codigo WHERE a.Chassi = @p0 ORDER BY e.Codigo", chassi);
             return inspecao;
         }
 
@@ -103,7 +103,7 @@ namespace ZenvaTro.OIC.Servicos.UGC
         public static List<EscopoCSV> ListarEscopoCSV()
         {
             using (var conexao = Portal.Abrir())
-                return ListarEscopoCSV(conexao, "SELECT Codigo, Nome, TipoCSV FROM EscopoCSV ORDER BY Codigo");
+                return ListarEscopoCSV(conexao, "SELECT e.Codigo, e.Nome, t.TipoCSV FROM EscopoCSV e LEFT JOIN TipoCSVEscopo t ON t.CodEscopo = e.Codigo ORDER BY e.Codigo");
         }
 
         /// <summary>O PDF da autorização prévia, como o SERPRO o emitiu; null se não há.</summary>
