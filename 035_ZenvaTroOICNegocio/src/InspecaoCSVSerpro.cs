@@ -286,7 +286,8 @@ namespace ZenvaTro.OIC.Negocio
         /// </summary>
         public byte[] SalvarDENATRAN()
         {
-            if (!Edicao && !Prossiga)
+            // O ciclomotor, sem placa nem chassi, não passa pela consulta na BIN.
+            if (!Edicao && !Prossiga && string.IsNullOrEmpty(Veiculo?.IdentificadorCiclomotor))
                 throw new InvalidOperationException("A consulta na BIN não permite emitir o CSV dos escopos marcados.");
             if (InspecaoMovelCSV != null)
                 CodInspecaoMovel = InspecaoMovelCSV.Codigo;

@@ -36,6 +36,14 @@ namespace ZenvaTro.OIC.Negocio
             Descricao = (codigoTipo == 11 ? "Traseira" : codigoTipo == 12 ? "Dianteira" : "Foto") + " " + data.ToString("dd/MM/yyyy HH:mm");
         }
 
+        /// <summary>Foto com o código do tipo; sem data, a de agora; sem descrição, a do tipo e da data.</summary>
+        public InspecaoFoto(byte[] binario, int codigoTipo, DateTime? data, string descricao)
+            : this(binario, codigoTipo, data ?? DateTime.Now)
+        {
+            if (descricao != null)
+                Descricao = descricao;
+        }
+
         /// <summary>As fotos do certificado guardadas no banco local com a inspeção, na ordem em que foram gravadas.</summary>
         public static List<InspecaoFoto> BuscarLocal(Certificado certificado, int codigoInspecao)
         {

@@ -134,6 +134,12 @@ namespace ZenvaTro.OIC.Negocio
             return WSEnvioUGC.ListarOrdemServicoVeiculo(placa, chassi, soOrgao).Select(os => (OrdemServico)os).ToList();
         }
 
+        /// <summary>Como o de três argumentos; o ciclomotor, sem placa nem chassi, é buscado pelo identificador no lugar do chassi.</summary>
+        public static List<OrdemServico> ListarOrdemServicoVeiculo(string placa, string chassi, bool soOrgao, string identificadorCiclomotor)
+        {
+            return ListarOrdemServicoVeiculo(placa, chassi ?? identificadorCiclomotor, soOrgao);
+        }
+
         /// <summary>
         /// Registra a ordem no portal (que dá o número e o número mensal) e guarda o cliente e o
         /// proprietário no banco local, para as próximas buscas.

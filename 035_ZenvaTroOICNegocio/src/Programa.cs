@@ -70,7 +70,9 @@ namespace ZenvaTro.OIC.Negocio
             "CREATE TABLE ChecklistTeste (CodChecklist INTEGER, Grupo TEXT, Teste TEXT);",
             // CPSVs salvos localmente antes do envio ao DETRAN (o certificado inteiro em Conteudo).
             "CREATE TABLE InspecaoCPSV (CodInspecaoMovel INTEGER PRIMARY KEY, Conteudo TEXT);",
-            "CREATE TABLE InspecaoCSVSerpro (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, CodInspecaoMovel INTEGER, Conteudo TEXT);"
+            "CREATE TABLE InspecaoCSVSerpro (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, CodInspecaoMovel INTEGER, Conteudo TEXT);",
+            // CSV de ciclomotor: um relatório de inspeção novo só escolhe as listas de verificação ativas.
+            "ALTER TABLE Checklist ADD COLUMN Ativo INTEGER DEFAULT 1;"
         };
 
         #endregion

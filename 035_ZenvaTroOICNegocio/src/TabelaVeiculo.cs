@@ -44,6 +44,7 @@ namespace ZenvaTro.OIC.Negocio
     public class MarcaModelo : TabelaVeiculo
     {
         public static List<MarcaModelo> BuscarTodos() { return Buscar<MarcaModelo>(); }
+        public static MarcaModelo Obter(int codigo) { return Obter<MarcaModelo>(codigo); }
     }
 
     public class TipoVeiculo : TabelaVeiculo

@@ -55,6 +55,13 @@ namespace ZenvaTro.OIC.Negocio
                 .Select(l => new Checklist { Codigo = Convert.ToInt32(l["Codigo"]), Nome = (string)l["Nome"], TipoChecklist = Convert.ToInt32(l["TipoChecklist"] is DBNull ? 0 : l["TipoChecklist"]) }).ToList();
         }
 
+        /// <summary>As listas de verificação ativas.</summary>
+        public static List<Checklist> BuscarTodosAtivos()
+        {
+            var ativas = Banco.Consultar("SELECT Codigo FROM Checklist WHERE Ativo = 1").Rows.Cast<DataRow>().Select(l => Convert.ToInt32(l["Codigo"])).ToList();
+            return BuscarTodos().Where(c => ativas.Contains(c.Codigo)).ToList();
+        }
+
         private List<GrupoTeste> _gruposTeste;
 
         /// <summary>Os grupos de testes da lista, na ordem em que foram cadastrados.</summary>

@@ -444,7 +444,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas {
                 // VeiculoOriginal is cleared and photos without image data are dropped before
                 // validation and sending, so neither reaches the authority.
                 _inspecao.VeiculoOriginal = null;
-                _inspecao.Fotos = _inspecao.Fotos.Where(x => x.Foto != null).ToList();
+                _inspecao.Fotos = _inspecao.Fotos.Where(x => x.Binario != null).ToList();
                 btnSalvarUGC.Enabled = false;
                 // This runs before validation, so a brake-tester record on a non-matching vehicle
                 // type is already gone when the form is validated.
@@ -495,7 +495,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas {
                 // The brake-tester record is kept only for these three type names; the comparison
                 // is exact and case-sensitive. A null vehicle or type keeps it untouched.
                 if (tipo != "Motocicleta" && tipo != "Motoneta" && tipo != "Ciclomotor")
-                    _inspecao.Frenometro = null;
+                    _inspecao.FrenagemMotocicleta = null;
             }
         }
 

@@ -163,6 +163,10 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
             this.btnCopiarObservacaoCI = new System.Windows.Forms.Button();
             this.btnCopiarChecklistRI = new System.Windows.Forms.Button();
             this.SuspendLayout();
+            this.bsInspecao.DataSource = typeof(ZenvaTro.OIC.Negocio.InspecaoCSVSerpro);
+            this.bsVeiculo.DataSource = typeof(ZenvaTro.OIC.Negocio.Veiculo);
+            this.bsCI.DataSource = typeof(ZenvaTro.OIC.Negocio.InspecaoCSVSerproCI);
+            this.bsInspecaoMovelCSV.DataSource = typeof(ZenvaTro.OIC.Negocio.InspecaoMovelCSV);
             this.timerAlertas.Interval = 1000;
             this.timerAlertas.Tick += new System.EventHandler(this.timerAlertas_Tick);
             this.tabDadosAtuais.Name = "tabDadosAtuais";

@@ -9,6 +9,8 @@ namespace ZenvaTro.OIC.Negocio.Enums
         /// <summary>O não conforme com o nome que o laudo de inspeção técnica usa.</summary>
         Reprovado = Nao_Conforme,
         /// <summary>O não conforme com o nome que o cadastro do CSV usa.</summary>
-        NaoConforme = Nao_Conforme
+        NaoConforme = Nao_Conforme,
+        /// <summary>O não conforme com o nome que o cadastro do CSV de ciclomotor usa.</summary>
+        ReprovadoParcial = Nao_Conforme
     }
 }

@@ -32,6 +32,11 @@ namespace ZenvaTro.OIC.Controles.Controles
         /// Monta a árvore com os grupos da lista de verificação; os testes já não conformes da
         /// inspeção vêm marcados.
         /// </summary>
+        public void Inicializa(List<GrupoTeste> grupos, List<InspecaoTeste> testes)
+        {
+            Inicializa(grupos, testes, true, string.Empty);
+        }
+
         public void Inicializa(List<GrupoTeste> grupos, List<InspecaoTeste> testes, bool editavel, string titulo)
         {
             treeView1.BeginUpdate();

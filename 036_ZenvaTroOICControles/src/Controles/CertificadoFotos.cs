@@ -63,10 +63,32 @@ namespace ZenvaTro.OIC.Controles.Controles
             InspecaoFoto.GravarLocal(certificado, codigo, _fotos);
         }
 
-        /// <summary>Envia as fotos ao portal com a inspeção emitida.</summary>
-        public void SalvarFoto(int codigo)
+        /// <summary>Envia as fotos ao portal com a inspeção emitida; devolve os erros do envio.</summary>
+        public List<string> SalvarFoto(int codigo)
         {
-            WSEnvioUGC.GravarFotos(Certificado.ToString(), codigo, _fotos.Select(f => f.Binario).ToList());
+            var erros = new List<string>();
+            try
+            {
+                WSEnvioUGC.GravarFotos(Certificado.ToString(), codigo, _fotos.Select(f => f.Binario).ToList());
+            }
+            catch (Exception e)
+            {
+                erros.Add(e.Message);
+            }
+            return erros;
+        }
+
+        /// <summary>Acrescenta à lista a foto dada (ex.: a da linha de inspeção).</summary>
+        public void PopularFoto(InspecaoFoto foto)
+        {
+            _fotos.Add(foto);
+            Atualiza();
+        }
+
+        /// <summary>Como o Validar de quatro argumentos; com exigirSempre, também a inspeção conforme precisa de ao menos uma foto.</summary>
+        public bool Validar(ErrorProvider erros, bool conforme, int minimo, int maximo, bool exigirSempre)
+        {
+            return Validar(erros, conforme && !exigirSempre, minimo, maximo);
         }
 
         /// <summary>

@@ -54,6 +54,15 @@ namespace ZenvaTro.OIC.Controles.Controles
         }
 
         /// <summary>
+        /// Como ValidarSerpro(tipo); alcoolemia diz que o escopo de alcoolemia foi marcado, cuja
+        /// medição não passa pela linha e não é validada aqui.
+        /// </summary>
+        public bool ValidarSerpro(TipoVeiculo tipo, bool alcoolemia)
+        {
+            return ValidarSerpro(tipo);
+        }
+
+        /// <summary>
         /// Converte a tara digitada em daN para kg (1 daN = 1,0197 kg), põe o valor na tara e o
         /// devolve.
         /// </summary>

@@ -44,6 +44,12 @@ namespace ZenvaTro.OIC.Controles.Formularios.Consultas
             pnlConteudo.Controls.Add(btnSelecionar);
         }
 
+        /// <summary>Ordens do ciclomotor, que tem o identificador no lugar do chassi.</summary>
+        public FormOrdemServico(List<OrdemServico> dados, NumeroPlaca placa, NumeroChassi chassi, Certificado certificado, string identificadorCiclomotor)
+            : this(dados, placa, chassi ?? identificadorCiclomotor, certificado)
+        {
+        }
+
         /// <summary>A ordem escolhida.</summary>
         public OrdemServico Saida { get; private set; }
     }

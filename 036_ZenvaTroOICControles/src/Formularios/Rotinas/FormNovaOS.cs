@@ -33,6 +33,12 @@ namespace ZenvaTro.OIC.Controles.Formularios.Rotinas
             btnSalvar.Click += (s, e) => Salvar();
         }
 
+        /// <summary>Ordem para o ciclomotor, que tem o identificador no lugar do chassi.</summary>
+        public FormNovaOS(NumeroPlaca placa, NumeroChassi chassi, string identificadorCiclomotor) : this(placa, chassi)
+        {
+            _os.Chassi = chassi?.Valor ?? identificadorCiclomotor;
+        }
+
         /// <summary>A ordem gravada.</summary>
         public OrdemServico Saida { get; private set; }
 
