@@ -61,7 +61,11 @@ namespace ZenvaTro.OIC.Testes.Telas
             Apoio.Mensagens(() => Apoio.Clicar(tela, "btnConsultarBIN"));
             var inspecao = Apoio.Campo<InspecaoCPSV>(tela, "_inspecao");
             inspecao.Veiculo.UF = UF.Obter("RS");
-            inspecao.NumeroOS = "15";
+            Apoio.Campo<TabControl>(tela, "tabControl1").SelectedTab = Apoio.Campo<TabPage>(tela, "tbpProprietario");
+            var os = Apoio.Campo<TextBox>(tela, "txtOS");
+            os.Focus();
+            os.Text = "15";
+            Apoio.Campo<TextBox>(tela, "txtNF").Focus();
             var proprietario = Apoio.Campo<Proprietario>(tela, "proprietario1");
             Apoio.Campo<TextBox>(proprietario, "txtNome").Text = "Maria Souza";
             Apoio.Campo<TextBox>(proprietario, "txtDocumento").Text = "52998224725";

@@ -137,6 +137,26 @@ namespace ZenvaTro.OIC.Controles.Formularios
 
         #endregion
 
+        /// <summary>
+        /// Depois do Load das telas: sob o Mono, os controles das abas ainda não mostradas não se ligam
+        /// às fontes de dados sozinhos; recebem aqui o contexto de ligação da janela.
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            LigaControles(Controls);
+        }
+
+        private void LigaControles(Control.ControlCollection controles)
+        {
+            foreach (Control controle in controles)
+            {
+                if (controle.DataBindings.Count > 0 && !controle.DataBindings[0].IsBinding)
+                    controle.BindingContext = BindingContext;
+                LigaControles(controle.Controls);
+            }
+        }
+
         #region Eventos dos BindingSource
 
         /// <summary>
