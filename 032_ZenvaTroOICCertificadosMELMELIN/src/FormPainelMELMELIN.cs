@@ -37,6 +37,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN
             AdicionaTela("Consultas", "Consultar Laudo SISLIT", () => new FormRelatorioLaudoSISLIT());
             AdicionaTela("Consultas", "Consultar Autorizações CSV - Antigo", () => new FormRelatorioAutorizacao());
             AdicionaTela("Consultas", "Consultar CPSV", () => new FormRelatorioCPSV());
+            AdicionaTela("Consultas", "Consultar Autorizações CSV - Novo", () => new FormRelatorioAutorizacaoNovo());
             AdicionaCadastro("CPSV", inspecao => new FormCadastrarCPSV(inspecao));
         }
     }

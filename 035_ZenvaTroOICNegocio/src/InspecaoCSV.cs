@@ -15,6 +15,7 @@ namespace ZenvaTro.OIC.Negocio
 
         public InspecaoMovelCSV InspecaoMovelCSV { get; set; }
         public int? NumeroAutorizacao { get; set; }
+        public int? NumeroCSV { get; set; }
 
         #endregion
 

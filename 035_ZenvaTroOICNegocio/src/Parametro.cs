@@ -28,6 +28,10 @@ namespace ZenvaTro.OIC.Negocio
         /// <summary>Margens (mm) do selo GNV; null até a primeira impressão.</summary>
         public decimal? MargemEsquerdaSeloGNV { get; set; }
         public decimal? MargemSuperiorSeloGNV { get; set; }
+
+        /// <summary>Margens (mm) do CITV (formulários novo e antigo); null até a primeira impressão.</summary>
+        public decimal? MargemEsquerdaCITV { get; set; }
+        public decimal? MargemSuperiorCITV { get; set; }
         /// <summary>Logotipo do organismo nos documentos.</summary>
         public byte[] Logo { get; set; }
 

@@ -5,19 +5,13 @@ using System.Windows.Forms;
 using Microsoft.Reporting.WinForms;
 using ZenvaTro.OIC.Controles.Dialogos;
 using ZenvaTro.OIC.Controles.Formularios;
-using ZenvaTro.OIC.Controles.Tabelas;
 using ZenvaTro.OIC.Negocio;
 using ZenvaTro.OIC.Negocio.Cadastro;
 using ZenvaTro.OIC.Relatorios;
 using ZenvaTro.OIC.Servicos;
-using ZenvaTro.OIC.Uteis.Extensoes;
 using ZenvaTro.OIC.Controles;
-using ZenvaTro.OIC.Negocio.Constantes;
-using ZenvaTro.OIC.NegocioServicos.Ars;
 using System.Windows;
 using ZenvaTro.OIC.Uteis;
-using ZenvaTro.OIC.Servicos.Dependencies.SERPRO;
-using ZenvaTro.OIC.Servicos.Dependencies.SERPRO.Dtos;
 
 namespace ZenvaTro.OIC.CertificadosMELMELIN.Impressoes
 {

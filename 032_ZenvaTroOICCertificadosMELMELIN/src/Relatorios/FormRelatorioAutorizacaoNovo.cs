@@ -138,7 +138,6 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Relatorios
                 var _cmnImprimir = new DataGridViewLinkColumn
                 {
                     HeaderText = "Imprimir",
-                    Text = "Imprimir",
                     ReadOnly = true
                 };
 

@@ -6,6 +6,7 @@ using ZenvaTro.OIC.Controles.Formularios;
 using ZenvaTro.OIC.Negocio;
 using ZenvaTro.OIC.Negocio.Enums;
 using ZenvaTro.OIC.Uteis;
+using UGC.Comum.Negocio.Dominio;
 using Dominio = UGC.Comum.Negocio.Dominio;
 
 namespace ZenvaTro.OIC.CertificadosMELMELIN.Relatorios
