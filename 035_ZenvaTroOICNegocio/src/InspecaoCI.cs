@@ -46,6 +46,49 @@ namespace ZenvaTro.OIC.Negocio
             CopiarInspecaoMovel(inspecaoMovel);
         }
 
+        /// <summary>O relatório de inspeção preenchido junto com o CSV do fluxo novo (para visualizar ou gravar).</summary>
+        public InspecaoCI(InspecaoCSVSerpro csv) : this()
+        {
+            Tipo = csv.CI.TipoCI;
+            EscopoAcreditacao = csv.CI.EscopoAcreditacao;
+            Inspetor = csv.CI.Inspetor;
+            ResponsavelTecnico = csv.CI.ResponsavelTecnico;
+            CheckList = csv.CI.Checklist;
+            DataInspecao = csv.CI.DataInspecao;
+            DataEmissao = csv.CI.DataEmissao;
+            DataValidade = csv.CI.DataVencimento;
+            NumeroOS = csv.NumeroOS;
+            NotaFiscal = csv.NumeroNF;
+            NumeroCSVNovo = csv.NumeroCSV;
+            Reinspecao = csv.Reinspecao;
+            NumeroReinspecao = csv.CI.NumeroReinspecao;
+            NomeCondutor = csv.NomeCondutor;
+            Procedimento = csv.CI.Procedimentos;
+            DocumentosReferencia = csv.CI.DocumentosReferencia;
+            ReferenciaModelo = csv.CI.ReferenciaModelo;
+            Modificacao = csv.CI.Modificacao;
+            Observacao = csv.CI.Observacao;
+            Veiculo = csv.Veiculo;
+            GNV = csv.GNV;
+            Sinistro = csv.Sinistro;
+            Opacidade = csv.Opacidade;
+            AnaliseGasesCL = csv.AnaliseGasesCL;
+            AnaliseGasesGNV = csv.AnaliseGasesGNV;
+            LinhaMecanizada = csv.LinhaMecanizada;
+            FrenagemMotocicleta = csv.FrenagemMotocicleta;
+            TodosItensChecklist = csv.CI.TodosItensChecklist;
+            NomeProprietario = csv.NomeProprietario;
+            DocumentoProprietario = csv.DocumentoProprietario;
+            Endereco = csv.Endereco;
+            Bairro = csv.Bairro;
+            MunicipioProprietario = csv.MunicipioProprietario;
+            UFProprietario = csv.UFProprietario;
+            CEP = csv.CEP;
+            Telefone = csv.Telefone;
+            Email = csv.Email;
+            Fotos = csv.CI.Fotos;
+        }
+
         private static readonly XmlSerializer Serializador = new XmlSerializer(typeof(InspecaoCI));
 
         protected override string NomeCertificado { get { return "CI"; } }

@@ -19,7 +19,7 @@ namespace ZenvaTro.OIC.Negocio
     /// local até ser enviado; enviado, o portal o repassa ao SERPRO e o guarda (campos de busca à parte
     /// e a inspeção inteira como documento).
     /// </summary>
-    public class InspecaoCSVSerpro : Inspecao, IMedicao
+    public partial class InspecaoCSVSerpro : Inspecao, IMedicao
     {
         /// <summary>Escopos de GNV (instalação, retirada e periódica): o CSV com um deles traz o sistema de GNV.</summary>
         public static readonly int[] EscoposGNV = { 1007, 1079, 2002 };
@@ -104,9 +104,9 @@ namespace ZenvaTro.OIC.Negocio
         public InspecaoSinistro Sinistro { get; set; }
         public InspecaoCITV CITV { get; set; }
 
-        public Medicao Opacidade { get; set; }
-        public Medicao AnaliseGasesCL { get; set; }
-        public Medicao AnaliseGasesGNV { get; set; }
+        public InspecaoOpacidade Opacidade { get; set; }
+        public InspecaoAnaliseGases AnaliseGasesCL { get; set; }
+        public InspecaoAnaliseGases AnaliseGasesGNV { get; set; }
         public Medicao LinhaMecanizada { get; set; }
         public Medicao FrenagemMotocicleta { get; set; }
 
@@ -331,47 +331,7 @@ namespace ZenvaTro.OIC.Negocio
 
         private void GravarCI()
         {
-            CIFinal = new InspecaoCI
-            {
-                Tipo = CI.TipoCI,
-                EscopoAcreditacao = CI.EscopoAcreditacao,
-                Inspetor = CI.Inspetor,
-                ResponsavelTecnico = CI.ResponsavelTecnico,
-                CheckList = CI.Checklist,
-                DataInspecao = CI.DataInspecao,
-                DataEmissao = CI.DataEmissao,
-                DataValidade = CI.DataVencimento,
-                NumeroOS = NumeroOS,
-                NotaFiscal = NumeroNF,
-                NumeroCSVNovo = NumeroCSV,
-                Reinspecao = Reinspecao,
-                NumeroReinspecao = CI.NumeroReinspecao,
-                NomeCondutor = NomeCondutor,
-                Procedimento = CI.Procedimentos,
-                DocumentosReferencia = CI.DocumentosReferencia,
-                ReferenciaModelo = CI.ReferenciaModelo,
-                Modificacao = CI.Modificacao,
-                Observacao = CI.Observacao,
-                Veiculo = Veiculo,
-                GNV = GNV,
-                Sinistro = Sinistro,
-                Opacidade = Opacidade,
-                AnaliseGasesCL = AnaliseGasesCL,
-                AnaliseGasesGNV = AnaliseGasesGNV,
-                LinhaMecanizada = LinhaMecanizada,
-                FrenagemMotocicleta = FrenagemMotocicleta,
-                TodosItensChecklist = CI.TodosItensChecklist,
-                NomeProprietario = NomeProprietario,
-                DocumentoProprietario = DocumentoProprietario,
-                Endereco = Endereco,
-                Bairro = Bairro,
-                MunicipioProprietario = MunicipioProprietario,
-                UFProprietario = UFProprietario,
-                CEP = CEP,
-                Telefone = Telefone,
-                Email = Email,
-                Fotos = CI.Fotos
-            };
+            CIFinal = new InspecaoCI(this);
             CIFinal.Grava();
         }
 

@@ -9,7 +9,7 @@ namespace ZenvaTro.OIC.Negocio
     /// Relatório de inspeção (CI) preenchido junto com o CSV do fluxo novo; ao enviar o CSV ele é
     /// gravado como relatório de inspeção do organismo (InspecaoCSVSerpro.CIFinal).
     /// </summary>
-    public class InspecaoCSVSerproCI
+    public partial class InspecaoCSVSerproCI
     {
         public InspecaoCSVSerproCI()
         {

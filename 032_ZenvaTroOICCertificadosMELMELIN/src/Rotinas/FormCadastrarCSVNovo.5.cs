@@ -515,7 +515,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
             this.txtMarcaModelo.Size = new System.Drawing.Size(300, 22);
             this.txtMarcaModelo.AccessibleName = "Marca/Modelo";
             this.grpVeiculo.Controls.Add(this.txtMarcaModelo);
-            this.txtMarcaModelo.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bsVeiculo, "Marca", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.txtMarcaModelo.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bsVeiculo, "Marca", true, System.Windows.Forms.DataSourceUpdateMode.Never));
             this.txtMarcaModelo.ReadOnly = true;
             this.btnMarcaModelo.Name = "btnMarcaModelo";
             this.btnMarcaModelo.Location = new System.Drawing.Point(200, 76);
@@ -531,7 +531,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
             this.cmbCategoriaVeiculo.AccessibleName = "Categoria *";
             this.cmbCategoriaVeiculo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.grpVeiculo.Controls.Add(this.cmbCategoriaVeiculo);
-            this.cmbCategoriaVeiculo.DataBindings.Add(new System.Windows.Forms.Binding("SelectedItem", this.bsVeiculo, "Categoria", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation));
+            this.cmbCategoriaVeiculo.DataBindings.Add(new System.Windows.Forms.Binding("SelectedItem", this.bsVeiculo, "Categoria", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation) { DataSourceNullValue = null });
             this.cmbTipoVeiculo.Name = "cmbTipoVeiculo";
             var lbl_cmbTipoVeiculo = new System.Windows.Forms.Label { Text = "Tipo *", AutoSize = true, Location = new System.Drawing.Point(10, 135) };
             this.grpVeiculo.Controls.Add(lbl_cmbTipoVeiculo);
@@ -540,7 +540,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
             this.cmbTipoVeiculo.AccessibleName = "Tipo *";
             this.cmbTipoVeiculo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.grpVeiculo.Controls.Add(this.cmbTipoVeiculo);
-            this.cmbTipoVeiculo.DataBindings.Add(new System.Windows.Forms.Binding("SelectedItem", this.bsVeiculo, "Tipo", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation));
+            this.cmbTipoVeiculo.DataBindings.Add(new System.Windows.Forms.Binding("SelectedItem", this.bsVeiculo, "Tipo", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation) { DataSourceNullValue = null });
             this.cmbEspecie.Name = "cmbEspecie";
             var lbl_cmbEspecie = new System.Windows.Forms.Label { Text = "Espécie *", AutoSize = true, Location = new System.Drawing.Point(10, 163) };
             this.grpVeiculo.Controls.Add(lbl_cmbEspecie);
@@ -549,7 +549,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
             this.cmbEspecie.AccessibleName = "Espécie *";
             this.cmbEspecie.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.grpVeiculo.Controls.Add(this.cmbEspecie);
-            this.cmbEspecie.DataBindings.Add(new System.Windows.Forms.Binding("SelectedItem", this.bsVeiculo, "Especie", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation));
+            this.cmbEspecie.DataBindings.Add(new System.Windows.Forms.Binding("SelectedItem", this.bsVeiculo, "Especie", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation) { DataSourceNullValue = null });
             this.cmbCor.Name = "cmbCor";
             var lbl_cmbCor = new System.Windows.Forms.Label { Text = "Cor *", AutoSize = true, Location = new System.Drawing.Point(10, 191) };
             this.grpVeiculo.Controls.Add(lbl_cmbCor);
@@ -558,7 +558,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
             this.cmbCor.AccessibleName = "Cor *";
             this.cmbCor.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.grpVeiculo.Controls.Add(this.cmbCor);
-            this.cmbCor.DataBindings.Add(new System.Windows.Forms.Binding("SelectedItem", this.bsVeiculo, "Cor", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation));
+            this.cmbCor.DataBindings.Add(new System.Windows.Forms.Binding("SelectedItem", this.bsVeiculo, "Cor", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation) { DataSourceNullValue = null });
             this.cmbCombustivel.Name = "cmbCombustivel";
             var lbl_cmbCombustivel = new System.Windows.Forms.Label { Text = "Combustível *", AutoSize = true, Location = new System.Drawing.Point(10, 219) };
             this.grpVeiculo.Controls.Add(lbl_cmbCombustivel);
@@ -567,7 +567,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
             this.cmbCombustivel.AccessibleName = "Combustível *";
             this.cmbCombustivel.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.grpVeiculo.Controls.Add(this.cmbCombustivel);
-            this.cmbCombustivel.DataBindings.Add(new System.Windows.Forms.Binding("SelectedItem", this.bsVeiculo, "Combustivel", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation));
+            this.cmbCombustivel.DataBindings.Add(new System.Windows.Forms.Binding("SelectedItem", this.bsVeiculo, "Combustivel", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation) { DataSourceNullValue = null });
             this.cmbCarrocaria.Name = "cmbCarrocaria";
             var lbl_cmbCarrocaria = new System.Windows.Forms.Label { Text = "Carroçaria *", AutoSize = true, Location = new System.Drawing.Point(10, 247) };
             this.grpVeiculo.Controls.Add(lbl_cmbCarrocaria);
@@ -576,7 +576,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
             this.cmbCarrocaria.AccessibleName = "Carroçaria *";
             this.cmbCarrocaria.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.grpVeiculo.Controls.Add(this.cmbCarrocaria);
-            this.cmbCarrocaria.DataBindings.Add(new System.Windows.Forms.Binding("SelectedItem", this.bsVeiculo, "Carrocaria", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation));
+            this.cmbCarrocaria.DataBindings.Add(new System.Windows.Forms.Binding("SelectedItem", this.bsVeiculo, "Carrocaria", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation) { DataSourceNullValue = null });
             this.cmbMunicipioVeiculo.Name = "cmbMunicipioVeiculo";
             var lbl_cmbMunicipioVeiculo = new System.Windows.Forms.Label { Text = "Município *", AutoSize = true, Location = new System.Drawing.Point(10, 275) };
             this.grpVeiculo.Controls.Add(lbl_cmbMunicipioVeiculo);
@@ -585,7 +585,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
             this.cmbMunicipioVeiculo.AccessibleName = "Município *";
             this.cmbMunicipioVeiculo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.grpVeiculo.Controls.Add(this.cmbMunicipioVeiculo);
-            this.cmbMunicipioVeiculo.DataBindings.Add(new System.Windows.Forms.Binding("SelectedItem", this.bsVeiculo, "Municipio", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation));
+            this.cmbMunicipioVeiculo.DataBindings.Add(new System.Windows.Forms.Binding("SelectedItem", this.bsVeiculo, "Municipio", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation) { DataSourceNullValue = null });
             this.nudAnoFabricacao.Name = "nudAnoFabricacao";
             var lbl_nudAnoFabricacao = new System.Windows.Forms.Label { Text = "Ano de fabricação *", AutoSize = true, Location = new System.Drawing.Point(10, 303) };
             this.grpVeiculo.Controls.Add(lbl_nudAnoFabricacao);
@@ -767,7 +767,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
             this.cbxInspetorPortal.AccessibleName = "Inspetor *";
             this.cbxInspetorPortal.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.grpCSV.Controls.Add(this.cbxInspetorPortal);
-            this.cbxInspetorPortal.DataBindings.Add(new System.Windows.Forms.Binding("SelectedItem", this.bsInspecao, "InspetorCSV", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation));
+            this.cbxInspetorPortal.DataBindings.Add(new System.Windows.Forms.Binding("SelectedItem", this.bsInspecao, "InspetorCSV", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation) { DataSourceNullValue = null });
             this.cbxResponsavelPortal.Name = "cbxResponsavelPortal";
             var lbl_cbxResponsavelPortal = new System.Windows.Forms.Label { Text = "Responsável técnico *", AutoSize = true, Location = new System.Drawing.Point(10, 79) };
             this.grpCSV.Controls.Add(lbl_cbxResponsavelPortal);
@@ -776,7 +776,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
             this.cbxResponsavelPortal.AccessibleName = "Responsável técnico *";
             this.cbxResponsavelPortal.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.grpCSV.Controls.Add(this.cbxResponsavelPortal);
-            this.cbxResponsavelPortal.DataBindings.Add(new System.Windows.Forms.Binding("SelectedItem", this.bsInspecao, "ResponsavelTecnicoCSV", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation));
+            this.cbxResponsavelPortal.DataBindings.Add(new System.Windows.Forms.Binding("SelectedItem", this.bsInspecao, "ResponsavelTecnicoCSV", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation) { DataSourceNullValue = null });
             this.cmbObservacaoCSV.Name = "cmbObservacaoCSV";
             var lbl_cmbObservacaoCSV = new System.Windows.Forms.Label { Text = "Adicionar observação", AutoSize = true, Location = new System.Drawing.Point(10, 107) };
             this.grpCSV.Controls.Add(lbl_cmbObservacaoCSV);
@@ -873,7 +873,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
             this.cmbEscopoAcreditacao.AccessibleName = "Escopo de acreditação *";
             this.cmbEscopoAcreditacao.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.tbpCIDados.Controls.Add(this.cmbEscopoAcreditacao);
-            this.cmbEscopoAcreditacao.DataBindings.Add(new System.Windows.Forms.Binding("SelectedItem", this.bsCI, "EscopoAcreditacao", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation));
+            this.cmbEscopoAcreditacao.DataBindings.Add(new System.Windows.Forms.Binding("SelectedItem", this.bsCI, "EscopoAcreditacao", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation) { DataSourceNullValue = null });
             this.cmbInspetor.Name = "cmbInspetor";
             var lbl_cmbInspetor = new System.Windows.Forms.Label { Text = "Inspetor", AutoSize = true, Location = new System.Drawing.Point(10, 191) };
             this.tbpCIDados.Controls.Add(lbl_cmbInspetor);
@@ -882,7 +882,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
             this.cmbInspetor.AccessibleName = "Inspetor";
             this.cmbInspetor.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.tbpCIDados.Controls.Add(this.cmbInspetor);
-            this.cmbInspetor.DataBindings.Add(new System.Windows.Forms.Binding("SelectedItem", this.bsCI, "Inspetor", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation));
+            this.cmbInspetor.DataBindings.Add(new System.Windows.Forms.Binding("SelectedItem", this.bsCI, "Inspetor", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation) { DataSourceNullValue = null });
             this.cmbResponsavelTecnico.Name = "cmbResponsavelTecnico";
             var lbl_cmbResponsavelTecnico = new System.Windows.Forms.Label { Text = "Responsável técnico", AutoSize = true, Location = new System.Drawing.Point(10, 219) };
             this.tbpCIDados.Controls.Add(lbl_cmbResponsavelTecnico);
@@ -891,7 +891,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
             this.cmbResponsavelTecnico.AccessibleName = "Responsável técnico";
             this.cmbResponsavelTecnico.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.tbpCIDados.Controls.Add(this.cmbResponsavelTecnico);
-            this.cmbResponsavelTecnico.DataBindings.Add(new System.Windows.Forms.Binding("SelectedItem", this.bsCI, "ResponsavelTecnico", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation));
+            this.cmbResponsavelTecnico.DataBindings.Add(new System.Windows.Forms.Binding("SelectedItem", this.bsCI, "ResponsavelTecnico", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation) { DataSourceNullValue = null });
             this.cmbProcedimento.Name = "cmbProcedimento";
             var lbl_cmbProcedimento = new System.Windows.Forms.Label { Text = "Adicionar procedimento", AutoSize = true, Location = new System.Drawing.Point(10, 247) };
             this.tbpCIDados.Controls.Add(lbl_cmbProcedimento);
@@ -1126,6 +1126,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
             this.cmbTipoMonta.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.grpSinistro.Controls.Add(this.cmbTipoMonta);
             this.cmbTipoMonta.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.bsSinistro, "Monta", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation));
+            this.cmbTipoMonta.DataBindings[0].DataSourceNullValue = ZenvaTro.OIC.Negocio.Enums.TipoMonta.ACrescentar;
             this.cmbUFOrigem.Name = "cmbUFOrigem";
             var lbl_cmbUFOrigem = new System.Windows.Forms.Label { Text = "UF de origem", AutoSize = true, Location = new System.Drawing.Point(10, 51) };
             this.grpSinistro.Controls.Add(lbl_cmbUFOrigem);
@@ -1134,7 +1135,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
             this.cmbUFOrigem.AccessibleName = "UF de origem";
             this.cmbUFOrigem.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.grpSinistro.Controls.Add(this.cmbUFOrigem);
-            this.cmbUFOrigem.DataBindings.Add(new System.Windows.Forms.Binding("SelectedItem", this.bsSinistro, "UFOrigem", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation));
+            this.cmbUFOrigem.DataBindings.Add(new System.Windows.Forms.Binding("SelectedItem", this.bsSinistro, "UFOrigem", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation) { DataSourceNullValue = null });
             this.dadosEspecificos.Name = "dadosEspecificos";
             this.dadosEspecificos.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tabDadosEspecificos.Controls.Add(this.dadosEspecificos);
@@ -1149,7 +1150,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
             this.cmbChecklist.AccessibleName = "Checklist";
             this.cmbChecklist.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.tbpInconformidade.Controls.Add(this.cmbChecklist);
-            this.cmbChecklist.DataBindings.Add(new System.Windows.Forms.Binding("SelectedItem", this.bsInspecao, "CheckList", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation));
+            this.cmbChecklist.DataBindings.Add(new System.Windows.Forms.Binding("SelectedItem", this.bsInspecao, "CheckList", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation) { DataSourceNullValue = null });
             this.cmbChecklist.SelectedIndexChanged += new System.EventHandler(this.cmbChecklist_SelectedIndexChanged);
             this.btnCopiarChecklistRI.Name = "btnCopiarChecklistRI";
             this.btnCopiarChecklistRI.Location = new System.Drawing.Point(200, 48);

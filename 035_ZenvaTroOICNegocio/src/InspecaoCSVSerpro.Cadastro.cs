@@ -1,0 +1,68 @@
+using System.Linq;
+using System.Xml.Serialization;
+
+namespace ZenvaTro.OIC.Negocio
+{
+    public partial class InspecaoCSVSerpro
+    {
+        Medicao IMedicao.Opacidade { get { return Opacidade; } set { Opacidade = (InspecaoOpacidade)value; } }
+        Medicao IMedicao.AnaliseGasesCL { get { return AnaliseGasesCL; } set { AnaliseGasesCL = (InspecaoAnaliseGases)value; } }
+        Medicao IMedicao.AnaliseGasesGNV { get { return AnaliseGasesGNV; } set { AnaliseGasesGNV = (InspecaoAnaliseGases)value; } }
+
+        /// <summary>CPF do proprietário (o documento, quando ele tem onze algarismos).</summary>
+        [XmlIgnore]
+        public string CPF
+        {
+            get { return Digitos(DocumentoProprietario).Length == 11 ? DocumentoProprietario : string.Empty; }
+            set { if (!string.IsNullOrEmpty(Digitos(value))) DocumentoProprietario = value; }
+        }
+
+        /// <summary>CNPJ do proprietário (o documento, quando ele tem catorze algarismos).</summary>
+        [XmlIgnore]
+        public string CNPJ
+        {
+            get { return Digitos(DocumentoProprietario).Length == 14 ? DocumentoProprietario : string.Empty; }
+            set { if (!string.IsNullOrEmpty(Digitos(value))) DocumentoProprietario = value; }
+        }
+
+        private static string Digitos(string texto)
+        {
+            return new string((texto ?? string.Empty).Where(char.IsDigit).ToArray());
+        }
+
+        /// <summary>O proprietário como a tela o tem.</summary>
+        public void CopiarCliente(Cliente cliente)
+        {
+            NomeProprietario = cliente.Proprietario;
+            DocumentoProprietario = string.IsNullOrEmpty(cliente.CPF) ? cliente.CNPJ : cliente.CPF;
+            Endereco = cliente.Endereco;
+            CEP = cliente.CEP;
+            MunicipioProprietario = cliente.Municipio;
+            UFProprietario = cliente.UF?.Sigla;
+            Telefone = cliente.Telefone;
+            Email = cliente.Email;
+        }
+
+        /// <summary>O número da ordem de serviço escolhida, o proprietário e o condutor dela.</summary>
+        public void CopiarOrdemServico(OrdemServico os)
+        {
+            NumeroOS = os.Numero.ToString();
+            if (!string.IsNullOrEmpty(os.NotaFiscal))
+                NumeroNF = os.NotaFiscal;
+            if (!string.IsNullOrEmpty(os.NomeProprietario))
+            {
+                NomeProprietario = os.NomeProprietario;
+                DocumentoProprietario = string.IsNullOrEmpty(os.CPFProprietario) ? os.CNPJProprietario : os.CPFProprietario;
+                Endereco = os.EnderecoProprietario;
+                Bairro = os.BairroProprietario;
+                CEP = os.CEPProprietario;
+                MunicipioProprietario = os.CidadeProprietario?.Nome;
+                UFProprietario = os.CidadeProprietario?.UF?.Sigla;
+                Telefone = os.TelefoneProprietario;
+                Email = os.EmailProprietario;
+            }
+            if (!string.IsNullOrEmpty(os.NomeCondutor))
+                NomeCondutor = os.NomeCondutor;
+        }
+    }
+}
