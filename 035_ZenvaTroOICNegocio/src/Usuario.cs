@@ -71,5 +71,11 @@ namespace ZenvaTro.OIC.Negocio
         {
             return new Usuario { Codigo = portal.Codigo, CodUGC = portal.Codigo, Nome = portal.Nome, CPF = portal.CPF, CREA = portal.CREA, NumeroDENATRAN = portal.NumeroDENATRAN };
         }
+
+        /// <summary>O nome, como as telas mostram o inspetor e o responsável técnico.</summary>
+        public override string ToString()
+        {
+            return Nome;
+        }
     }
 }

@@ -84,6 +84,7 @@ namespace ZenvaTro.OIC.Testes.Telas
                 Assert.Contains("VW/GOL", File.ReadAllText(Path.Combine("zenvatro", "cpsv_" + codigo + ".html")));
                 var mensagens = Apoio.Mensagens(() => Apoio.Clicar(tela, "btnSalvarUGC"), DialogResult.Yes, LerDigital(), Apoio.EscolherPasta(_pasta));
                 Assert.Equal(new[] { "O Responsável Técnico também deve constar como Inspetor?" }, mensagens);
+                Assert.Equal("Rita Tecnica", Apoio.Campo<Label>(tela, "lblNomeRT").Text);
             }
             string pdf = Leitor.Texto(File.ReadAllBytes(_pasta + "\\" + codigo + "-CPSV1.pdf"));
             Assert.Contains("000000001-", pdf);
