@@ -20,6 +20,8 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN
             AdicionaTela("Rotinas", "Cadastro de Relatório de Inspeção", () => new FormCadastrarCI());
             AdicionaTela("Consultas", "Consultar Relatório de Inspeção", () => new FormRelatorioCI());
             AdicionaCadastro("Relatório de Inspeção", inspecao => new FormCadastrarCI(inspecao));
+            // A lista traz a inspeção sem as fotos, que a tela do ciclomotor lê ao abrir.
+            AdicionaCadastro("CSV - Ciclomotor", inspecao => { inspecao.CarregaObjeto(); return new FormCadastrarCSVCiclomotor(inspecao); });
             AdicionaTela("Impressões", "5 - Imprimir Selo Acessibilidade Urbano", () => new FormImprimirSeloUrbano());
             AdicionaTela("Impressões", "5 - Imprimir Selo Acessibilidade Rodoviário", () => new FormImprimirSeloRodoviario());
             AdicionaTela("Consultas", "Consultar Relatórios de Inspeção de Linha", () => new FormRelatorioLinha());
