@@ -243,7 +243,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
             this.cmbCategoriaVeiculo.Size = new System.Drawing.Size(300, 22);
             this.cmbCategoriaVeiculo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.grpVeiculo.Controls.Add(this.cmbCategoriaVeiculo);
-            this.cmbCategoriaVeiculo.DataBindings.Add(new System.Windows.Forms.Binding("SelectedItem", this.bsVeiculo, "Categoria", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.cmbCategoriaVeiculo.DataBindings.Add(new System.Windows.Forms.Binding("SelectedItem", this.bsVeiculo, "Categoria", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation) { DataSourceNullValue = null });
             this.cmbTipoVeiculo.Name = "cmbTipoVeiculo";
             this.lblTipoVeiculo.Name = "lblTipoVeiculo";
             this.lblTipoVeiculo.Text = "Tipo *";
@@ -255,7 +255,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
             this.cmbTipoVeiculo.Size = new System.Drawing.Size(300, 22);
             this.cmbTipoVeiculo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.grpVeiculo.Controls.Add(this.cmbTipoVeiculo);
-            this.cmbTipoVeiculo.DataBindings.Add(new System.Windows.Forms.Binding("SelectedItem", this.bsVeiculo, "Tipo", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.cmbTipoVeiculo.DataBindings.Add(new System.Windows.Forms.Binding("SelectedItem", this.bsVeiculo, "Tipo", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation) { DataSourceNullValue = null });
             this.cmbEspecie.Name = "cmbEspecie";
             this.lblEspecie.Name = "lblEspecie";
             this.lblEspecie.Text = "Espécie *";
@@ -267,7 +267,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
             this.cmbEspecie.Size = new System.Drawing.Size(300, 22);
             this.cmbEspecie.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.grpVeiculo.Controls.Add(this.cmbEspecie);
-            this.cmbEspecie.DataBindings.Add(new System.Windows.Forms.Binding("SelectedItem", this.bsVeiculo, "Especie", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.cmbEspecie.DataBindings.Add(new System.Windows.Forms.Binding("SelectedItem", this.bsVeiculo, "Especie", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation) { DataSourceNullValue = null });
             this.cmbCor.Name = "cmbCor";
             this.lblCor.Name = "lblCor";
             this.lblCor.Text = "Cor *";
@@ -279,7 +279,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
             this.cmbCor.Size = new System.Drawing.Size(300, 22);
             this.cmbCor.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.grpVeiculo.Controls.Add(this.cmbCor);
-            this.cmbCor.DataBindings.Add(new System.Windows.Forms.Binding("SelectedItem", this.bsVeiculo, "Cor", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.cmbCor.DataBindings.Add(new System.Windows.Forms.Binding("SelectedItem", this.bsVeiculo, "Cor", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation) { DataSourceNullValue = null });
             this.cmbCombustivel.Name = "cmbCombustivel";
             this.lblCombustivel.Name = "lblCombustivel";
             this.lblCombustivel.Text = "Combustível *";
@@ -291,7 +291,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
             this.cmbCombustivel.Size = new System.Drawing.Size(300, 22);
             this.cmbCombustivel.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.grpVeiculo.Controls.Add(this.cmbCombustivel);
-            this.cmbCombustivel.DataBindings.Add(new System.Windows.Forms.Binding("SelectedItem", this.bsVeiculo, "Combustivel", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.cmbCombustivel.DataBindings.Add(new System.Windows.Forms.Binding("SelectedItem", this.bsVeiculo, "Combustivel", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation) { DataSourceNullValue = null });
             this.cmbCarrocaria.Name = "cmbCarrocaria";
             this.lblCarrocaria.Name = "lblCarrocaria";
             this.lblCarrocaria.Text = "Carroçaria *";
@@ -303,7 +303,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
             this.cmbCarrocaria.Size = new System.Drawing.Size(300, 22);
             this.cmbCarrocaria.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.grpVeiculo.Controls.Add(this.cmbCarrocaria);
-            this.cmbCarrocaria.DataBindings.Add(new System.Windows.Forms.Binding("SelectedItem", this.bsVeiculo, "Carrocaria", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.cmbCarrocaria.DataBindings.Add(new System.Windows.Forms.Binding("SelectedItem", this.bsVeiculo, "Carrocaria", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation) { DataSourceNullValue = null });
             this.cmbUFVeiculo.Name = "cmbUFVeiculo";
             this.lblUFVeiculo.Name = "lblUFVeiculo";
             this.lblUFVeiculo.Text = "UF *";
@@ -315,7 +315,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
             this.cmbUFVeiculo.Size = new System.Drawing.Size(300, 22);
             this.cmbUFVeiculo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.grpVeiculo.Controls.Add(this.cmbUFVeiculo);
-            this.cmbUFVeiculo.DataBindings.Add(new System.Windows.Forms.Binding("SelectedItem", this.bsVeiculo, "UF", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.cmbUFVeiculo.DataBindings.Add(new System.Windows.Forms.Binding("SelectedItem", this.bsVeiculo, "UF", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation) { DataSourceNullValue = null });
             this.cmbUFVeiculo.SelectedIndexChanged += new System.EventHandler(this.cmbUFVeiculo_SelectedIndexChanged);
             this.cmbMunicipioVeiculo.Name = "cmbMunicipioVeiculo";
             this.label11.Name = "label11";
@@ -328,7 +328,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
             this.cmbMunicipioVeiculo.Size = new System.Drawing.Size(300, 22);
             this.cmbMunicipioVeiculo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.grpVeiculo.Controls.Add(this.cmbMunicipioVeiculo);
-            this.cmbMunicipioVeiculo.DataBindings.Add(new System.Windows.Forms.Binding("SelectedItem", this.bsVeiculo, "Municipio", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.cmbMunicipioVeiculo.DataBindings.Add(new System.Windows.Forms.Binding("SelectedItem", this.bsVeiculo, "Municipio", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation) { DataSourceNullValue = null });
             this.nudAnoFabricacao.Name = "nudAnoFabricacao";
             this.lblAnoFabricacao.Name = "lblAnoFabricacao";
             this.lblAnoFabricacao.Text = "Ano de fabricação *";
@@ -606,7 +606,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
             this.cbxInspetorPortal.Size = new System.Drawing.Size(300, 22);
             this.cbxInspetorPortal.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.grpCSV.Controls.Add(this.cbxInspetorPortal);
-            this.cbxInspetorPortal.DataBindings.Add(new System.Windows.Forms.Binding("SelectedItem", this.bsInspecao, "InspetorCSV", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.cbxInspetorPortal.DataBindings.Add(new System.Windows.Forms.Binding("SelectedItem", this.bsInspecao, "InspetorCSV", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation) { DataSourceNullValue = null });
             this.cbxResponsavelPortal.Name = "cbxResponsavelPortal";
             this.label10.Name = "label10";
             this.label10.Text = "Responsável técnico *";
@@ -618,7 +618,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
             this.cbxResponsavelPortal.Size = new System.Drawing.Size(300, 22);
             this.cbxResponsavelPortal.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.grpCSV.Controls.Add(this.cbxResponsavelPortal);
-            this.cbxResponsavelPortal.DataBindings.Add(new System.Windows.Forms.Binding("SelectedItem", this.bsInspecao, "ResponsavelTecnicoCSV", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.cbxResponsavelPortal.DataBindings.Add(new System.Windows.Forms.Binding("SelectedItem", this.bsInspecao, "ResponsavelTecnicoCSV", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation) { DataSourceNullValue = null });
             this.cmbObservacaoCSV.Name = "cmbObservacaoCSV";
             this.lblAdicionarObservacaoCSV.Name = "lblAdicionarObservacaoCSV";
             this.lblAdicionarObservacaoCSV.Text = "Adicionar observação";
@@ -762,7 +762,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
             this.cmbEscopoAcreditacao.Size = new System.Drawing.Size(300, 22);
             this.cmbEscopoAcreditacao.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.tbpCIDados.Controls.Add(this.cmbEscopoAcreditacao);
-            this.cmbEscopoAcreditacao.DataBindings.Add(new System.Windows.Forms.Binding("SelectedItem", this.bsCI, "EscopoAcreditacao", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.cmbEscopoAcreditacao.DataBindings.Add(new System.Windows.Forms.Binding("SelectedItem", this.bsCI, "EscopoAcreditacao", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation) { DataSourceNullValue = null });
             this.cmbInspetor.Name = "cmbInspetor";
             this.lblInspetorCI.Name = "lblInspetorCI";
             this.lblInspetorCI.Text = "Inspetor *";
@@ -774,7 +774,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
             this.cmbInspetor.Size = new System.Drawing.Size(300, 22);
             this.cmbInspetor.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.tbpCIDados.Controls.Add(this.cmbInspetor);
-            this.cmbInspetor.DataBindings.Add(new System.Windows.Forms.Binding("SelectedItem", this.bsCI, "Inspetor", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.cmbInspetor.DataBindings.Add(new System.Windows.Forms.Binding("SelectedItem", this.bsCI, "Inspetor", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation) { DataSourceNullValue = null });
             this.cmbResponsavelTecnico.Name = "cmbResponsavelTecnico";
             this.lblRespTecnicoCI.Name = "lblRespTecnicoCI";
             this.lblRespTecnicoCI.Text = "Responsável técnico *";
@@ -786,7 +786,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
             this.cmbResponsavelTecnico.Size = new System.Drawing.Size(300, 22);
             this.cmbResponsavelTecnico.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.tbpCIDados.Controls.Add(this.cmbResponsavelTecnico);
-            this.cmbResponsavelTecnico.DataBindings.Add(new System.Windows.Forms.Binding("SelectedItem", this.bsCI, "ResponsavelTecnico", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.cmbResponsavelTecnico.DataBindings.Add(new System.Windows.Forms.Binding("SelectedItem", this.bsCI, "ResponsavelTecnico", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation) { DataSourceNullValue = null });
             this.cmbProcedimento.Name = "cmbProcedimento";
             this.lblAdicionarProcedimento.Name = "lblAdicionarProcedimento";
             this.lblAdicionarProcedimento.Text = "Adicionar procedimento";
@@ -897,7 +897,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
             this.cmbChecklistCI.Size = new System.Drawing.Size(300, 22);
             this.cmbChecklistCI.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.tbpCIChecklist.Controls.Add(this.cmbChecklistCI);
-            this.cmbChecklistCI.DataBindings.Add(new System.Windows.Forms.Binding("SelectedItem", this.bsCI, "Checklist", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.cmbChecklistCI.DataBindings.Add(new System.Windows.Forms.Binding("SelectedItem", this.bsCI, "Checklist", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation) { DataSourceNullValue = null });
             this.cmbChecklistCI.SelectedValueChanged += new System.EventHandler(this.cmbChecklistCI_SelectedValueChanged);
             this.btnCopiarChecklistNC.Name = "btnCopiarChecklistNC";
             this.btnCopiarChecklistNC.Text = "Copiar checklist do CSV";
@@ -931,7 +931,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
             this.cmbChecklist.Size = new System.Drawing.Size(300, 22);
             this.cmbChecklist.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.tbpInconformidade.Controls.Add(this.cmbChecklist);
-            this.cmbChecklist.DataBindings.Add(new System.Windows.Forms.Binding("SelectedItem", this.bsInspecao, "CheckList", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.cmbChecklist.DataBindings.Add(new System.Windows.Forms.Binding("SelectedItem", this.bsInspecao, "CheckList", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation) { DataSourceNullValue = null });
             this.cmbChecklist.SelectedIndexChanged += new System.EventHandler(this.cmbChecklist_SelectedIndexChanged);
             this.btnCopiarChecklistRI.Name = "btnCopiarChecklistRI";
             this.btnCopiarChecklistRI.Text = "Copiar checklist do RI";
