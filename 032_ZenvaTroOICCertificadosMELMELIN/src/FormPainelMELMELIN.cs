@@ -42,6 +42,11 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN
             AdicionaTela("Consultas", "Consultar Autorizações CSV - Novo", () => new FormRelatorioAutorizacaoNovo());
             AdicionaCadastro("CPSV", inspecao => new FormCadastrarCPSV(inspecao));
             AdicionaCadastro("CSV", inspecao => new FormCadastrarCSVNovo(inspecao));
+            AdicionaTela("Rotinas", "4 - Cadastro de Laudo SISLIT", () => new FormCadastrarLaudoSISLIT());
+            AdicionaCadastro("Laudo SISLIT", inspecao => new FormCadastrarLaudoSISLIT(inspecao));
+            AdicionaTela("Rotinas", "4 - Cadastro de Laudo DAER-RS", () => new FormCadastrarLaudoDAERRS());
+            AdicionaCadastro("Laudo DAER-RS", inspecao => new FormCadastrarLaudoDAERRS(inspecao));
+            AdicionaTela("Consultas", "Consultar Laudo LIT DAER-RS", () => new FormRelatorioLaudoDAERRS());
         }
     }
 }

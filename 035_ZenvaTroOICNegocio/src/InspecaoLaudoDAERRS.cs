@@ -72,6 +72,16 @@ namespace ZenvaTro.OIC.Negocio
 
         /// <summary>Testes do laudo com o resultado de cada um.</summary>
         public List<InspecaoTeste> Todos { get; set; } = new List<InspecaoTeste>();
+        /// <summary>Os grupos de testes a marcar; sem lista de verificação do DAER-RS, null.</summary>
+        [XmlIgnore]
+        public List<GrupoTeste> GruposTestes { get; set; }
+
+        /// <summary>Carrega os grupos da lista de verificação de inspeção cujo nome cita o DAER-RS.</summary>
+        public void CarregarGruposTestes()
+        {
+            Checklist lista = Checklist.BuscarTodos().FirstOrDefault(c => c.TipoChecklist == 1 && c.Nome.IndexOf("DAER-RS", StringComparison.OrdinalIgnoreCase) >= 0);
+            GruposTestes = lista == null ? null : lista.GruposTeste;
+        }
 
         #endregion
 

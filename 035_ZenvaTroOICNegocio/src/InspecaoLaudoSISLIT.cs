@@ -86,6 +86,16 @@ namespace ZenvaTro.OIC.Negocio
 
         /// <summary>Testes do laudo com o resultado de cada um.</summary>
         public List<InspecaoTeste> Todos { get; set; } = new List<InspecaoTeste>();
+        /// <summary>Os grupos de testes a marcar; sem lista de verificação do SISLIT, null.</summary>
+        [XmlIgnore]
+        public List<GrupoTeste> GruposTestes { get; set; }
+
+        /// <summary>Carrega os grupos da lista de verificação de inspeção cujo nome cita o SISLIT.</summary>
+        public void CarregarGruposTestes()
+        {
+            Checklist lista = Checklist.BuscarTodos().FirstOrDefault(c => c.TipoChecklist == 1 && c.Nome.IndexOf("SISLIT", StringComparison.OrdinalIgnoreCase) >= 0);
+            GruposTestes = lista == null ? null : lista.GruposTeste;
+        }
 
         #endregion
 

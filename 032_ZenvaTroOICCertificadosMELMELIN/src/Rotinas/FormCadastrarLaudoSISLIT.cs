@@ -18,6 +18,7 @@ using ZenvaTro.OIC.Uteis;
 using ZenvaTro.OIC.Uteis.exception;
 using UGC.Comum.Negocio.Dominio;
 using ZenvaTro.OIC.Controles.Controles;
+using InspecaoLaudoSISLIT = ZenvaTro.OIC.Negocio.InspecaoLaudoSISLIT;
 
 namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
 {

@@ -30,5 +30,8 @@ namespace ZenvaTro.OIC.Controles.Controles
                 grdCaracteristicas.DataSource = new BindingList<InspecaoVeiculoCaracteristica>(_caracteristicas) { AllowNew = true };
             }
         }
+
+        /// <summary>As características que a tela propõe acrescentar.</summary>
+        public List<InspecaoVeiculoCaracteristica> CaracteristicasAdicionar { get; set; }
     }
 }

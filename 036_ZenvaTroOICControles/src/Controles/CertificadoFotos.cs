@@ -35,6 +35,9 @@ namespace ZenvaTro.OIC.Controles.Controles
 
         public Certificado Certificado { get; private set; }
 
+        /// <summary>A inspeção dona das fotos.</summary>
+        public Inspecao _inspecao;
+
         /// <summary>Mostra as fotos da inspeção do portal; editavel deixa acrescentar e retirar.</summary>
         public void InicializaUGC(Certificado certificado, List<InspecaoFoto> fotos, int codigo, bool editavel)
         {
