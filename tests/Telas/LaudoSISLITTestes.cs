@@ -4,7 +4,9 @@ using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 using ZenvaTro.OIC.CertificadosMELMELIN.Relatorios;
+using ZenvaTro.OIC.CertificadosMELMELIN.Rotinas;
 using ZenvaTro.OIC.Negocio;
+using ZenvaTro.OIC.Negocio.Enums;
 using ZenvaTro.OIC.Servicos;
 using Leitor = ZenvaTro.OIC.Testes.Geradores.Leitor;
 
@@ -56,6 +58,43 @@ namespace ZenvaTro.OIC.Testes.Telas
                 Apoio.Campo<ComboBox>(janela, "cmbUsuario").SelectedIndex = indice;
                 Apoio.Clicar(janela, "btnLer");
             };
+        }
+
+        [Fact]
+        public void CadastroDaLinhaEnviaAoSISLITEExportaOPDF()
+        {
+            int codigo = Apoio.InspecaoDaLinha("ABC1D23", SituacaoInspecaoMovel.Vistoriada);
+            using (var tela = new FormCadastrarLaudoSISLIT(InspecaoMovelCSV.BuscarInspecaoMovelCSV(codigo)))
+            {
+                tela.Show();
+                var erros = Apoio.Campo<ErrorProvider>(tela, "errorProvider1");
+                Assert.Equal(new[] { "Verifique o preenchimento do formulário!" }, Apoio.Mensagens(() => Apoio.Clicar(tela, "btnSalvar")));
+                Assert.Equal("Digite o proprietário.", erros.GetError(Apoio.Campo<Control>(tela, "txtProprietario")));
+
+                var laudo = Apoio.Campo<InspecaoLaudoSISLIT>(tela, "_inspecao");
+                laudo.Proprietario = "Maria Souza";
+                laudo.CPF = "52998224725";
+                laudo.RG = "1234567";
+                laudo.Endereco = "Rua das Flores";
+                laudo.NumeroEndereco = "10";
+                laudo.Bairro = "Centro";
+                laudo.Municipio = new Municipio { Nome = "Porto Alegre", UF = UF.Obter("RS") };
+                laudo.Telefone = "5132221100";
+                laudo.NumeroOS = "15";
+                laudo.NumeroNF = "99";
+                laudo.ValorNF = 150;
+                Apoio.Campo<MaskedTextBox>(tela, "mskRenavam").Text = "00639884962";
+                Apoio.Campo<Control>(tela, "txtMarcaModelo").Text = "VW/GOL";
+                foreach (string combo in new[] { "cmbTipoVeiculo", "cmbCarrocaria", "cmbCategoriaVeiculo", "cmbEspecie", "cmbCombustivel", "cmbCor", "cmbUFVeiculo" })
+                    Apoio.Campo<ComboBox>(tela, combo).SelectedIndex = 0;
+                Apoio.Campo<NumericUpDown>(tela, "nudAnoModelo").Value = Apoio.Campo<NumericUpDown>(tela, "nudAnoFabricacao").Value = 2015;
+                Assert.Equal(new[] { "O Responsável Técnico também deve constar como Inspetor?" }, Apoio.Mensagens(() => Apoio.Clicar(tela, "btnSalvar"), DialogResult.Yes, LerDigital(0), Apoio.EscolherPasta(_pasta)));
+
+                var enviado = InspecaoLaudoSISLIT.Buscar(null, null, null, null, null).Single();
+                Assert.Equal(new object[] { "Maria Souza", "ABC1D23" }, new object[] { enviado.Proprietario, enviado.NumeroPlaca.Valor });
+                string pdf = Leitor.Texto(File.ReadAllBytes(_pasta + "\\" + laudo.Codigo + "-CertificadoSISLIT" + laudo.NumeroLaudo + ".pdf"));
+                Assert.Contains("Maria Souza", pdf);
+            }
         }
 
         [Fact]

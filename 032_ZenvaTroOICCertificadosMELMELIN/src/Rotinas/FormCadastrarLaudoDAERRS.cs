@@ -169,8 +169,8 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
 
             // The plate and chassis boxes have no data binding; they are filled here and in
             // InicializarControlesVeiculo, and written back only by the Validating handlers.
-            mskPlaca.Text = _inspecao.Veiculo.Placa;
-            mskChassi.Text = _inspecao.Veiculo.Chassi;
+            mskPlaca.Text = (string)_inspecao.Veiculo.Placa ?? string.Empty;
+            mskChassi.Text = (string)_inspecao.Veiculo.Chassi ?? string.Empty;
 
             cmbTipoVeiculo.DataSource = TipoVeiculo.BuscarTodos();
             cmbTipoVeiculo.ValueMember = "Nome";
@@ -282,7 +282,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
             cmbCategoriaVeiculo.SelectedItem = _inspecao.Veiculo.Categoria;
             // Placa is checked for null or empty before Valor is read.
             mskPlaca.Text = string.IsNullOrEmpty(_inspecao.Veiculo.Placa) ? string.Empty : _inspecao.Veiculo.Placa.Valor;
-            mskChassi.Text = _inspecao.Veiculo.Chassi;
+            mskChassi.Text = (string)_inspecao.Veiculo.Chassi ?? string.Empty;
         }
 
         /// <summary>

@@ -129,9 +129,9 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
             bsInspecao.DataSource = _inspecao;
             bsVeiculo.DataSource = _inspecao.Veiculo;
 
-            mskPlaca.Text = _inspecao.Veiculo.Placa;
-            mskChassi.Text = _inspecao.Veiculo.Chassi;
-            mskRenavam.Text = _inspecao.RENAVAM;
+            mskPlaca.Text = (string)_inspecao.Veiculo.Placa ?? string.Empty;
+            mskChassi.Text = (string)_inspecao.Veiculo.Chassi ?? string.Empty;
+            mskRenavam.Text = _inspecao.RENAVAM ?? string.Empty;
 
             cmbTipoVeiculo.DataSource = TipoVeiculo.BuscarTodos();
             cmbTipoVeiculo.ValueMember = "Nome";
@@ -222,7 +222,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
             cmbCategoriaVeiculo.SelectedItem = _inspecao.Veiculo.Categoria;
             // An empty plate yields empty text instead of reading Valor.
             mskPlaca.Text = string.IsNullOrEmpty(_inspecao.Veiculo.Placa) ? string.Empty : _inspecao.Veiculo.Placa.Valor;
-            mskChassi.Text = _inspecao.Veiculo.Chassi;
+            mskChassi.Text = (string)_inspecao.Veiculo.Chassi ?? string.Empty;
         }
 
         #endregion Initialize

@@ -143,8 +143,24 @@ namespace ZenvaTro.OIC.Controles.Formularios
         /// </summary>
         protected override void OnLoad(EventArgs e)
         {
+            MascarasAceitamNulo(Controls);
             base.OnLoad(e);
             LigaControles(Controls);
+        }
+
+        /// <summary>
+        /// Antes do Load das telas: um campo com máscara ligado a um valor nulo recebe texto vazio
+        /// (no Mono, MaskedTextBox.Text = null lança NullReferenceException).
+        /// </summary>
+        private void MascarasAceitamNulo(Control.ControlCollection controles)
+        {
+            foreach (Control controle in controles)
+            {
+                if (controle is MaskedTextBox)
+                    foreach (Binding ligacao in controle.DataBindings)
+                        ligacao.Format += (s, a) => { if (a.Value == null) a.Value = string.Empty; };
+                MascarasAceitamNulo(controle.Controls);
+            }
         }
 
         private void LigaControles(Control.ControlCollection controles)
