@@ -39,6 +39,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN
             AdicionaTela("Consultas", "Consultar Laudo SISLIT", () => new FormRelatorioLaudoSISLIT());
             AdicionaTela("Consultas", "Consultar Autorizações CSV - Antigo", () => new FormRelatorioAutorizacao());
             AdicionaTela("Consultas", "Consultar CPSV", () => new FormRelatorioCPSV());
+            AdicionaTela("Consultas", "Consultar CSV Novo", () => new FormRelatorioCSVNovo());
             AdicionaTela("Consultas", "Consultar Autorizações CSV - Novo", () => new FormRelatorioAutorizacaoNovo());
             AdicionaCadastro("CPSV", inspecao => new FormCadastrarCPSV(inspecao));
             AdicionaCadastro("CSV", inspecao => new FormCadastrarCSVNovo(inspecao));
