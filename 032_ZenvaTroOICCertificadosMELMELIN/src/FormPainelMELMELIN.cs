@@ -48,6 +48,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN
             AdicionaTela("Rotinas", "4 - Cadastro de Laudo DAER-RS", () => new FormCadastrarLaudoDAERRS());
             AdicionaCadastro("Laudo DAER-RS", inspecao => new FormCadastrarLaudoDAERRS(inspecao));
             AdicionaTela("Consultas", "Consultar Laudo LIT DAER-RS", () => new FormRelatorioLaudoDAERRS());
+            AdicionaTela("Consultas", "Consultar Certificados de Segurança Veicular - Antigo", () => new FormRelatorioCSV());
         }
     }
 }

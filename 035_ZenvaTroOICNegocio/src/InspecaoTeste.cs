@@ -15,7 +15,10 @@ namespace ZenvaTro.OIC.Negocio
     /// <summary>Teste de um item do RTQ.</summary>
     public class TesteRTQ
     {
+        public int Codigo { get; set; }
         public string Descricao { get; set; }
+        /// <summary>Defeito que o teste não conforme aponta; quando vazio vale a descrição.</summary>
+        public string Defeito { get; set; }
         /// <summary>Item da norma do teste; quando vazio vale o do item.</summary>
         public string ItemNorma { get; set; }
         public ItemRTQ Item { get; set; }

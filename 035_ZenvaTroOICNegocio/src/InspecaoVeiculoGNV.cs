@@ -92,6 +92,21 @@ namespace ZenvaTro.OIC.Negocio
                 if (!Componentes.Any(c => c.Componente == nome))
                     Componentes.Add(new InspecaoVeiculoComponenteGNV { NumeroComponente = (Componentes.Count + 1).ToString(), Componente = nome });
         }
+
+        /// <summary>
+        /// Frase da observação com o ano em que os cilindros devem ser requalificados (a próxima
+        /// requalificação a partir da inspeção); vazia sem essa data ou quando a observação já a traz.
+        /// </summary>
+        public string ObservacaoRequalificacaoCilindros(DateTime dataInspecao, string observacao)
+        {
+            var datas = Cilindros.Select(c => c.ProximaRequalificacao).Where(d => d >= dataInspecao.Date).ToList();
+            if (datas.Count == 0)
+                return string.Empty;
+            string frase = "Os cilindros de GNV devem ser requalificados em " + datas.Min().Year + ".";
+            if (observacao != null && observacao.Contains(frase))
+                return string.Empty;
+            return string.IsNullOrEmpty(observacao) ? frase : " " + frase;
+        }
     }
 
     public class InspecaoVeiculoCilindroGNV

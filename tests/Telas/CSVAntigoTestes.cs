@@ -1,10 +1,13 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using System.Xml.Serialization;
 using Xunit;
 using ZenvaTro.OIC.CertificadosMELMELIN.Relatorios;
 using ZenvaTro.OIC.CertificadosMELMELIN.Rotinas;
+using ZenvaTro.OIC.Negocio;
 using ZenvaTro.OIC.Negocio.Enums;
 using ZenvaTro.OIC.Servicos;
 using CSV = ZenvaTro.OIC.Negocio.InspecaoCSV;
@@ -96,6 +99,56 @@ namespace ZenvaTro.OIC.Testes.Telas
 
             Assert.Contains("2ª Via", Leitor.Texto(CSV.ObterBinarioFinal(502, 3, false)));
             Assert.Contains("Jose Lima", Leitor.Texto(CSV.ObterBinarioFinal(502, 3, true)));
+        }
+
+        /// <summary>Guarda no portal a inspeção inteira do CSV, como o organismo a enviou, emitido da inspeção da linha dada.</summary>
+        private static void Conteudo(int numero, TipoCSV tipo, int codInspecaoMovel)
+        {
+            var csv = new CSV { Tipo = tipo, CodInspecaoMovel = codInspecaoMovel, NomeProprietario = "Maria Souza" };
+            var escrito = new StringWriter();
+            new XmlSerializer(typeof(CSV)).Serialize(escrito, csv);
+            using (var conexao = Portal.Abrir())
+            using (var comando = Portal.Comando(conexao, "UPDATE InspecaoCSV SET Conteudo = @p0 WHERE NumeroCSV = @p1", escrito.ToString(), numero))
+                comando.ExecuteNonQuery();
+        }
+
+        /// <summary>Busca os CSVs de 1 e 2/12/2026 e clica no link da coluna na linha do CSV.</summary>
+        private static List<string> NaBusca(FormRelatorioCSV tela, int numero, string coluna, params Action<Form>[] janelas)
+        {
+            Apoio.Campo<CheckBox>(tela, "chkDataInspecao").Checked = true;
+            Apoio.Campo<DateTimePicker>(tela, "dtpDesde").Value = new DateTime(2026, 12, 1);
+            Apoio.Campo<DateTimePicker>(tela, "dtpAte").Value = new DateTime(2026, 12, 2, 23, 59, 59);
+            Apoio.Mensagens(() => Apoio.Clicar(tela, "btnPesquisar"));
+            var grade = Apoio.Campo<DataGridView>(tela, "gridMestre");
+            int linha = grade.Rows.Cast<DataGridViewRow>().First(r => ((string)r.Cells[1].Value).StartsWith(numero.ToString().PadLeft(9, '0'))).Index;
+            int indice = grade.Columns.Cast<DataGridViewColumn>().First(c => c.HeaderText == coluna).Index;
+            return Apoio.Mensagens(() => grade.GetType().GetMethod("OnCellClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(grade, new object[] { new DataGridViewCellEventArgs(indice, linha) }), DialogResult.OK, janelas);
+        }
+
+        [Fact]
+        public void ConsultaImprimeAsViasEmPDFOCITVEOLaudoANTT()
+        {
+            Conteudo(501, TipoCSV.CITV, Apoio.InspecaoDaLinha("ABC1D23", SituacaoInspecaoMovel.Concluida, numeroCSV: 501));
+            Conteudo(502, TipoCSV.ANTT, Apoio.InspecaoDaLinha("XYZ9876", SituacaoInspecaoMovel.Concluida, numeroCSV: 502));
+            string pdf = Path.Combine(_pasta, "CSV501.pdf");
+            var abertas = new List<string>();
+            Action<Form> anotar = janela => { abertas.Add(janela.GetType().Name + " " + Apoio.Campo<TextBox>(janela, "txtNumeroCSV").Text); janela.Close(); };
+            using (var tela = new FormRelatorioCSV())
+            {
+                tela.Show();
+                NaBusca(tela, 501, "Imprimir 1ª Via", Apoio.EscolherPasta(_pasta));
+                Assert.Contains("1ª Via", Leitor.Texto(File.ReadAllBytes(pdf)));
+                NaBusca(tela, 501, "Imprimir 2ª Via", Apoio.EscolherPasta(_pasta));
+                Assert.Contains("2ª Via", Leitor.Texto(File.ReadAllBytes(pdf)));
+
+                NaBusca(tela, 501, "Imprimir CITV", anotar);
+                NaBusca(tela, 502, "Imprimir LIT ANTT", anotar);
+                Assert.Equal(new[] { "CSV não é do tipo CITV Conforme!" }, NaBusca(tela, 502, "Imprimir CITV"));
+                Assert.Equal(new[] { "CSV não é do tipo ANTT!" }, NaBusca(tela, 501, "Imprimir LIT ANTT"));
+            }
+            Assert.Equal(new[] { "FormImprimirCITV 501", "FormImprimirANTT 502" }, abertas);
+            Assert.Equal(new[] { pdf, pdf }, File.ReadAllLines(Path.Combine(_pasta, "aberto.txt")));
         }
     }
 }

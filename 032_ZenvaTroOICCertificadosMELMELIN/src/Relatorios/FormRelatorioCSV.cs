@@ -11,7 +11,6 @@ using ZenvaTro.OIC.Controles.Formularios.Autenticacao;
 using ZenvaTro.OIC.CertificadosMELMELIN.Impressoes;
 using ZenvaTro.OIC.Negocio;
 using ZenvaTro.OIC.Negocio.Enums;
-using ZenvaTro.OIC.Negocio.Rotinas;
 using ZenvaTro.OIC.Servicos.UGC;
 using ZenvaTro.OIC.Uteis;
 using ZenvaTro.OIC.CertificadosMELMELIN.Rotinas;

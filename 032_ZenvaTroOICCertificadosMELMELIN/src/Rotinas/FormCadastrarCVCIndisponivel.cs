@@ -1,5 +1,5 @@
-// Only the constructor that the CSV registration (FormCadastrarCSVNovo.3.cs) calls for a body of
-// Bahia, until FormCadastrarCVC.cs joins the build with the CVC screens (then this file goes):
+// Only the constructors that the CSV registration (FormCadastrarCSVNovo.3.cs) and the old CSV search
+// (FormRelatorioCSV.cs) call for a body of Bahia, until FormCadastrarCVC.cs joins the build with the CVC screens (then this file goes):
 // it tells the user that the CVC is registered elsewhere and records nothing.
 using System.Windows.Forms;
 using ZenvaTro.OIC.Controles.Dialogos;
@@ -10,6 +10,10 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
     public class FormCadastrarCVC
     {
         public FormCadastrarCVC(InspecaoMovelCSV inspecaoMovel, InspecaoCSVSerpro csv, string numeroCSV, bool inspecaoForaDaBahia = false)
+        {
+        }
+
+        public FormCadastrarCVC(InspecaoMovelCSV inspecaoMovel, InspecaoCSV csv, int? numeroCSV)
         {
         }
 

@@ -7,6 +7,7 @@ namespace ZenvaTro.OIC.Negocio.Enums
         ACrescentar = 0,
         Pequena = 1,
         Media = 2,
-        Grande = 3
+        Grande = 3,
+        Vazio = ACrescentar
     }
 }

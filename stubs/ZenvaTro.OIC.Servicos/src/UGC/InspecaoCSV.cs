@@ -18,6 +18,8 @@ namespace ZenvaTro.OIC.Servicos.UGC
         public Veiculo VeiculoAtual { get; set; } = new Veiculo();
         public TipoInspecao Tipo { get; set; } = new TipoInspecao();
         public AutorizacaoVeiculo Autorizacao { get; set; }
+        /// <summary>A inspeção inteira, como o organismo a enviou.</summary>
+        public string Conteudo { get; set; }
 
         public class Veiculo
         {

@@ -95,7 +95,8 @@ namespace ZenvaTro.OIC.Servicos.UGC
                         Proprietario = leitor["Proprietario"] as string,
                         CNPJ = leitor["CNPJ"] as string,
                         CPF = leitor["CPF"] as string,
-                        Tipo = new InspecaoCSV.TipoInspecao { Codigo = Convert.ToInt32(leitor["CodTipo"]), Nome = leitor["NomeTipo"] as string }
+                        Tipo = new InspecaoCSV.TipoInspecao { Codigo = Convert.ToInt32(leitor["CodTipo"]), Nome = leitor["NomeTipo"] as string },
+                        Conteudo = leitor["Conteudo"] as string
                     };
                     csv.VeiculoAtual.Placa = leitor["Placa"] as string;
                     csv.VeiculoAtual.Chassi = leitor["Chassi"] as string;
