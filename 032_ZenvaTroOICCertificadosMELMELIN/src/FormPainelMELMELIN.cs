@@ -49,6 +49,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN
             AdicionaCadastro("Laudo DAER-RS", inspecao => new FormCadastrarLaudoDAERRS(inspecao));
             AdicionaTela("Consultas", "Consultar Laudo LIT DAER-RS", () => new FormRelatorioLaudoDAERRS());
             AdicionaTela("Consultas", "Consultar Certificados de Segurança Veicular - Antigo", () => new FormRelatorioCSV());
+            AdicionaTela("Consultas", "Consultar CVC", () => new FormRelatorioCVC());
         }
     }
 }

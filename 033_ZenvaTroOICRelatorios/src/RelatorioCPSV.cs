@@ -14,10 +14,23 @@ namespace ZenvaTro.OIC.Relatorios
     {
         public RelatorioCPSV(InspecaoCPSV inspecao, string caminho)
         {
+            CpsvHtmlPath = Escrever(inspecao, "Certificado Periódico de Segurança Veicular", caminho, "cpsv_");
+        }
+
+        /// <summary>Caminho da página gerada.</summary>
+        public string CpsvHtmlPath { get; private set; }
+
+        /// <summary>
+        /// Escreve a página de um certificado do DETRAN (prefixo + código da inspeção da linha + .html) na
+        /// pasta e devolve o caminho completo; extras são pares rótulo, valor próprios do certificado,
+        /// depois dos dados do veículo.
+        /// </summary>
+        internal static string Escrever(InspecaoDETRAN inspecao, string titulo, string caminho, string prefixo, params object[] extras)
+        {
             Directory.CreateDirectory(caminho);
             var veiculo = inspecao.Veiculo;
-            var html = new StringBuilder("<html><head><meta charset=\"utf-8\"><title>CPSV</title></head><body>");
-            html.Append("<h2>Certificado Periódico de Segurança Veicular - ").Append(inspecao.Conforme ? "Aprovado" : "Reprovado").Append("</h2><table border=\"1\">");
+            var html = new StringBuilder("<html><head><meta charset=\"utf-8\"><title>").Append(WebUtility.HtmlEncode(titulo)).Append("</title></head><body>");
+            html.Append("<h2>").Append(WebUtility.HtmlEncode(titulo)).Append(" - ").Append(inspecao.Conforme ? "Aprovado" : "Reprovado").Append("</h2><table border=\"1\">");
             Linha(html, "Organismo", Orgao.Instancia.RazaoSocial);
             Linha(html, "Data da inspeção", inspecao.DataInspecao.ToString("dd/MM/yyyy HH:mm"));
             Linha(html, "Placa", veiculo.Placa?.Valor);
@@ -27,6 +40,8 @@ namespace ZenvaTro.OIC.Relatorios
             Linha(html, "Cor / Combustível", veiculo.Cor + " / " + veiculo.Combustivel);
             Linha(html, "Carroçaria", veiculo.Carrocaria);
             Linha(html, "Ano fabricação/modelo", veiculo.AnoFabricacao + "/" + veiculo.AnoModelo);
+            for (int i = 0; i + 1 < extras.Length; i += 2)
+                Linha(html, (string)extras[i], extras[i + 1]);
             Linha(html, "Proprietário", inspecao.NomeProprietario + " " + inspecao.DocumentoProprietario);
             Linha(html, "Ordem de serviço / NF", inspecao.NumeroOS + " / " + inspecao.NumeroNF);
             Linha(html, "Inspetor", inspecao.Inspetor?.Nome);
@@ -35,12 +50,10 @@ namespace ZenvaTro.OIC.Relatorios
                 Linha(html, teste.Teste?.Descricao, teste.Resultado);
             Linha(html, "Observação", inspecao.Observacao);
             html.Append("</table></body></html>");
-            CpsvHtmlPath = Path.GetFullPath(Path.Combine(caminho, "cpsv_" + inspecao.InspecaoMovel.Codigo + ".html"));
-            File.WriteAllText(CpsvHtmlPath, html.ToString(), Encoding.UTF8);
+            string pagina = Path.GetFullPath(Path.Combine(caminho, prefixo + inspecao.InspecaoMovel.Codigo + ".html"));
+            File.WriteAllText(pagina, html.ToString(), Encoding.UTF8);
+            return pagina;
         }
-
-        /// <summary>Caminho da página gerada.</summary>
-        public string CpsvHtmlPath { get; private set; }
 
         private static void Linha(StringBuilder html, string rotulo, object valor)
         {

@@ -72,7 +72,9 @@ namespace ZenvaTro.OIC.Negocio
             "CREATE TABLE InspecaoCPSV (CodInspecaoMovel INTEGER PRIMARY KEY, Conteudo TEXT);",
             "CREATE TABLE InspecaoCSVSerpro (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, CodInspecaoMovel INTEGER, Conteudo TEXT);",
             // CSV de ciclomotor: um relatório de inspeção novo só escolhe as listas de verificação ativas.
-            "ALTER TABLE Checklist ADD COLUMN Ativo INTEGER DEFAULT 1;"
+            "ALTER TABLE Checklist ADD COLUMN Ativo INTEGER DEFAULT 1;",
+            // CVCs salvos localmente antes do envio ao DETRAN (o certificado inteiro em Conteudo).
+            "CREATE TABLE InspecaoCVC (CodInspecaoMovel INTEGER PRIMARY KEY, Conteudo TEXT);"
         };
 
         #endregion

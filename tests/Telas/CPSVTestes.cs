@@ -125,10 +125,10 @@ namespace ZenvaTro.OIC.Testes.Telas
                 Apoio.Mensagens(() => Apoio.Clicar(tela, "btnConsultarBIN"));
                 Apoio.Mensagens(() => Apoio.Clicar(tela, "btnCorrigirPlaca"), DialogResult.Yes, janela =>
                 {
-                    Apoio.Campo<TextBox>(janela, "txtPlaca").Text = "AB12";
+                    Apoio.Campo<TextBox>(janela, "txtIdentificacao").Text = "AB12";
                     Apoio.Clicar(janela, "btnConfirmar");
                     Assert.Equal(DialogResult.None, janela.DialogResult);
-                    Apoio.Campo<TextBox>(janela, "txtPlaca").Text = "XYZ9876";
+                    Apoio.Campo<TextBox>(janela, "txtIdentificacao").Text = "XYZ9876";
                     Apoio.Clicar(janela, "btnConfirmar");
                 });
                 var inspecao = Apoio.Campo<InspecaoCPSV>(tela, "_inspecao");

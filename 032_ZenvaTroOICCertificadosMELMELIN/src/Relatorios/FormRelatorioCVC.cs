@@ -4,7 +4,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using ZenvaTro.OIC.Negocio;
-using ZALDENEX.Comum.Negocio.Dominio;
+using UGC.Comum.Negocio.Dominio;
 using ZenvaTro.OIC.Uteis;
 using ZenvaTro.OIC.Controles;
 using ZenvaTro.OIC.Controles.Dialogos;

@@ -7,23 +7,19 @@ using System.Linq;
 using System.IO;
 using System.Windows.Forms;
 using ZenvaTro.OIC.Controles.Dialogos;
-using ZenvaTro.OIC.Controles.Extensoes;
 using ZenvaTro.OIC.Controles.Formularios;
 using ZenvaTro.OIC.Controles.Formularios.Autenticacao;
 using ZenvaTro.OIC.Controles.Formularios.Consultas;
 using ZenvaTro.OIC.Controles.Formularios.Rotinas;
 using ZenvaTro.OIC.Controles.Formularios.Util;
-using ZenvaTro.OIC.Controles.Tabelas;
 using ZenvaTro.OIC.Controles;
 using ZenvaTro.OIC.CertificadosMELMELIN.Properties;
 using ZenvaTro.OIC.Relatorios;
+using UGC.Comum.Negocio.Dominio;
 using ZenvaTro.OIC.Uteis.exception;
-using ZenvaTro.OIC.Uteis.Extensoes;
 using ZenvaTro.OIC.Uteis;
 using ZenvaTro.OIC.Negocio;
-using ZenvaTro.OIC.Servicos.PortalPublico;
 using Enums = ZenvaTro.OIC.Negocio.Enums;
-using ZenvaTro.OIC.Controles.Formularios.Relatorios;
 
 namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
 {

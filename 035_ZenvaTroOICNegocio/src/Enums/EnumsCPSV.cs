@@ -5,13 +5,13 @@ namespace ZenvaTro.OIC.Negocio.Enums
 {
     public static partial class Enums
     {
-        public static Dictionary<SituacaoCPSV, string> SituacoesCPSV()
+        public static Dictionary<SituacaoCertificadoDETRAN, string> SituacoesCPSV()
         {
-            return new Dictionary<SituacaoCPSV, string>
+            return new Dictionary<SituacaoCertificadoDETRAN, string>
             {
-                { SituacaoCPSV.Aprovado, "Aprovado" },
-                { SituacaoCPSV.Reprovado, "Reprovado" },
-                { SituacaoCPSV.Cancelado, "Cancelado" }
+                { SituacaoCertificadoDETRAN.Aprovado, "Aprovado" },
+                { SituacaoCertificadoDETRAN.Reprovado, "Reprovado" },
+                { SituacaoCertificadoDETRAN.Cancelado, "Cancelado" }
             };
         }
     }

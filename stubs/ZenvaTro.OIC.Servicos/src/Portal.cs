@@ -57,6 +57,7 @@ namespace ZenvaTro.OIC.Servicos
             "CREATE TABLE IF NOT EXISTS EscopoCSVDadoEspecifico (CodEscopo INTEGER, Codigo INTEGER, Nome TEXT);" +
             "CREATE TABLE IF NOT EXISTS InspecaoCSV (NumeroCSV INTEGER PRIMARY KEY AUTOINCREMENT, DigitoVerificador INTEGER, CodOrgao INTEGER, DataInspecao TEXT, DataEmissao TEXT, Situacao INTEGER, Proprietario TEXT, CNPJ TEXT, CPF TEXT, Placa TEXT, Chassi TEXT, CodTipo INTEGER, NomeTipo TEXT, CodAutorizacao INTEGER, Conteudo TEXT, MotivoCancelamento INTEGER, ObservacaoCancelamento TEXT, NumeroDENATRANCancelamento INTEGER);" +
             "CREATE TABLE IF NOT EXISTS InspecaoCPSV (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, CodOrgao INTEGER, Numero INTEGER, DigitoVerificador INTEGER, DataHoraVistoria TEXT, DataHoraEmissao TEXT, Situacao INTEGER, Proprietario TEXT, Placa TEXT, Chassi TEXT, Conteudo TEXT, NumeroDENATRANCancelamento INTEGER, DataCancelamento TEXT);" +
+            "CREATE TABLE IF NOT EXISTS InspecaoCVC (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, CodOrgao INTEGER, Numero INTEGER, DigitoVerificador INTEGER, DataHoraVistoria TEXT, DataHoraEmissao TEXT, Situacao INTEGER, Proprietario TEXT, Placa TEXT, Chassi TEXT, Conteudo TEXT, NumeroDENATRANCancelamento INTEGER, DataCancelamento TEXT);" +
             "CREATE TABLE IF NOT EXISTS ConsultaBIN (Numero INTEGER PRIMARY KEY, CodOrgao INTEGER, Chassi TEXT, DataHora TEXT);" +
             "CREATE TABLE IF NOT EXISTS TipoCSVEscopo (CodEscopo INTEGER PRIMARY KEY, TipoCSV INTEGER);";
 

@@ -4,15 +4,18 @@ using UGC.Comum.Negocio.Dominio;
 
 namespace ZenvaTro.OIC.Servicos.UGC
 {
-    /// <summary>CPSV enviado ao DETRAN pelo portal, guardado por ele: os campos de busca e o certificado inteiro (Conteudo).</summary>
-    public class InspecaoCPSV
+    /// <summary>
+    /// Certificado (CPSV, CVC) enviado ao DETRAN do estado pelo portal, guardado por ele: os campos de
+    /// busca e o certificado inteiro (Conteudo).
+    /// </summary>
+    public class CertificadoDETRAN
     {
         public int Codigo { get; set; }
         public int Numero { get; set; }
         public int DigitoVerificador { get; set; }
         public DateTime DataHoraVistoria { get; set; }
         public DateTime DataHoraEmissao { get; set; }
-        public SituacaoCPSV Situacao { get; set; }
+        public SituacaoCertificadoDETRAN Situacao { get; set; }
         public string Proprietario { get; set; }
         public NumeroPlaca Placa { get; set; }
         public NumeroChassi Chassi { get; set; }
@@ -20,8 +23,8 @@ namespace ZenvaTro.OIC.Servicos.UGC
         public string Conteudo { get; set; }
     }
 
-    /// <summary>Situação de um CPSV no DETRAN.</summary>
-    public enum SituacaoCPSV
+    /// <summary>Situação de um certificado no DETRAN.</summary>
+    public enum SituacaoCertificadoDETRAN
     {
         Aprovado = 1,
         Reprovado = 2,
