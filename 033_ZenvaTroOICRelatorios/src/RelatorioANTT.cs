@@ -14,11 +14,25 @@ namespace ZenvaTro.OIC.Relatorios
         /// <summary>Laudo do CSV do fluxo novo: veículo, proprietário, testes não conformes, fotos e responsáveis.</summary>
         public RelatorioANTT(InspecaoCSVSerpro inspecao, LocalReport localReport)
         {
-            EntradaANTT entrada = EntradaOrgao();
-            Veiculo veiculo = inspecao.Veiculo ?? new Veiculo();
             var emissao = inspecao.DataEmissao ?? System.DateTime.Now;
+            new Gerador().Gerar(localReport, Entrada(inspecao, inspecao.Veiculo, inspecao.NumeroCSV, inspecao.DataInspecao, emissao,
+                inspecao.CI != null ? inspecao.CI.DataVencimento : emissao.AddYears(1), inspecao.Observacao, inspecao.ResponsavelTecnicoCSV, inspecao.InspetorCSV, inspecao.Todos));
+        }
 
-            entrada.Numero = inspecao.NumeroCSV;
+        /// <summary>Laudo do CSV do fluxo antigo, com os mesmos dados.</summary>
+        public RelatorioANTT(InspecaoCSV inspecao, LocalReport localReport)
+        {
+            new Gerador().Gerar(localReport, Entrada(inspecao, inspecao.Veiculo, inspecao.NumeroCSV?.ToString(), inspecao.DataInspecao, inspecao.DataEmissao,
+                inspecao.DataVencimento, inspecao.Observacao, inspecao.ResponsavelTecnico, inspecao.Inspetor, inspecao.Todos));
+        }
+
+        private static EntradaANTT Entrada(Inspecao inspecao, Veiculo veiculo, string numero, System.DateTime dataInspecao, System.DateTime emissao, System.DateTime vencimento,
+            string observacao, Usuario responsavelTecnico, Usuario inspetor, List<InspecaoTeste> todos)
+        {
+            EntradaANTT entrada = EntradaOrgao();
+            veiculo = veiculo ?? new Veiculo();
+
+            entrada.Numero = numero;
             entrada.Proprietario = inspecao.NomeProprietario;
             entrada.Cnpj_Cpf = inspecao.DocumentoProprietario;
             entrada.Endereco = inspecao.Endereco;
@@ -26,14 +40,14 @@ namespace ZenvaTro.OIC.Relatorios
             entrada.Municipio = inspecao.MunicipioProprietario;
             entrada.UF = inspecao.UFProprietario;
             entrada.TelefoneFaxEmail = string.Join(" / ", new[] { inspecao.Telefone, inspecao.Email }.Where(t => !string.IsNullOrEmpty(t)));
-            entrada.DataInspecao = FormatadorRelatorio.FormataData(inspecao.DataInspecao);
+            entrada.DataInspecao = FormatadorRelatorio.FormataData(dataInspecao);
             entrada.DataEmissao = FormatadorRelatorio.FormataData(emissao);
-            entrada.DataVencimento = FormatadorRelatorio.FormataData(inspecao.CI != null ? inspecao.CI.DataVencimento : emissao.AddYears(1));
-            entrada.OBS = inspecao.Observacao;
-            entrada.ResponsavelTecnco = inspecao.ResponsavelTecnicoCSV?.Nome;
-            entrada.crea_responsavelTecnico = inspecao.ResponsavelTecnicoCSV?.CREA;
-            entrada.Inspetor = inspecao.InspetorCSV?.Nome;
-            entrada.crea_inspetor = inspecao.InspetorCSV?.CREA;
+            entrada.DataVencimento = FormatadorRelatorio.FormataData(vencimento);
+            entrada.OBS = observacao;
+            entrada.ResponsavelTecnco = responsavelTecnico?.Nome;
+            entrada.crea_responsavelTecnico = responsavelTecnico?.CREA;
+            entrada.Inspetor = inspetor?.Nome;
+            entrada.crea_inspetor = inspetor?.CREA;
 
             entrada.Placa = veiculo.Placa?.Valor;
             entrada.Chassi = veiculo.Chassi;
@@ -55,7 +69,7 @@ namespace ZenvaTro.OIC.Relatorios
             entrada.CapacidadePassageiros = FormatadorRelatorio.FormataInteiro(veiculo.CapacidadePassageiros);
 
             // O laudo lista os itens não conformes, por grupo.
-            entrada.Testes = inspecao.Todos.Where(t => t.Resultado == ResultadoTeste.Nao_Conforme && t.Teste != null).Select(t => new Teste
+            entrada.Testes = todos.Where(t => t.Resultado == ResultadoTeste.Nao_Conforme && t.Teste != null).Select(t => new Teste
             {
                 GrupoId = t.Teste.Item?.Grupo?.Codigo ?? 0,
                 GrupoNome = t.Teste.Item?.Grupo?.Nome,
@@ -66,22 +80,7 @@ namespace ZenvaTro.OIC.Relatorios
             entrada.ImagemTraseira = fotos.FirstOrDefault(f => f.TipoFoto?.Codigo == 11)?.Binario ?? fotos.ElementAtOrDefault(0)?.Binario;
             entrada.ImagemDianteira = fotos.FirstOrDefault(f => f.TipoFoto?.Codigo == 12)?.Binario ?? fotos.ElementAtOrDefault(1)?.Binario;
 
-            new Gerador().Gerar(localReport, entrada);
-        }
-
-        /// <summary>Laudo do CSV do fluxo antigo: o número e o veículo da inspeção da linha.</summary>
-        public RelatorioANTT(InspecaoCSV inspecao, LocalReport localReport)
-        {
-            EntradaANTT entrada = EntradaOrgao();
-            entrada.Numero = inspecao.NumeroCSV?.ToString();
-            entrada.Testes = new List<Teste>();
-            if (inspecao.InspecaoMovelCSV != null)
-            {
-                entrada.Placa = inspecao.InspecaoMovelCSV.PlacaLogica?.Valor;
-                entrada.Chassi = inspecao.InspecaoMovelCSV.Chassi?.Valor;
-                entrada.DataInspecao = FormatadorRelatorio.FormataData(inspecao.InspecaoMovelCSV.DataHoraAquisicaoLocal);
-            }
-            new Gerador().Gerar(localReport, entrada);
+            return entrada;
         }
 
         private static EntradaANTT EntradaOrgao()

@@ -15,10 +15,23 @@ namespace ZenvaTro.OIC.Relatorios
         /// <summary>CITV do CSV do fluxo novo, com o veículo, o proprietário e o responsável técnico dele.</summary>
         public RelatorioCITV(InspecaoCSVSerpro inspecao)
         {
-            DadosOrgao();
-            Veiculo veiculo = inspecao.Veiculo ?? new Veiculo();
             DateTime emissao = inspecao.DataEmissao ?? DateTime.Now;
-            DateTime vencimento = inspecao.CI != null ? inspecao.CI.DataVencimento : emissao.AddYears(1);
+            Dados(inspecao, inspecao.Veiculo, inspecao.RENAVAM, inspecao.DataInspecao, emissao, inspecao.CI != null ? inspecao.CI.DataVencimento : emissao.AddYears(1),
+                inspecao.CITV, inspecao.NumeroCSV, inspecao.ResponsavelTecnicoCSV, inspecao.Observacao, inspecao.NumeroNF);
+        }
+
+        /// <summary>CITV do CSV do fluxo antigo, com os mesmos dados.</summary>
+        public RelatorioCITV(InspecaoCSV inspecao)
+        {
+            Dados(inspecao, inspecao.Veiculo, null, inspecao.DataInspecao, inspecao.DataEmissao, inspecao.DataVencimento,
+                inspecao.CITV, inspecao.NumeroCSV?.ToString(), inspecao.ResponsavelTecnico, inspecao.Observacao, inspecao.NumeroNF);
+        }
+
+        private void Dados(Inspecao inspecao, Veiculo veiculo, string renavam, DateTime dataInspecao, DateTime emissao, DateTime vencimento,
+            InspecaoCITV citv, string numeroCSV, Usuario responsavelTecnico, string observacao, string numeroNF)
+        {
+            DadosOrgao();
+            veiculo = veiculo ?? new Veiculo();
 
             _novo.Nome = _antigo.NomeProprietario = inspecao.NomeProprietario;
             _novo.CNPJ = _antigo.CPF_CNPJ = inspecao.DocumentoProprietario;
@@ -31,7 +44,7 @@ namespace ZenvaTro.OIC.Relatorios
 
             _novo.Placa = _antigo.Placa = veiculo.Placa?.Valor;
             _novo.NumeroChassi = _antigo.Chassi = veiculo.Chassi;
-            _novo.RENAVAM = _antigo.RENAVAM = inspecao.RENAVAM ?? veiculo.Renavam;
+            _novo.RENAVAM = _antigo.RENAVAM = renavam ?? veiculo.Renavam;
             _novo.Ano = _antigo.AnoFabricacao = FormatadorRelatorio.FormataInteiro(veiculo.AnoFabricacao);
             _novo.Marca = _antigo.Marca = veiculo.Marca?.Nome;
             _novo.Tipo = _antigo.Tipo = veiculo.Tipo?.Nome;
@@ -45,27 +58,14 @@ namespace ZenvaTro.OIC.Relatorios
             _novo.PesoBrutoTotal = _antigo.PBT = FormatadorRelatorio.FormataDecimal(veiculo.PBT);
             _novo.CMT = _antigo.CMT = FormatadorRelatorio.FormataDecimal(veiculo.CMT);
 
-            _novo.DataInspecao = _antigo.DataInspecao = FormatadorRelatorio.FormataData(inspecao.DataInspecao);
+            _novo.DataInspecao = _antigo.DataInspecao = FormatadorRelatorio.FormataData(dataInspecao);
             _novo.DataAprovacao = _antigo.DataEmissao = FormatadorRelatorio.FormataData(emissao);
             _novo.DataVencimento = _antigo.DataVencimento = FormatadorRelatorio.FormataData(vencimento);
-            _novo.NumeroRegistro = inspecao.CITV != null ? inspecao.CITV.NumeroCITV.ToString() : inspecao.NumeroCSV;
-            _novo.ResponsavelTecnico = _antigo.ResponsavelTecnico = inspecao.ResponsavelTecnicoCSV?.Nome;
-            _antigo.CREA_ResponsavelTecnico = inspecao.ResponsavelTecnicoCSV?.CREA;
-            _novo.Observacoes = _antigo.Observacao = inspecao.Observacao;
-            _antigo.ComprovanteFiscal = inspecao.NumeroNF;
-        }
-
-        /// <summary>CITV do CSV do fluxo antigo: o número e o veículo da inspeção da linha.</summary>
-        public RelatorioCITV(InspecaoCSV inspecao)
-        {
-            DadosOrgao();
-            _novo.NumeroRegistro = inspecao.NumeroCSV?.ToString();
-            if (inspecao.InspecaoMovelCSV != null)
-            {
-                _novo.Placa = _antigo.Placa = inspecao.InspecaoMovelCSV.PlacaLogica?.Valor;
-                _novo.NumeroChassi = _antigo.Chassi = inspecao.InspecaoMovelCSV.Chassi?.Valor;
-                _novo.DataInspecao = _antigo.DataInspecao = FormatadorRelatorio.FormataData(inspecao.InspecaoMovelCSV.DataHoraAquisicaoLocal);
-            }
+            _novo.NumeroRegistro = citv != null ? citv.NumeroCITV.ToString() : numeroCSV;
+            _novo.ResponsavelTecnico = _antigo.ResponsavelTecnico = responsavelTecnico?.Nome;
+            _antigo.CREA_ResponsavelTecnico = responsavelTecnico?.CREA;
+            _novo.Observacoes = _antigo.Observacao = observacao;
+            _antigo.ComprovanteFiscal = numeroNF;
         }
 
         private void DadosOrgao()

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using Xunit;
+using ZenvaTro.OIC.CertificadosMELMELIN.Impressoes;
 using ZenvaTro.OIC.CertificadosMELMELIN.Relatorios;
 using ZenvaTro.OIC.CertificadosMELMELIN.Rotinas;
 using ZenvaTro.OIC.Negocio;
@@ -133,7 +134,15 @@ namespace ZenvaTro.OIC.Testes.Telas
             Conteudo(502, TipoCSV.ANTT, Apoio.InspecaoDaLinha("XYZ9876", SituacaoInspecaoMovel.Concluida, numeroCSV: 502));
             string pdf = Path.Combine(_pasta, "CSV501.pdf");
             var abertas = new List<string>();
-            Action<Form> anotar = janela => { abertas.Add(janela.GetType().Name + " " + Apoio.Campo<TextBox>(janela, "txtNumeroCSV").Text); janela.Close(); };
+            Func<Control, IEnumerable<Control>> controles = null;
+            controles = c => c.Controls.Cast<Control>().SelectMany(f => new[] { f }.Concat(controles(f)));
+            // A janela, o número e o proprietário que a visualização traz.
+            Action<Form> anotar = janela =>
+            {
+                string visualizado = string.Concat(controles(janela).OfType<Microsoft.Reporting.WinForms.ReportViewer>().Select(v => v.Controls[0].Text));
+                abertas.Add(janela.GetType().Name + " " + Apoio.Campo<TextBox>(janela, "txtNumeroCSV").Text + " " + visualizado.Contains("Maria Souza"));
+                janela.Close();
+            };
             using (var tela = new FormRelatorioCSV())
             {
                 tela.Show();
@@ -147,8 +156,116 @@ namespace ZenvaTro.OIC.Testes.Telas
                 Assert.Equal(new[] { "CSV não é do tipo CITV Conforme!" }, NaBusca(tela, 502, "Imprimir CITV"));
                 Assert.Equal(new[] { "CSV não é do tipo ANTT!" }, NaBusca(tela, 501, "Imprimir LIT ANTT"));
             }
-            Assert.Equal(new[] { "FormImprimirCITV 501", "FormImprimirANTT 502" }, abertas);
+            Assert.Equal(new[] { "FormImprimirCITV 501 True", "FormImprimirANTT 502 True" }, abertas);
             Assert.Equal(new[] { pdf, pdf }, File.ReadAllLines(Path.Combine(_pasta, "aberto.txt")));
+        }
+
+        /// <summary>Desativa o CSV da busca: motivo e observação no cancelamento, e a digital do RT do organismo (número DENATRAN 777).</summary>
+        private static List<string> Desativar(FormRelatorioCSV tela, int numero)
+        {
+            using (var conexao = Portal.Abrir())
+            using (var comando = Portal.Comando(conexao, "INSERT INTO UsuarioPortal (CodOrgao, Login, Nome, CREA, NumeroDENATRAN, RT) VALUES (10, 'rt', 'Rita Tecnica', 'CREA-1', 777, 1)"))
+                comando.ExecuteNonQuery();
+            NaBusca(tela, numero, "");
+            Action<Form> cancelar = janela =>
+            {
+                Apoio.Campo<ComboBox>(janela, "cmbMotivo").SelectedIndex = 1;
+                Apoio.Campo<TextBox>(janela, "txtMotivo").Text = "Placa errada";
+                Apoio.Clicar(janela, "btnSalvar");
+            };
+            Action<Form> lerDigital = janela => Apoio.Clicar(janela, "btnLer");
+            return Apoio.Mensagens(() => Apoio.Clicar(tela, "btnDesativar"), DialogResult.OK, cancelar, lerDigital);
+        }
+
+        private static object[] Cancelamento(int numero)
+        {
+            using (var conexao = Portal.Abrir())
+            using (var comando = Portal.Comando(conexao, "SELECT Situacao, MotivoCancelamento, ObservacaoCancelamento, NumeroDENATRANCancelamento FROM InspecaoCSV WHERE NumeroCSV = @p0", numero))
+            using (var leitor = comando.ExecuteReader())
+            {
+                leitor.Read();
+                return new object[] { leitor.GetInt64(0), leitor[1], leitor[2], leitor[3] };
+            }
+        }
+
+        [Fact]
+        public void CancelamentoPeloRTDuplicaAInspecaoDaLinhaComoAutorizada()
+        {
+            int linha = Apoio.InspecaoDaLinha("ABC1D23", SituacaoInspecaoMovel.Concluida, new DateTime(2026, 12, 1, 9, 0, 0), 501);
+            using (var tela = new FormRelatorioCSV())
+            {
+                tela.Show();
+                Assert.Equal(new[] { "1 CSV(s) cancelado(s) com sucesso." }, Desativar(tela, 501));
+                Assert.Equal("Cancelado", Apoio.Campo<DataGridView>(tela, "gridMestre")[4, 0].Value);
+            }
+            Assert.Equal(new object[] { 3L, (long)MotivoCancelamento.ErroImpressao, "Placa errada", 777L }, Cancelamento(501));
+            // A inspeção da linha volta às pendentes, com as fotos, ligada ao CSV e com a data de antes; a original fica concluída.
+            var pendente = InspecaoMovelCSV.ListarPendentes().Single();
+            Assert.NotEqual(linha, pendente.Codigo);
+            Assert.Equal(new object[] { SituacaoInspecaoMovel.Autorizada, 501, new DateTime(2026, 12, 1, 9, 0, 0), 2 },
+                new object[] { pendente.Situacao, pendente.NumeroCSV, pendente.DataHoraAquisicaoLocal, InspecaoMovelCSV.BuscarInspecaoMovelCSV(pendente.Codigo).Fotos.Count });
+            Assert.Equal(SituacaoInspecaoMovel.Concluida, InspecaoMovelCSV.BuscarInspecaoMovelCSV(linha).Situacao);
+        }
+
+        [Fact]
+        public void SemInspecaoDaLinhaOCancelamentoAvisaQueNaoDuplicou()
+        {
+            using (var tela = new FormRelatorioCSV())
+            {
+                tela.Show();
+                Assert.Equal(new[] { "1 CSV(s) cancelado(s) com sucesso.", "Não foi possível recuperar as imagens dos seguintes CSVs:\n\n000000501-07 " }, Desativar(tela, 501));
+            }
+            Assert.Equal(3L, Cancelamento(501)[0]);
+            Assert.Empty(InspecaoMovelCSV.ListarPendentes());
+        }
+
+        [Fact]
+        public void CSVConformeNaoPodeSerDesativado()
+        {
+            Apoio.InspecaoDaLinha("XYZ9876", SituacaoInspecaoMovel.Concluida, numeroCSV: 502);
+            using (var tela = new FormRelatorioCSV())
+            {
+                tela.Show();
+                NaBusca(tela, 502, "");
+                var mensagens = Apoio.Mensagens(() => Apoio.Clicar(tela, "btnDesativar"));
+                Assert.Equal(new[] { "As seguintes inspeções não podem ser desativadas, pois estão\ncom situação diferente de Aguardando Prazo e Não Conforme:\n\n000000502-03 " }, mensagens);
+            }
+            Assert.Equal(0L, Cancelamento(502)[0]);
+            Assert.Empty(InspecaoMovelCSV.ListarPendentes());
+        }
+
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void ImpressaoDoCSVTrazCabecalhoDadosEspecificosETestesConformeOResultado(bool conforme)
+        {
+            var csv = new CSV
+            {
+                Tipo = TipoCSV.GNVInicial, NumeroCSV = 501, DigitoVerificador = 7, NumeroNaoConformidade = 88, DataEmissao = new DateTime(2026, 12, 1),
+                NomeProprietario = "Maria Souza", DocumentoProprietario = "52998224725",
+                InspecaoMovelCSV = InspecaoMovelCSV.BuscarInspecaoMovelCSV(Apoio.InspecaoDaLinha("ABC1D23", SituacaoInspecaoMovel.Vistoriada)),
+                GNV = new InspecaoVeiculoGNV { NumeroSelo = "S-1" },
+                Escopos = { new EscopoCSV { Codigo = 3, Nome = "Instalação de GNV" } },
+                Todos = { new InspecaoTeste { Teste = new TesteRTQ { Descricao = "Cilindro", Defeito = "Cilindro sem fixação", Item = new ItemRTQ { Grupo = new GrupoRTQ() } },
+                    Resultado = conforme ? ResultadoTeste.Conforme : ResultadoTeste.Nao_Conforme } }
+            };
+            csv.GNV.Cilindros.Add(new InspecaoVeiculoCilindroGNV { NumeroSerie = "C-77", ProximaRequalificacao = new DateTime(2031, 5, 1) });
+            string impressora = Path.Combine(Path.GetTempPath(), "impressora");
+            Directory.CreateDirectory(impressora);
+            var antes = Directory.GetFiles(impressora);
+            using (var tela = new FormImprimirCSV(csv))
+            {
+                tela.Show();
+                Apoio.Mensagens(() => Apoio.Clicar(tela, "btnImprimir"));
+                Assert.Equal(DialogResult.OK, tela.DialogResult);
+            }
+            string texto = Leitor.Texto(File.ReadAllBytes(Directory.GetFiles(impressora).Except(antes).Single()));
+            Assert.Equal(new[] { conforme ? "501" : "" }, Leitor.Valores(texto, "Cabecalho", "CSV_Id"));
+            Assert.Equal(new[] { conforme ? "" : "88" }, Leitor.Valores(texto, "CabecalhoNaoConforme", "CodNaoConformidade"));
+            Assert.Equal(conforme ? new[] { "Instalação de GNV" } : new string[0], Leitor.Valores(texto, "EscoposAprovados", "Escopo_Descricao"));
+            Assert.Equal(conforme ? new string[0] : new[] { "Cilindro sem fixação" }, Leitor.Valores(texto, "TestesReprovados", "Teste_Descricao"));
+            Assert.Contains("C-77", Leitor.Valores(texto, "DadosEspecificos", "Conteudo_Coluna1"));
+            Assert.Equal(new[] { "529.982.247-25" }, Leitor.Valores(texto, "DadosProprietario", "Cpf_Cnpj"));
         }
     }
 }
