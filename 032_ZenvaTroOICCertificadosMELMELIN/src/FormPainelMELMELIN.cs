@@ -50,6 +50,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN
             AdicionaTela("Consultas", "Consultar Laudo LIT DAER-RS", () => new FormRelatorioLaudoDAERRS());
             AdicionaTela("Consultas", "Consultar Certificados de Segurança Veicular - Antigo", () => new FormRelatorioCSV());
             AdicionaTela("Consultas", "Consultar CVC", () => new FormRelatorioCVC());
+            AdicionaCadastro("CSV - Antigo", inspecao => new FormCadastrarCSV(inspecao));
         }
     }
 }

@@ -44,6 +44,23 @@ namespace ZenvaTro.OIC.Negocio
             Email = cliente.Email;
         }
 
+        /// <summary>O proprietário da ordem de serviço, quando ela o tem.</summary>
+        protected void CopiarProprietarioOS(OrdemServico os)
+        {
+            if (!string.IsNullOrEmpty(os.NomeProprietario))
+            {
+                NomeProprietario = os.NomeProprietario;
+                DocumentoProprietario = string.IsNullOrEmpty(os.CPFProprietario) ? os.CNPJProprietario : os.CPFProprietario;
+                Endereco = os.EnderecoProprietario;
+                Bairro = os.BairroProprietario;
+                CEP = os.CEPProprietario;
+                MunicipioProprietario = os.CidadeProprietario?.Nome;
+                UFProprietario = os.CidadeProprietario?.UF?.Sigla;
+                Telefone = os.TelefoneProprietario;
+                Email = os.EmailProprietario;
+            }
+        }
+
         #endregion
 
         public List<InspecaoFoto> Fotos { get; set; } = new List<InspecaoFoto>();

@@ -49,34 +49,50 @@ namespace ZenvaTro.OIC.Negocio
         /// <summary>O relatório de inspeção preenchido junto com o CSV do fluxo novo (para visualizar ou gravar).</summary>
         public InspecaoCI(InspecaoCSVSerpro csv) : this()
         {
-            Tipo = csv.CI.TipoCI;
-            EscopoAcreditacao = csv.CI.EscopoAcreditacao;
-            Inspetor = csv.CI.Inspetor;
-            ResponsavelTecnico = csv.CI.ResponsavelTecnico;
-            CheckList = csv.CI.Checklist;
-            DataInspecao = csv.CI.DataInspecao;
-            DataEmissao = csv.CI.DataEmissao;
-            DataValidade = csv.CI.DataVencimento;
+            CopiarRelatorioCSV(csv.CI, csv, csv, csv.Veiculo, csv.GNV, csv.Sinistro, csv.CI.TodosItensChecklist);
             NumeroOS = csv.NumeroOS;
             NotaFiscal = csv.NumeroNF;
             NumeroCSVNovo = csv.NumeroCSV;
             Reinspecao = csv.Reinspecao;
-            NumeroReinspecao = csv.CI.NumeroReinspecao;
             NomeCondutor = csv.NomeCondutor;
-            Procedimento = csv.CI.Procedimentos;
-            DocumentosReferencia = csv.CI.DocumentosReferencia;
-            ReferenciaModelo = csv.CI.ReferenciaModelo;
-            Modificacao = csv.CI.Modificacao;
-            Observacao = csv.CI.Observacao;
-            Veiculo = csv.Veiculo;
-            GNV = csv.GNV;
-            Sinistro = csv.Sinistro;
-            Opacidade = csv.Opacidade;
-            AnaliseGasesCL = csv.AnaliseGasesCL;
-            AnaliseGasesGNV = csv.AnaliseGasesGNV;
-            LinhaMecanizada = csv.LinhaMecanizada;
-            FrenagemMotocicleta = csv.FrenagemMotocicleta;
-            TodosItensChecklist = csv.CI.TodosItensChecklist;
+        }
+
+        /// <summary>O relatório de inspeção preenchido junto com o CSV do fluxo antigo (para visualizar ou gravar), com os testes do CSV.</summary>
+        public InspecaoCI(InspecaoCSV csv) : this()
+        {
+            CopiarRelatorioCSV(csv.CI, csv, csv, csv.Veiculo, csv.GNV, csv.Sinistro, csv.Todos);
+            NumeroOS = csv.NumeroOS;
+            NotaFiscal = csv.NumeroNF;
+            NumeroCSV = csv.NumeroCSV;
+            DigitoVerificadorCSV = csv.DigitoVerificador;
+            NomeCondutor = csv.NomeCondutor;
+        }
+
+        private void CopiarRelatorioCSV(InspecaoCSVSerproCI ci, Inspecao csv, IMedicao medicoes, Veiculo veiculo, InspecaoVeiculoGNV gnv, InspecaoSinistro sinistro, List<InspecaoTeste> testes)
+        {
+            Tipo = ci.TipoCI;
+            EscopoAcreditacao = ci.EscopoAcreditacao;
+            Inspetor = ci.Inspetor;
+            ResponsavelTecnico = ci.ResponsavelTecnico;
+            CheckList = ci.Checklist;
+            DataInspecao = ci.DataInspecao;
+            DataEmissao = ci.DataEmissao;
+            DataValidade = ci.DataVencimento;
+            NumeroReinspecao = ci.NumeroReinspecao;
+            Procedimento = ci.Procedimentos;
+            DocumentosReferencia = ci.DocumentosReferencia;
+            ReferenciaModelo = ci.ReferenciaModelo;
+            Modificacao = ci.Modificacao;
+            Observacao = ci.Observacao;
+            Veiculo = veiculo;
+            GNV = gnv;
+            Sinistro = sinistro;
+            Opacidade = medicoes.Opacidade;
+            AnaliseGasesCL = medicoes.AnaliseGasesCL;
+            AnaliseGasesGNV = medicoes.AnaliseGasesGNV;
+            LinhaMecanizada = medicoes.LinhaMecanizada;
+            FrenagemMotocicleta = medicoes.FrenagemMotocicleta;
+            TodosItensChecklist = testes;
             NomeProprietario = csv.NomeProprietario;
             DocumentoProprietario = csv.DocumentoProprietario;
             Endereco = csv.Endereco;
@@ -86,7 +102,7 @@ namespace ZenvaTro.OIC.Negocio
             CEP = csv.CEP;
             Telefone = csv.Telefone;
             Email = csv.Email;
-            Fotos = csv.CI.Fotos;
+            Fotos = ci.Fotos;
         }
 
         private static readonly XmlSerializer Serializador = new XmlSerializer(typeof(InspecaoCI));

@@ -3,16 +3,19 @@ using System;
 namespace ZenvaTro.OIC.Negocio
 {
     /// <summary>
-    /// Relatório de inspeção (CI) preenchido junto com o CSV do fluxo antigo.
+    /// Relatório de inspeção (CI) preenchido junto com o CSV do fluxo antigo: o mesmo do fluxo novo,
+    /// com a autorização escolhida; ao enviar o CSV ele é gravado (InspecaoCSV.CIFinal).
     /// </summary>
-    public class InspecaoCSVCI
+    public class InspecaoCSVCI : InspecaoCSVSerproCI
     {
-        public InspecaoCSVCI(DateTime dataInspecao)
+        public InspecaoCSVCI()
         {
-            DataInspecao = dataInspecao;
         }
 
-        public DateTime DataInspecao { get; set; }
+        public InspecaoCSVCI(DateTime dataInspecao) : base(dataInspecao)
+        {
+        }
+
         public int? NumeroAutorizacao { get; set; }
 
         /// <summary>Guarda o número da autorização escolhida.</summary>

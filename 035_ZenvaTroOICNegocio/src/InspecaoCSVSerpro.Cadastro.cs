@@ -49,18 +49,7 @@ namespace ZenvaTro.OIC.Negocio
             NumeroOS = os.Numero.ToString();
             if (!string.IsNullOrEmpty(os.NotaFiscal))
                 NumeroNF = os.NotaFiscal;
-            if (!string.IsNullOrEmpty(os.NomeProprietario))
-            {
-                NomeProprietario = os.NomeProprietario;
-                DocumentoProprietario = string.IsNullOrEmpty(os.CPFProprietario) ? os.CNPJProprietario : os.CPFProprietario;
-                Endereco = os.EnderecoProprietario;
-                Bairro = os.BairroProprietario;
-                CEP = os.CEPProprietario;
-                MunicipioProprietario = os.CidadeProprietario?.Nome;
-                UFProprietario = os.CidadeProprietario?.UF?.Sigla;
-                Telefone = os.TelefoneProprietario;
-                Email = os.EmailProprietario;
-            }
+            CopiarProprietarioOS(os);
             if (!string.IsNullOrEmpty(os.NomeCondutor))
                 NomeCondutor = os.NomeCondutor;
         }

@@ -231,7 +231,7 @@ namespace ZenvaTro.OIC.Negocio
             CarregouIntegracao = true;
         }
 
-        private static Veiculo VeiculoDaBIN(ConsultaBINCSV consulta)
+        internal static Veiculo VeiculoDaBIN(ConsultaBINCSV consulta)
         {
             return new Veiculo
             {

@@ -37,6 +37,8 @@ namespace ZenvaTro.OIC.Negocio
         }
         /// <summary>Organismo suspenso pelo DETRAN: não envia certificados.</summary>
         public bool Suspenso { get; set; }
+        /// <summary>A portaria de credenciamento do organismo venceu: não envia certificados.</summary>
+        public bool CredenciamentoVencido { get; set; }
         /// <summary>Código do organismo como empresa no portal e no SERPRO.</summary>
         public int CodigoEmpresa { get { return Codigo; } }
 

@@ -97,6 +97,8 @@ namespace ZenvaTro.OIC.Negocio
         public string ObservacaoCI { get; set; }
         /// <summary>Dispensa a marca e o número de série do redutor de pressão no GNV.</summary>
         public bool SuprimirCAGNCI { get; set; }
+        /// <summary>O inspetor se autentica pela biometria; sem isso, pelo login e senha.</summary>
+        public bool AutenticacaoInspetor { get; set; }
 
         private static Parametro Carregar()
         {

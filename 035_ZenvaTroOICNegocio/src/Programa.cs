@@ -74,7 +74,9 @@ namespace ZenvaTro.OIC.Negocio
             // CSV de ciclomotor: um relatório de inspeção novo só escolhe as listas de verificação ativas.
             "ALTER TABLE Checklist ADD COLUMN Ativo INTEGER DEFAULT 1;",
             // CVCs salvos localmente antes do envio ao DETRAN (o certificado inteiro em Conteudo).
-            "CREATE TABLE InspecaoCVC (CodInspecaoMovel INTEGER PRIMARY KEY, Conteudo TEXT);"
+            "CREATE TABLE InspecaoCVC (CodInspecaoMovel INTEGER PRIMARY KEY, Conteudo TEXT);",
+            // CSVs do fluxo antigo salvos localmente antes do envio ao DENATRAN (o CSV inteiro em Conteudo).
+            "CREATE TABLE InspecaoCSV (Codigo INTEGER PRIMARY KEY AUTOINCREMENT, CodInspecaoMovel INTEGER, Conteudo TEXT);"
         };
 
         #endregion

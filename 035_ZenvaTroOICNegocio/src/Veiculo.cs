@@ -83,5 +83,7 @@ namespace ZenvaTro.OIC.Negocio
         }
         /// <summary>Número de identificação do ciclomotor, que não tem placa.</summary>
         public string IdentificadorCiclomotor { get; set; }
+        /// <summary>Classificação do veículo: particular (passeio) ou comercial.</summary>
+        public Enums.ClassificacaoVeiculo Classificacao { get; set; }
     }
 }

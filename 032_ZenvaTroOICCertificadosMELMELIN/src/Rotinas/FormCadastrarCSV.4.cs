@@ -4,18 +4,11 @@ using System.Data;
 using System.Data.SqlTypes;
 using System.Linq;
 using System.Windows.Forms;
-using ZenvaTro.Controles.Relatorios;
 using ZenvaTro.OIC.Controles.Formularios;
-using ZenvaTro.OIC.Controles.Telas;
-using ZenvaTro.OIC.Servicos.Servicos;
-using ZenvaTro.OIC.Utilitarios;
-using ZenvaTro.OIC.Utilitarios.Imagens;
-using ZenvaTro.OIC.Utilitarios.Validacao;
 using ZenvaTro.OIC.Negocio;
 using Parametro = ZenvaTro.OIC.Negocio.Parametro;
 using ZenvaTro.OIC.Negocio.Enums;
 using ZenvaTro.OIC.Negocio.Persistencia;
-using DorleDex.Rotinas;
 
 namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
 {

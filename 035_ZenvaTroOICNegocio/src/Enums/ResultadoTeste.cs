@@ -11,6 +11,8 @@ namespace ZenvaTro.OIC.Negocio.Enums
         /// <summary>O não conforme com o nome que o cadastro do CSV usa.</summary>
         NaoConforme = Nao_Conforme,
         /// <summary>O não conforme com o nome que o cadastro do CSV de ciclomotor usa.</summary>
-        ReprovadoParcial = Nao_Conforme
+        ReprovadoParcial = Nao_Conforme,
+        /// <summary>O não conforme com o nome que o cadastro do CSV do fluxo antigo usa.</summary>
+        Inconforme = Nao_Conforme
     }
 }

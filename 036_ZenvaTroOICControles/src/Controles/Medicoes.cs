@@ -53,6 +53,12 @@ namespace ZenvaTro.OIC.Controles.Controles
             return true;
         }
 
+        /// <summary>Para o envio do CSV do fluxo antigo: como no do fluxo novo, uma medição feita tem de estar aprovada.</summary>
+        public bool Validar()
+        {
+            return ValidarSerpro(null);
+        }
+
         /// <summary>
         /// Como ValidarSerpro(tipo); alcoolemia diz que o escopo de alcoolemia foi marcado, cuja
         /// medição não passa pela linha e não é validada aqui.

@@ -1,0 +1,134 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+using ZenvaTro.OIC.CertificadosMELMELIN;
+using ZenvaTro.OIC.CertificadosMELMELIN.Rotinas;
+using ZenvaTro.OIC.Negocio;
+using ZenvaTro.OIC.Negocio.Enums;
+using ZenvaTro.OIC.Negocio.Persistencia;
+using ZenvaTro.OIC.Servicos;
+
+namespace ZenvaTro.OIC.Testes.Telas
+{
+    /// <summary>Cadastro do CSV do fluxo antigo (DENATRAN) de uma inspeção da linha.</summary>
+    public class CSVAntigoCadastroTestes
+    {
+        private const string Placa = "ABC1D23";
+        private const string Chassi = "9BWZZZ377VT004251";
+
+        public CSVAntigoCadastroTestes()
+        {
+            Apoio.NovaPasta();
+            Apoio.Identificar();
+            Apoio.CadastrarUsuarioPortal("rt", "x", "Rita Tecnica");
+            using (var conexao = Portal.Abrir())
+            using (var comando = Portal.Comando(conexao, "UPDATE UsuarioPortal SET RT = 1, Inspetor = 1, CREA = 'CREA-77';" +
+                "INSERT INTO Veiculo (Placa, Chassi, Renavam, MarcaModelo, TipoVeiculo, AnoFabricacao, AnoModelo, CMT, PBT, Cor, Especie, Carrocaria, Combustivel) " +
+                "VALUES ('" + Placa + "', '" + Chassi + "', '00123456789', 'VW/GOL', 'AUTOMOVEL', 2015, 2015, 1500, 1400, 'BRANCA', 'PASSAGEIRO', 'NAO APLICAVEL', 'GASOLINA');" +
+                "INSERT INTO AutorizacaoVeiculo VALUES (41, '" + Chassi + "', '2026-01-01 00:00:00', '2099-01-01 00:00:00', 'Ativa', 'Modificação de suspensão');"))
+                comando.ExecuteNonQuery();
+            Banco.Executar("INSERT INTO Parametro (Nome, Valor) VALUES ('AutenticacaoInspetor', 'True')");
+            typeof(Parametro).GetField("_instancia", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
+        }
+
+        /// <summary>Abre o cadastro pela lista de pendentes da janela principal; devolve as mensagens mostradas.</summary>
+        private static List<string> PelaJanelaPrincipal(Action<FormCadastrarCSV> acao)
+        {
+            using (var painel = new FormPainelMELMELIN())
+            {
+                painel.Show();
+                Apoio.Campo<ComboBox>(painel, "cmbCadastro").SelectedItem = "CSV - Antigo";
+                Application.DoEvents();
+                return Apoio.Mensagens(() => Apoio.Clicar(painel, "btnCadastrar"), DialogResult.OK, tela =>
+                {
+                    acao((FormCadastrarCSV)tela);
+                    if (tela.Visible)
+                        tela.Close();
+                });
+            }
+        }
+
+        private static void Aba(FormCadastrarCSV tela, string aba)
+        {
+            Apoio.Campo<TabControl>(tela, "tabControl1").SelectedTab = Apoio.Campo<TabPage>(tela, aba);
+            Application.DoEvents();
+        }
+
+        /// <summary>Modificação com a autorização escolhida, o veículo da BIN e o que ela não traz.</summary>
+        private static void Preencher(FormCadastrarCSV tela)
+        {
+            Apoio.Campo<RadioButton>(tela, "rbtModificacao").Checked = true;
+            // A escolha busca as autorizações no Load, depois de deixar a janela se desenhar: escolhe-se depois dele.
+            Apoio.Mensagens(() => Apoio.Clicar(tela, "btnAutorizacao"), DialogResult.OK, janela =>
+            {
+                var relogio = new Timer { Interval = 300 };
+                relogio.Tick += (s, e) =>
+                {
+                    relogio.Dispose();
+                    var grade = Apoio.Campo<DataGridView>(janela, "gridMestre");
+                    grade.CurrentCell = grade.Rows[0].Cells[0];
+                    Apoio.ClicarColuna(grade, grade.Columns[0].HeaderText);
+                    Apoio.Clicar(janela, "btnSelecionar");
+                    Apoio.Clicar(janela, "btnFechar");
+                };
+                relogio.Start();
+            });
+            Apoio.Campo<ComboBox>(tela, "cmbUFVeiculo").SelectedValue = "RS";
+            tela.ValidateChildren();
+            Apoio.Clicar(tela, "btnConsultarBIN");
+            Apoio.Campo<RadioButton>(tela, "rbtPasseio").Checked = true;
+            Apoio.Campo<ComboBox>(tela, "cmbCategoriaVeiculo").SelectedIndex = 0;
+            Aba(tela, "tbpProprietario");
+            var dono = Apoio.Campo<Control>(tela, "proprietario1");
+            Apoio.Campo<TextBox>(dono, "txtNome").Text = "Joao Pereira";
+            Apoio.Campo<TextBox>(dono, "txtDocumento").Text = "52998224725";
+            tela.ValidateChildren();
+        }
+
+        /// <summary>O leitor de digitais lê a do usuário escolhido.</summary>
+        private static void LerDigital(Form leitor)
+        {
+            Apoio.Campo<ComboBox>(leitor, "cmbUsuario").SelectedIndex = 0;
+            Apoio.Clicar(leitor, "btnLer");
+        }
+
+        [Fact]
+        public void CadastroPelaJanelaPrincipalAvisaAOSVaziaSalvaLocalmenteEEnviaAoDENATRAN()
+        {
+            Apoio.InspecaoDaLinha(Placa, SituacaoInspecaoMovel.Vistoriada);
+            string erroOS = null;
+            var salvou = PelaJanelaPrincipal(tela =>
+            {
+                Preencher(tela);
+                Apoio.Clicar(tela, "btnSalvarLocalmente");
+                erroOS = Apoio.Campo<ErrorProvider>(tela, "errorProvider1").GetError(Apoio.Campo<TextBox>(tela, "txtOS"));
+                Apoio.Campo<TextBox>(tela, "txtOS").Text = "OS-9";
+                Apoio.Clicar(tela, "btnSalvarLocalmente");
+            });
+            Assert.Equal(new[] { "Verifique o preenchimento do formulário!", "Inspeção salva com sucesso!" }, salvou);
+            Assert.Equal("Digite/Selecione a Ordem de Serviço.", erroOS);
+
+            string os = null;
+            PelaJanelaPrincipal(tela =>
+            {
+                os = Apoio.Campo<TextBox>(tela, "txtOS").Text;
+                Aba(tela, "tbpProprietario");
+                Apoio.Mensagens(() => Apoio.Clicar(tela, "btnAutenticarInspetor"), DialogResult.OK, LerDigital);
+                Apoio.Campo<Button>(tela, "btnSalvarUGC").Visible = true;
+                Apoio.Mensagens(() => Apoio.Clicar(tela, "btnSalvarUGC"), DialogResult.OK, LerDigital, impressao =>
+                {
+                    Application.DoEvents();
+                    Apoio.Clicar(impressao, "btnImprimir");
+                });
+            });
+            Assert.Equal("OS-9", os);
+            var csv = InspecaoCSV.Buscar(DateTime.MinValue, DateTime.Now.AddDays(1), 0, 41, Placa, null).Single();
+            Assert.Equal(Servicos.UGC.SituacaoCSV.Conforme, csv.Situacao);
+            Assert.Equal("Joao Pereira", csv.Proprietario);
+            Assert.Equal(csv.NumeroCSV, InspecaoMovelCSV.BuscarInspecaoMovelNumeroCSV(csv.NumeroCSV).NumeroCSV);
+            Assert.Empty(InspecaoMovelCSV.ListarPendentes());
+        }
+    }
+}
