@@ -72,6 +72,17 @@ namespace ZenvaTro.OIC.Negocio
             return new Usuario { Codigo = portal.Codigo, CodUGC = portal.Codigo, Nome = portal.Nome, CPF = portal.CPF, CREA = portal.CREA, NumeroDENATRAN = portal.NumeroDENATRAN };
         }
 
+        /// <summary>O mesmo usuário do portal: o inspetor e o responsável técnico de um registro lido acham o seu item nas listas das telas.</summary>
+        public override bool Equals(object obj)
+        {
+            return obj is Usuario outro && outro.Codigo == Codigo;
+        }
+
+        public override int GetHashCode()
+        {
+            return Codigo;
+        }
+
         /// <summary>O nome, como as telas mostram o inspetor e o responsável técnico.</summary>
         public override string ToString()
         {

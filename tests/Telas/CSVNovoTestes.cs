@@ -132,6 +132,38 @@ namespace ZenvaTro.OIC.Testes.Telas
         }
 
         [Fact]
+        public void CSVEnviadoEditadoPelaBuscaMostraOInspetorESalvaAAlteracao()
+        {
+            InspecaoComFotos();
+            string pasta = Path.Combine(_pasta, "certificados");
+            Directory.CreateDirectory(pasta);
+            PelaJanelaPrincipal(tela =>
+            {
+                Preencher(tela, 1001);
+                Apoio.Campo<TextBox>(tela, "txtOS").Text = "OS-58";
+                Apoio.Mensagens(() => Apoio.Clicar(tela, "btnSalvarUGC"), DialogResult.OK, Apoio.EscolherPasta(pasta));
+            });
+            string inspetor = null;
+            using (var busca = new ZenvaTro.OIC.CertificadosMELMELIN.Relatorios.FormRelatorioCSVNovo())
+            {
+                busca.Show();
+                Apoio.Campo<MaskedTextBox>(busca, "mskPlaca").Text = Placa;
+                Apoio.Mensagens(() => Apoio.Clicar(busca, "btnPesquisar"));
+                Apoio.Mensagens(() => Apoio.ClicarColuna(Apoio.Campo<DataGridView>(busca, "gridMestre"), "Editar"), DialogResult.OK, janela =>
+                {
+                    var tela = (FormCadastrarCSVNovo)janela;
+                    Aba(tela, "tbpProprietario");
+                    inspetor = Apoio.Campo<ComboBox>(tela, "cbxInspetorPortal").Text;
+                    Apoio.Campo<TextBox>(Apoio.Campo<Control>(tela, "proprietario1"), "txtNome").Text = "Joao Pereira Filho";
+                    Apoio.Campo<Button>(tela, "btnSalvarUGC").Visible = true;
+                    Apoio.Mensagens(() => Apoio.Clicar(tela, "btnSalvarUGC"), DialogResult.OK, Apoio.EscolherPasta(pasta));
+                });
+            }
+            Assert.Equal("Rita Tecnica", inspetor);
+            Assert.Equal("Joao Pereira Filho", InspecaoCSVSerpro.BuscarNovo(DateTime.MinValue, DateTime.MinValue, null, 0, Placa, null).Single().Proprietario);
+        }
+
+        [Fact]
         public void CSVComGNVSalvoAbreOSeloGNVPreenchidoEImprime()
         {
             InspecaoComFotos();
