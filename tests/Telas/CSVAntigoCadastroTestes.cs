@@ -130,5 +130,85 @@ namespace ZenvaTro.OIC.Testes.Telas
             Assert.Equal(csv.NumeroCSV, InspecaoMovelCSV.BuscarInspecaoMovelNumeroCSV(csv.NumeroCSV).NumeroCSV);
             Assert.Empty(InspecaoMovelCSV.ListarPendentes());
         }
+
+        /// <summary>Tela aberta para a inspeção da linha, com o tipo marcado.</summary>
+        private static FormCadastrarCSV Abrir(string tipo)
+        {
+            var tela = new FormCadastrarCSV(InspecaoMovelCSV.BuscarInspecaoMovelCSV(Apoio.InspecaoDaLinha(Placa, SituacaoInspecaoMovel.Vistoriada)));
+            tela.Show();
+            Apoio.Campo<RadioButton>(tela, tipo).Checked = true;
+            return tela;
+        }
+
+        private static string Erro(FormCadastrarCSV tela, string controle)
+        {
+            return Apoio.Campo<ErrorProvider>(tela, "errorProvider1").GetError(Apoio.Campo<Control>(tela, controle));
+        }
+
+        [Theory]
+        [InlineData("rbtModificacao", "Selecione o número da autorização.")]
+        [InlineData("rbtGNVInicial", "Selecione o número da autorização.")]
+        [InlineData("rbtGNVRetirada", "Selecione o número da autorização.")]
+        [InlineData("rbtFabricacaoArtesanal", "Selecione o número da autorização.")]
+        [InlineData("rbtGNVPeriodica", "")]
+        [InlineData("rbtCITV", "")]
+        [InlineData("rbtAcessibilidade", "")]
+        public void OEnvioExigeAAutorizacaoSoDosTiposQueAlteramOVeiculo(string tipo, string erro)
+        {
+            using (var tela = Abrir(tipo))
+            {
+                Apoio.Campo<Button>(tela, "btnSalvarUGC").Visible = true;
+                Apoio.Mensagens(() => Apoio.Clicar(tela, "btnSalvarUGC"), DialogResult.OK, leitor => leitor.Close());
+                Assert.Equal(erro, Erro(tela, "btnAutorizacao"));
+                Assert.Equal(erro != "", Apoio.Campo<Panel>(tela, "pnlAutorizacao").Visible);
+            }
+        }
+
+        [Theory]
+        [InlineData("rbtModificacao", 0, 30, "")]
+        [InlineData("rbtModificacao", 0, 31, "A data de vencimento não pode ser maior que 30 dias.")]
+        [InlineData("rbtCITV", 12, 0, "")]
+        [InlineData("rbtCITV", 12, 1, "A data de vencimento não pode ser maior que 1 ano.")]
+        [InlineData("rbtGNVPeriodica", 0, -1, "A data de vencimento não pode ser inferior a data de emissão.")]
+        public void OVencimentoDoCSVVaiAte30DiasOuUmAnoNoCITV(string tipo, int meses, int dias, string erro)
+        {
+            using (var tela = Abrir(tipo))
+            {
+                Aba(tela, "tbpProprietario");
+                Apoio.Campo<DateTimePicker>(tela, "dtpEmissaoCSV").Value = DateTime.Today;
+                Apoio.Campo<DateTimePicker>(tela, "dtpValidadeCSV").Value = DateTime.Today.AddMonths(meses).AddDays(dias);
+                Apoio.Mensagens(() => Apoio.Clicar(tela, "btnSalvarLocalmente"));
+                Assert.Equal(erro, Erro(tela, "dtpValidadeCSV"));
+            }
+        }
+
+        [Theory]
+        [InlineData("rbtCITV", "txtNumeroCITV", "Digite o número do CITV, que é obrigatório para o tipo de inspeção CITV.")]
+        [InlineData("rbtSinistro", "cmbTipoMonta", "Selecione o tipo de monta.")]
+        [InlineData("rbtGNVPeriodica", "btnBuscarInstaladorGNV", "Digite a identificação do Instalador do GNV registrado no Inmetro.")]
+        [InlineData("rbtGNVPeriodica", "grdCilindrosGNV", "Informe os dados de no mínimo um cilindro.")]
+        public void CadaTipoExigeOsSeusDados(string tipo, string controle, string erro)
+        {
+            using (var tela = Abrir(tipo))
+            {
+                Apoio.Mensagens(() => Apoio.Clicar(tela, "btnSalvarLocalmente"));
+                Assert.Equal(erro, Erro(tela, controle));
+            }
+        }
+
+        [Theory]
+        [InlineData(TipoMonta.Pequena, "Selecione o tipo de monta.")]
+        [InlineData(TipoMonta.Media, "")]
+        public void SinistroSoComMediaMonta(TipoMonta monta, string erro)
+        {
+            using (var tela = Abrir("rbtSinistro"))
+            {
+                Aba(tela, "tbpSinistro");
+                Apoio.Campo<ComboBox>(tela, "cmbTipoMonta").SelectedValue = monta;
+                tela.ValidateChildren();
+                Apoio.Mensagens(() => Apoio.Clicar(tela, "btnSalvarLocalmente"));
+                Assert.Equal(erro, Erro(tela, "cmbTipoMonta"));
+            }
+        }
     }
 }
