@@ -206,6 +206,8 @@ namespace ZenvaTro.OIC.Controles.Formularios
             this.btnSelecionar.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btnSelecionar.ForeColor = System.Drawing.Color.White;
             this.btnSelecionar.Location = new System.Drawing.Point(404, 4);
+            // À direita do rodapé, onde quer que a tela derivada as ponha.
+            this.btnSelecionar.Dock = System.Windows.Forms.DockStyle.Right;
             this.btnSelecionar.Name = "btnSelecionar";
             this.btnSelecionar.Size = new System.Drawing.Size(95, 25);
             this.btnSelecionar.TabIndex = 0;
@@ -219,6 +221,7 @@ namespace ZenvaTro.OIC.Controles.Formularios
             this.btnFechar.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btnFechar.ForeColor = System.Drawing.Color.White;
             this.btnFechar.Location = new System.Drawing.Point(502, 4);
+            this.btnFechar.Dock = System.Windows.Forms.DockStyle.Right;
             this.btnFechar.Name = "btnFechar";
             this.btnFechar.Size = new System.Drawing.Size(95, 25);
             this.btnFechar.TabIndex = 1;
