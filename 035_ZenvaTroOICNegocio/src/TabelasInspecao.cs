@@ -64,7 +64,7 @@ namespace ZenvaTro.OIC.Negocio
 
         private List<GrupoTeste> _gruposTeste;
 
-        /// <summary>Os grupos de testes da lista, na ordem em que foram cadastrados.</summary>
+        /// <summary>Os grupos de testes da lista, na ordem em que foram cadastrados; cada teste leva o grupo como seu item.</summary>
         public List<GrupoTeste> GruposTeste
         {
             get
@@ -72,7 +72,8 @@ namespace ZenvaTro.OIC.Negocio
                 if (_gruposTeste == null)
                     _gruposTeste = Banco.Consultar("SELECT Grupo, Teste FROM ChecklistTeste WHERE CodChecklist = @p0 ORDER BY rowid", Codigo).Rows.Cast<DataRow>()
                         .GroupBy(l => (string)l["Grupo"])
-                        .Select(g => new GrupoTeste { Nome = g.Key, Testes = g.Select(l => new TesteRTQ { Descricao = (string)l["Teste"] }).ToList() }).ToList();
+                        .Select(g => new { g, item = new ItemRTQ { Nome = g.Key, Grupo = new GrupoRTQ { Nome = g.Key } } })
+                        .Select(x => new GrupoTeste { Nome = x.g.Key, Testes = x.g.Select(l => new TesteRTQ { Descricao = (string)l["Teste"], Item = x.item }).ToList() }).ToList();
                 return _gruposTeste;
             }
             set { _gruposTeste = value; }

@@ -6,10 +6,12 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using Xunit;
 using ZenvaTro.OIC.CertificadosMELMELIN.Impressoes;
+using ZenvaTro.OIC.Controles.Controles;
 using ZenvaTro.OIC.CertificadosMELMELIN.Relatorios;
 using ZenvaTro.OIC.CertificadosMELMELIN.Rotinas;
 using ZenvaTro.OIC.Negocio;
 using ZenvaTro.OIC.Negocio.Enums;
+using ZenvaTro.OIC.Negocio.Persistencia;
 using ZenvaTro.OIC.Servicos;
 using CSV = ZenvaTro.OIC.Negocio.InspecaoCSV;
 using Leitor = ZenvaTro.OIC.Testes.Geradores.Leitor;
@@ -246,9 +248,12 @@ namespace ZenvaTro.OIC.Testes.Telas
                 InspecaoMovelCSV = InspecaoMovelCSV.BuscarInspecaoMovelCSV(Apoio.InspecaoDaLinha("ABC1D23", SituacaoInspecaoMovel.Vistoriada)),
                 GNV = new InspecaoVeiculoGNV { NumeroSelo = "S-1" },
                 Escopos = { new EscopoCSV { Codigo = 3, Nome = "Instalação de GNV" } },
-                Todos = { new InspecaoTeste { Teste = new TesteRTQ { Descricao = "Cilindro", Defeito = "Cilindro sem fixação", Item = new ItemRTQ { Grupo = new GrupoRTQ() } },
-                    Resultado = conforme ? ResultadoTeste.Conforme : ResultadoTeste.Nao_Conforme } }
             };
+            // Os testes da lista de verificação do organismo, na árvore da tela de cadastro: não conforme, o freio de serviço vem marcado.
+            Banco.Executar("INSERT INTO Checklist (Codigo, Nome, TipoChecklist) VALUES (1, 'Segurança', 1); INSERT INTO ChecklistTeste VALUES (1, 'Freios', 'Freio de serviço'), (1, 'Freios', 'Freio de estacionamento')");
+            var arvore = new ArvoreTeste();
+            arvore.Inicializa(Checklist.BuscarTodos().Single().GruposTeste, conforme ? null : new List<InspecaoTeste> { new InspecaoTeste { Teste = new TesteRTQ { Descricao = "Freio de serviço" }, Resultado = ResultadoTeste.Nao_Conforme } });
+            csv.CarregaTestes(arvore.Saida);
             csv.GNV.Cilindros.Add(new InspecaoVeiculoCilindroGNV { NumeroSerie = "C-77", ProximaRequalificacao = new DateTime(2031, 5, 1) });
             string impressora = Path.Combine(Path.GetTempPath(), "impressora");
             Directory.CreateDirectory(impressora);
@@ -263,7 +268,8 @@ namespace ZenvaTro.OIC.Testes.Telas
             Assert.Equal(new[] { conforme ? "501" : "" }, Leitor.Valores(texto, "Cabecalho", "CSV_Id"));
             Assert.Equal(new[] { conforme ? "" : "88" }, Leitor.Valores(texto, "CabecalhoNaoConforme", "CodNaoConformidade"));
             Assert.Equal(conforme ? new[] { "Instalação de GNV" } : new string[0], Leitor.Valores(texto, "EscoposAprovados", "Escopo_Descricao"));
-            Assert.Equal(conforme ? new string[0] : new[] { "Cilindro sem fixação" }, Leitor.Valores(texto, "TestesReprovados", "Teste_Descricao"));
+            Assert.Equal(conforme ? new string[0] : new[] { "Freios Freio de serviço" },
+                Leitor.Valores(texto, "TestesReprovados", "Grupo_Descricao").Zip(Leitor.Valores(texto, "TestesReprovados", "Teste_Descricao"), (g, t) => g + " " + t));
             Assert.Contains("C-77", Leitor.Valores(texto, "DadosEspecificos", "Conteudo_Coluna1"));
             Assert.Equal(new[] { "529.982.247-25" }, Leitor.Valores(texto, "DadosProprietario", "Cpf_Cnpj"));
         }

@@ -22,7 +22,7 @@ namespace ZenvaTro.OIC.Controles.Controles
             Controls.Add(treeView1);
         }
 
-        /// <summary>Testes que receberam resultado.</summary>
+        /// <summary>Testes marcados como não conformes.</summary>
         public List<InspecaoTeste> Saida { get; } = new List<InspecaoTeste>();
 
         /// <summary>Todos os testes da lista de verificação, com ou sem resultado.</summary>
@@ -98,7 +98,8 @@ namespace ZenvaTro.OIC.Controles.Controles
                     Observacao = observacao
                 };
                 SaidaTodos.Add(teste);
-                Saida.Add(teste);
+                if (no.Checked)
+                    Saida.Add(teste);
             }
         }
     }
