@@ -78,6 +78,17 @@ namespace ZenvaTro.OIC.Negocio
             }
             set { _gruposTeste = value; }
         }
+
+        /// <summary>A mesma lista de verificação: a de um registro lido acha o seu item nas listas das telas.</summary>
+        public override bool Equals(object obj)
+        {
+            return obj is Checklist outra && outra.Codigo == Codigo;
+        }
+
+        public override int GetHashCode()
+        {
+            return Codigo;
+        }
     }
 
     /// <summary>Grupo de testes de uma lista de verificação.</summary>

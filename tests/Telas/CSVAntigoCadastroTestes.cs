@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using Xunit;
 using ZenvaTro.OIC.CertificadosMELMELIN;
 using ZenvaTro.OIC.CertificadosMELMELIN.Rotinas;
+using ZenvaTro.OIC.Controles.Controles;
 using ZenvaTro.OIC.Negocio;
 using ZenvaTro.OIC.Negocio.Enums;
 using ZenvaTro.OIC.Negocio.Persistencia;
@@ -30,6 +31,7 @@ namespace ZenvaTro.OIC.Testes.Telas
                 "INSERT INTO AutorizacaoVeiculo VALUES (41, '" + Chassi + "', '2026-01-01 00:00:00', '2099-01-01 00:00:00', 'Ativa', 'Modificação de suspensão');"))
                 comando.ExecuteNonQuery();
             Banco.Executar("INSERT INTO Parametro (Nome, Valor) VALUES ('AutenticacaoInspetor', 'True')");
+            Banco.Executar("INSERT INTO Checklist (Codigo, Nome) VALUES (1, 'Segurança veicular'); INSERT INTO ChecklistTeste VALUES (1, 'Iluminação', 'Faróis'), (1, 'Freios', 'Freio de serviço')");
             typeof(Parametro).GetField("_instancia", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
         }
 
@@ -85,6 +87,11 @@ namespace ZenvaTro.OIC.Testes.Telas
             Apoio.Campo<TextBox>(dono, "txtNome").Text = "Joao Pereira";
             Apoio.Campo<TextBox>(dono, "txtDocumento").Text = "52998224725";
             tela.ValidateChildren();
+            // Os faróis ficam não conformes.
+            Aba(tela, "tbpInconformidade");
+            Apoio.Campo<ComboBox>(tela, "cmbChecklist").SelectedIndex = 0;
+            Apoio.Campo<ArvoreTeste>(tela, "arvoreTeste1").treeView1.Nodes[0].Nodes[0].Checked = true;
+            tela.ValidateChildren();
         }
 
         /// <summary>O leitor de digitais lê a do usuário escolhido.</summary>
@@ -125,7 +132,7 @@ namespace ZenvaTro.OIC.Testes.Telas
             });
             Assert.Equal("OS-9", os);
             var csv = InspecaoCSV.Buscar(DateTime.MinValue, DateTime.Now.AddDays(1), 0, 41, Placa, null).Single();
-            Assert.Equal(Servicos.UGC.SituacaoCSV.Conforme, csv.Situacao);
+            Assert.Equal(Servicos.UGC.SituacaoCSV.NaoConforme, csv.Situacao);
             Assert.Equal("Joao Pereira", csv.Proprietario);
             Assert.Equal(csv.NumeroCSV, InspecaoMovelCSV.BuscarInspecaoMovelNumeroCSV(csv.NumeroCSV).NumeroCSV);
             Assert.Empty(InspecaoMovelCSV.ListarPendentes());

@@ -937,6 +937,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
             this.cmnCapacidade.DataPropertyName = "CapacidadeVolumetrica";
             this.cmnCapacidade.Name = "cmnCapacidade";
             this.grdCilindrosGNV.AutoGenerateColumns = false;
+            this.grdCilindrosGNV.AllowUserToAddRows = false;
             this.grdCilindrosGNV.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.cmnMarca, this.cmnNumeroSerie, this.cmnCertificado, this.cmnFabricacao, this.cmnUltimaRequalificacao, this.cmnProximaRequalificacao, this.cmnCapacidade });
             this.NumeroComponente.HeaderText = "Nº";
             this.NumeroComponente.DataPropertyName = "NumeroComponente";
@@ -954,6 +955,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
             this.CertificadoSBAC.DataPropertyName = "CertificadoSBAC";
             this.CertificadoSBAC.Name = "CertificadoSBAC";
             this.grdComponentes.AutoGenerateColumns = false;
+            this.grdComponentes.AllowUserToAddRows = false;
             this.grdComponentes.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.NumeroComponente, this.Componente, this.MarcaModelo, this.dataGridViewTextBoxColumn2, this.CertificadoSBAC });
             this.grdCilindrosGNV.DataSource = this.bsCilindros;
             this.grdComponentes.DataSource = this.bsComponentesGNV;
@@ -1031,7 +1033,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
             this.txtNFVeiculo.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bsVeiculo, "NumeroNF", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.nudEixos.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.bsVeiculo, "NumeroEixos", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.txtMarcaCarroceriaOnibus.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bsVeiculo, "MarcaCarroceriaOnibus", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
-            this.txtNumeroCITV.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bsCITV, "NumeroCITV", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.txtNumeroCITV.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bsCITV, "NumeroCITV", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation));
             this.dtpDataInspecaoCI.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.bsCI, "DataInspecao", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.dtpEmissaoCI.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.bsCI, "DataEmissao", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.dtpValidadeCI.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.bsCI, "DataVencimento", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
