@@ -196,7 +196,7 @@ namespace ZenvaTro.OIC.Negocio
             VeiculoAnterior = Veiculo;
             VeiculoOriginal = InspecaoCSVSerpro.VeiculoDaBIN(consulta);
             Veiculo = InspecaoCSVSerpro.VeiculoDaBIN(consulta);
-            VeiculoOriginal.SiglaUF = Veiculo.SiglaUF = VeiculoAnterior?.SiglaUF;
+            Veiculo.SiglaUF = VeiculoAnterior?.SiglaUF;
             Veiculo.Categoria = VeiculoAnterior?.Categoria;
             Veiculo.Classificacao = VeiculoAnterior?.Classificacao ?? ClassificacaoVeiculo.Vazio;
             RENAVAM = consulta.Renavam;
@@ -249,6 +249,9 @@ namespace ZenvaTro.OIC.Negocio
         public byte[] SalvarDENATRAN()
         {
             CodInspecaoMovel = InspecaoMovelCSV.Codigo;
+            // A BIN não traz a UF do veículo: vale a escolhida na tela.
+            if (VeiculoOriginal != null && VeiculoOriginal.SiglaUF == null)
+                VeiculoOriginal.SiglaUF = Veiculo.SiglaUF;
             string documento = DocumentoProprietario?.Trim();
             var registro = new RegistroCSV
             {
@@ -267,6 +270,9 @@ namespace ZenvaTro.OIC.Negocio
             byte[] pdf = WSEnvioUGC.EnviarCSV(registro);
             NumeroCSV = registro.NumeroCSV;
             DigitoVerificador = registro.DigitoVerificadorCSV;
+            // O não conforme sai como documento de não conformidade, com o mesmo número.
+            if (!Conforme)
+                NumeroNaoConformidade = registro.NumeroCSV;
             CodigoInspecaoUGC = registro.NumeroCSV;
             InspecaoMovelCSV.NumeroCSV = NumeroCSV;
             InspecaoMovelCSV.SalvarLocalmente(Conforme);

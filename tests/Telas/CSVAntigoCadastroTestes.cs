@@ -77,11 +77,10 @@ namespace ZenvaTro.OIC.Testes.Telas
                 };
                 relogio.Start();
             });
-            Apoio.Campo<ComboBox>(tela, "cmbUFVeiculo").SelectedValue = "RS";
-            tela.ValidateChildren();
             Apoio.Clicar(tela, "btnConsultarBIN");
             Apoio.Campo<RadioButton>(tela, "rbtPasseio").Checked = true;
             Apoio.Campo<ComboBox>(tela, "cmbCategoriaVeiculo").SelectedIndex = 0;
+            Apoio.Campo<ComboBox>(tela, "cmbUFVeiculo").SelectedValue = "RS";
             Aba(tela, "tbpProprietario");
             var dono = Apoio.Campo<Control>(tela, "proprietario1");
             Apoio.Campo<TextBox>(dono, "txtNome").Text = "Joao Pereira";
