@@ -44,9 +44,9 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN
             AdicionaCadastro("CPSV", inspecao => new FormCadastrarCPSV(inspecao));
             AdicionaCadastro("CSV", inspecao => new FormCadastrarCSVNovo(inspecao));
             AdicionaTela("Rotinas", "4 - Cadastro de Laudo SISLIT", () => new FormCadastrarLaudoSISLIT());
-            AdicionaCadastro("Laudo SISLIT", inspecao => new FormCadastrarLaudoSISLIT(inspecao));
+            AdicionaCadastro("Laudo SISLIT", inspecao => { inspecao.CarregaObjeto(); return new FormCadastrarLaudoSISLIT(inspecao); });
             AdicionaTela("Rotinas", "4 - Cadastro de Laudo DAER-RS", () => new FormCadastrarLaudoDAERRS());
-            AdicionaCadastro("Laudo DAER-RS", inspecao => new FormCadastrarLaudoDAERRS(inspecao));
+            AdicionaCadastro("Laudo DAER-RS", inspecao => { inspecao.CarregaObjeto(); return new FormCadastrarLaudoDAERRS(inspecao); });
             AdicionaTela("Consultas", "Consultar Laudo LIT DAER-RS", () => new FormRelatorioLaudoDAERRS());
             AdicionaTela("Consultas", "Consultar Certificados de Segurança Veicular - Antigo", () => new FormRelatorioCSV());
             AdicionaTela("Consultas", "Consultar CVC", () => new FormRelatorioCVC());

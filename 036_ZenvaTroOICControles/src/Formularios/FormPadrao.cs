@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using ZenvaTro.OIC.Controles.Dialogos;
 
@@ -163,12 +164,31 @@ namespace ZenvaTro.OIC.Controles.Formularios
             }
         }
 
+        /// <summary>
+        /// Sob o Mono, fechar uma janela modal valida todos os seus campos, e um que recuse o valor
+        /// (a lista de municípios ligada também pelo texto) a mantinha aberta depois de salvar.
+        /// </summary>
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            if (Modal)
+                e.Cancel = false;
+            base.OnFormClosing(e);
+        }
+
         private void LigaControles(Control.ControlCollection controles)
         {
             foreach (Control controle in controles)
             {
                 if (controle.DataBindings.Count > 0 && !controle.DataBindings[0].IsBinding)
                     controle.BindingContext = BindingContext;
+                // Sob o Mono, listas de escolha ainda ficavam sem ligação (a escolha não chegava ao
+                // objeto): ligadas de novo.
+                if (controle is ListControl)
+                    foreach (Binding ligacao in controle.DataBindings.Cast<Binding>().Where(l => !l.IsBinding).ToList())
+                    {
+                        controle.DataBindings.Remove(ligacao);
+                        controle.DataBindings.Add(ligacao);
+                    }
                 LigaControles(controle.Controls);
             }
         }
