@@ -1,22 +1,94 @@
+using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
+using ZenvaTro.OIC.CertificadosMELMELIN.Relatorios;
 using ZenvaTro.OIC.CertificadosMELMELIN.Rotinas;
+using ZenvaTro.OIC.Negocio;
 using ZenvaTro.OIC.Negocio.Enums;
 using ZenvaTro.OIC.Servicos;
+using Leitor = ZenvaTro.OIC.Testes.Geradores.Leitor;
 
 namespace ZenvaTro.OIC.Testes.Telas
 {
-    /// <summary>Laudos DAER-RS: o cancelamento pede usuário, motivo e observação.</summary>
+    /// <summary>Laudos DAER-RS: o cadastro copiado do CSV e o cancelamento, que pede usuário, motivo e observação.</summary>
     public class LaudoDAERRSTestes
     {
+        private readonly string _pasta;
+
         public LaudoDAERRSTestes()
         {
-            Apoio.NovaPasta();
+            _pasta = Apoio.NovaPasta();
             Apoio.Identificar();
+            Apoio.LeitorDePdf(_pasta);
             Apoio.CadastrarUsuarioPortal("rita", "1", "Rita Tecnica");
             using (var conexao = Portal.Abrir())
             using (var comando = Portal.Comando(conexao, "UPDATE UsuarioPortal SET RT = 1"))
                 comando.ExecuteNonQuery();
+        }
+
+        [Fact]
+        public void CadastroCopiaOCSVESalvaOPDF()
+        {
+            Apoio.InspecaoDaLinha("DAE3R45", SituacaoInspecaoMovel.Concluida, null, 5501);
+            using (var tela = new FormCadastrarLaudoDAERRS())
+            {
+                tela.Show();
+                Apoio.Campo<TextBox>(tela, "txtNumeroCSV").Text = "5501";
+                Apoio.Campo<TextBox>(tela, "txtDigitoVerificadorCSV").Text = "3";
+                Apoio.Clicar(tela, "btnCSV");
+                var laudo = Apoio.Campo<InspecaoLaudoDAERRS>(tela, "_inspecao");
+                Assert.Equal(new object[] { "DAE3R45", 2 }, new object[] { Apoio.Campo<MaskedTextBox>(tela, "mskPlaca").Text, laudo.Fotos.Count });
+
+                Apoio.Campo<TextBox>(tela, "txtRegistroDAERRS").Text = laudo.RegistroDAERRS = "DAER-55443";
+                Apoio.Campo<TextBox>(tela, "txtNumeroFrota").Text = "F-101";
+                Apoio.Campo<Control>(tela, "txtMarcaModelo").Text = "MBENZ/OF 1721";
+                foreach (string combo in new[] { "cmbTipoVeiculo", "cmbCarrocaria", "cmbCategoriaVeiculo", "cmbEspecie", "cmbCombustivel", "cmbCor", "cmbUFVeiculo" })
+                    Apoio.Campo<ComboBox>(tela, combo).SelectedIndex = 0;
+                foreach (string numero in new[] { "nudAnoModelo", "nudAnoFabricacao", "nudPassageiros", "nudQtdEixos" })
+                    Apoio.Campo<NumericUpDown>(tela, numero).Value = 2;
+                var proprietario = Apoio.Campo<Control>(tela, "proprietario1");
+                Apoio.Campo<TextBox>(proprietario, "txtNome").Text = "Transportes Sul";
+                Apoio.Campo<TextBox>(proprietario, "txtDocumento").Text = "11222333000181";
+                laudo.NumeroOS = "21";
+                laudo.NumeroNF = "300";
+                laudo.NumeroCREAARTMultipla = "ART-1";
+                laudo.Inspetor = laudo.Responsavel = Usuario.ListarUsuarioPortalRT().Single();
+                Assert.Empty(Apoio.Mensagens(() => Apoio.Clicar(tela, "btnSalvar"), DialogResult.OK, Apoio.EscolherPasta(_pasta)));
+
+                string pdf = Leitor.Texto(File.ReadAllBytes(_pasta + "\\" + laudo.Codigo + "-Certificado-LIT-DAER-RS" + laudo.NumeroLaudo + ".pdf"));
+                Assert.Contains("RegistroDAERRS: DAER-55443", pdf);
+                Assert.Contains("NomeProprietario: Transportes Sul", pdf);
+            }
+        }
+
+        [Fact]
+        public void ConsultaExportaECancelaOLaudo()
+        {
+            var laudo = new InspecaoLaudoDAERRS { RegistroDAERRS = "DAER-55443" };
+            laudo.Veiculo.Placa = "DAE3R45";
+            laudo.Veiculo.Chassi = "9BM384067LB123456";
+            laudo.Grava();
+            using (var tela = new FormRelatorioLaudoDAERRS())
+            {
+                tela.Show();
+                Apoio.Campo<MaskedTextBox>(tela, "mskPlaca").Text = "DAE3R45";
+                Apoio.Mensagens(() => Apoio.Clicar(tela, "btnPesquisar"));
+                var grade = Apoio.Campo<DataGridView>(tela, "gridMestre");
+                Apoio.Mensagens(() => Apoio.ClicarColuna(grade, "Imprimir"), DialogResult.OK, Apoio.EscolherPasta(_pasta));
+                Assert.Contains("RegistroDAERRS: DAER-55443", Leitor.Texto(File.ReadAllBytes(Path.Combine(_pasta, "Laudo-DAER-RS-" + laudo.NumeroLaudo + ".pdf"))));
+
+                Apoio.ClicarColuna(grade, "");
+                var mensagens = Apoio.Mensagens(() => Apoio.Clicar(tela, "btnDesativar"), DialogResult.OK, janela =>
+                {
+                    Apoio.Campo<ComboBox>(janela, "cmbUsuario").SelectedIndex = 0;
+                    Apoio.Campo<ComboBox>(janela, "cmbMotivo").SelectedIndex = 0;
+                    Apoio.Campo<TextBox>(janela, "txtObservacao").Text = "Frota errada";
+                    Apoio.Clicar(janela, "btnSalvar");
+                });
+                Assert.Equal(new[] { "1 laudo(s) cancelado(s) com sucesso." }, mensagens);
+                Assert.Equal("Cancelado", grade[6, 0].Value);
+            }
         }
 
         [Fact]
