@@ -60,5 +60,26 @@ namespace ZenvaTro.OIC.Testes.Telas
                 Assert.Equal("BBB2B22", aberta);
             }
         }
+
+        [Theory]
+        [InlineData("Laudo SISLIT")]
+        [InlineData("Laudo DAER-RS")]
+        public void LaudoRecebeAInspecaoComAsFotosDaLinha(string cadastro)
+        {
+            Apoio.InspecaoDaLinha("AAA1111", SituacaoInspecaoMovel.Vistoriada);
+            using (var painel = new FormPainelMELMELIN())
+            {
+                painel.Show();
+                Apoio.Campo<ComboBox>(painel, "cmbCadastro").SelectedItem = cadastro;
+                Application.DoEvents();
+                string[] fotos = null;
+                Apoio.Mensagens(() => Apoio.Clicar(painel, "btnCadastrar"), DialogResult.OK, tela =>
+                {
+                    fotos = Apoio.Campo<Inspecao>(tela, "_inspecao").Fotos.Select(f => f.Descricao).ToArray();
+                    tela.Close();
+                });
+                Assert.Equal(new[] { "Traseira", "Dianteira" }, fotos);
+            }
+        }
     }
 }

@@ -62,19 +62,26 @@ namespace ZenvaTro.OIC.Testes.Telas
             }
         }
 
-        [Fact]
-        public void ConsultaExportaECancelaOLaudo()
+        /// <summary>Laudo gravado pelo cadastro e achado pela placa na consulta.</summary>
+        private static InspecaoLaudoDAERRS Gravar(FormRelatorioLaudoDAERRS tela, out DataGridView grade, SituacaoLITDAERRS situacao = SituacaoLITDAERRS.Aprovado)
         {
-            var laudo = new InspecaoLaudoDAERRS { RegistroDAERRS = "DAER-55443" };
+            var laudo = new InspecaoLaudoDAERRS { RegistroDAERRS = "DAER-55443", Situacao = situacao, Conforme = situacao != SituacaoLITDAERRS.Reprovado };
             laudo.Veiculo.Placa = "DAE3R45";
             laudo.Veiculo.Chassi = "9BM384067LB123456";
             laudo.Grava();
+            tela.Show();
+            Apoio.Campo<MaskedTextBox>(tela, "mskPlaca").Text = "DAE3R45";
+            Apoio.Mensagens(() => Apoio.Clicar(tela, "btnPesquisar"));
+            grade = Apoio.Campo<DataGridView>(tela, "gridMestre");
+            return laudo;
+        }
+
+        [Fact]
+        public void ConsultaExportaECancelaOLaudo()
+        {
             using (var tela = new FormRelatorioLaudoDAERRS())
             {
-                tela.Show();
-                Apoio.Campo<MaskedTextBox>(tela, "mskPlaca").Text = "DAE3R45";
-                Apoio.Mensagens(() => Apoio.Clicar(tela, "btnPesquisar"));
-                var grade = Apoio.Campo<DataGridView>(tela, "gridMestre");
+                var laudo = Gravar(tela, out DataGridView grade);
                 Apoio.Mensagens(() => Apoio.ClicarColuna(grade, "Imprimir"), DialogResult.OK, Apoio.EscolherPasta(_pasta));
                 Assert.Contains("RegistroDAERRS: DAER-55443", Leitor.Texto(File.ReadAllBytes(Path.Combine(_pasta, "Laudo-DAER-RS-" + laudo.NumeroLaudo + ".pdf"))));
 
@@ -88,6 +95,22 @@ namespace ZenvaTro.OIC.Testes.Telas
                 });
                 Assert.Equal(new[] { "1 laudo(s) cancelado(s) com sucesso." }, mensagens);
                 Assert.Equal("Cancelado", grade[6, 0].Value);
+            }
+        }
+
+        [Theory]
+        [InlineData(SituacaoLITDAERRS.Reprovado, true, true)]
+        [InlineData(SituacaoLITDAERRS.Finalizado, false, false)]
+        [InlineData(SituacaoLITDAERRS.Cancelado, true, false)]
+        public void SoONaoFinalizadoSeEditaESoOAprovadoOuReprovadoSeCancela(SituacaoLITDAERRS situacao, bool edita, bool cancela)
+        {
+            using (var tela = new FormRelatorioLaudoDAERRS())
+            {
+                Gravar(tela, out DataGridView grade, situacao);
+                Assert.Equal(edita, grade[7, 0].Value != null);
+                Apoio.ClicarColuna(grade, "");
+                var mensagens = Apoio.Mensagens(() => Apoio.Clicar(tela, "btnDesativar"), DialogResult.OK, janela => janela.DialogResult = DialogResult.Cancel);
+                Assert.Equal(cancela, mensagens.Count == 0);
             }
         }
 

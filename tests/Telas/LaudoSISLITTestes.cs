@@ -88,6 +88,8 @@ namespace ZenvaTro.OIC.Testes.Telas
                 foreach (string combo in new[] { "cmbTipoVeiculo", "cmbCarrocaria", "cmbCategoriaVeiculo", "cmbEspecie", "cmbCombustivel", "cmbCor", "cmbUFVeiculo" })
                     Apoio.Campo<ComboBox>(tela, combo).SelectedIndex = 0;
                 Apoio.Campo<NumericUpDown>(tela, "nudAnoModelo").Value = Apoio.Campo<NumericUpDown>(tela, "nudAnoFabricacao").Value = 2015;
+                tela.ValidateChildren();
+                Assert.NotNull(laudo.Veiculo.Especie);
                 Assert.Equal(new[] { "O Responsável Técnico também deve constar como Inspetor?" }, Apoio.Mensagens(() => Apoio.Clicar(tela, "btnSalvar"), DialogResult.Yes, LerDigital(0), Apoio.EscolherPasta(_pasta)));
 
                 var enviado = InspecaoLaudoSISLIT.Buscar(null, null, null, null, null).Single();
