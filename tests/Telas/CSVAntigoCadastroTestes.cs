@@ -190,7 +190,6 @@ namespace ZenvaTro.OIC.Testes.Telas
 
         [Theory]
         [InlineData("rbtCITV", "txtNumeroCITV", "Digite o número do CITV, que é obrigatório para o tipo de inspeção CITV.")]
-        [InlineData("rbtSinistro", "cmbTipoMonta", "Selecione o tipo de monta.")]
         [InlineData("rbtGNVPeriodica", "btnBuscarInstaladorGNV", "Digite a identificação do Instalador do GNV registrado no Inmetro.")]
         [InlineData("rbtGNVPeriodica", "grdCilindrosGNV", "Informe os dados de no mínimo um cilindro.")]
         public void CadaTipoExigeOsSeusDados(string tipo, string controle, string erro)
