@@ -1,5 +1,3 @@
-using System.Windows.Forms;
-using ZenvaTro.OIC.Controles.Formularios;
 using ZenvaTro.OIC.Negocio;
 using ZenvaTro.OIC.Negocio.Enums;
 using InspecaoCIPPServico = ZenvaTro.OIC.Servicos.UGC.InspecaoCIPP;
@@ -7,32 +5,16 @@ using InspecaoCIPPServico = ZenvaTro.OIC.Servicos.UGC.InspecaoCIPP;
 namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
 {
     /// <summary>
-    /// Cancela no portal o CIPP escolhido na consulta; usuário, motivo e observação são obrigatórios.
+    /// Cancela no portal o CIPP escolhido na consulta, com a tela de cancelamento do CIV: usuário,
+    /// motivo e observação são obrigatórios.
     /// </summary>
-    public class FormCancelarCIPP : FormCadastro
+    public class FormCancelarCIPP : FormCancelarCIV
     {
-        private readonly int _codigo;
-        private Panel pnlTudo2;
-        private Label lblObservacao;
-        private Label lblMotivo;
-        private Label lblData;
-        private Label lblObrigatorio;
-        private ComboBox cmbMotivo;
-        private TextBox txtObservacao;
-        private Label lblNumero;
-        private Label lblNumeroInspecao;
-        private ComboBox cmbUsuario;
-        private System.ComponentModel.IContainer components = null;
-
-        public FormCancelarCIPP(InspecaoCIPPServico inspecao)
+        public FormCancelarCIPP(InspecaoCIPPServico inspecao) : base(inspecao.Codigo)
         {
-            InitializeComponent();
-
-            _codigo = inspecao.Codigo;
             lblNumeroInspecao.Text = string.Format("CIPP {0} / RNC {1}", inspecao.NumeroCIPP, inspecao.NumeroRNC);
-
-            PopularCombos();
-            Novo = true;
+            lblTitulo.Text = Text = "Cancelar CIPP";
+            Name = "FormCancelarCIPP";
         }
 
         protected override string MensagemInsercao
@@ -40,235 +22,10 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
             get { return "CIPP cancelado com sucesso!"; }
         }
 
-        private void PopularCombos()
-        {
-            cmbMotivo.DataSource = new BindingSource(Enums.MotivosCancelamento(), null);
-            cmbMotivo.DisplayMember = "Value";
-            cmbMotivo.ValueMember = "Key";
-
-            cmbUsuario.DataSource = Usuario.ListarUsuarioPortalRT();
-            cmbUsuario.DisplayMember = "Nome";
-
-            cmbUsuario.SelectedItem = null;
-            cmbMotivo.SelectedItem = null;
-        }
-
-        protected override void ValidaFormulario()
-        {
-            if (cmbUsuario.SelectedItem == null)
-            {
-                AdicionaErro(cmbUsuario, "Selecione o usuário");
-            }
-
-            if (cmbMotivo.SelectedItem == null)
-            {
-                AdicionaErro(cmbMotivo, "Selecione o motivo do cancelamento");
-            }
-
-            if (string.IsNullOrEmpty(txtObservacao.Text))
-            {
-                AdicionaErro(txtObservacao, "Detalhe o cancelamento");
-            }
-        }
-
         protected override void Inserir()
         {
             ExecutaMetodo("Cancelando CIPP", () =>
-            {
-                var usuario = (Usuario) cmbUsuario.SelectedItem;
-                var motivo = (MotivoCancelamento)cmbMotivo.SelectedValue;
-                InspecaoCIPP.Desativar(_codigo, usuario, motivo, txtObservacao.Text);
-            });
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
-        private void InitializeComponent()
-        {
-            this.pnlTudo2 = new System.Windows.Forms.Panel();
-            this.cmbUsuario = new System.Windows.Forms.ComboBox();
-            this.lblNumeroInspecao = new System.Windows.Forms.Label();
-            this.lblNumero = new System.Windows.Forms.Label();
-            this.txtObservacao = new System.Windows.Forms.TextBox();
-            this.cmbMotivo = new System.Windows.Forms.ComboBox();
-            this.lblObrigatorio = new System.Windows.Forms.Label();
-            this.lblObservacao = new System.Windows.Forms.Label();
-            this.lblMotivo = new System.Windows.Forms.Label();
-            this.lblData = new System.Windows.Forms.Label();
-            ((System.ComponentModel.ISupportInitialize)(this.bs)).BeginInit();
-            this.tabCadastro.SuspendLayout();
-            this.pnlControles.SuspendLayout();
-            this.tabControl1.SuspendLayout();
-            this.pnlCabecalho.SuspendLayout();
-            this.pnlConteudo.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.errorProvider1)).BeginInit();
-            this.pnlTudo2.SuspendLayout();
-            this.SuspendLayout();
-            // 
-            // tabCadastro
-            // 
-            this.tabCadastro.Controls.Add(this.pnlTudo2);
-            this.tabCadastro.Size = new System.Drawing.Size(520, 248);
-            this.tabCadastro.Text = "Cancelar";
-            // 
-            // lblTitulo
-            // 
-            this.lblTitulo.Size = new System.Drawing.Size(528, 50);
-            this.lblTitulo.Text = "Cancelar CIPP";
-            // 
-            // pnlControles
-            // 
-            this.pnlControles.Size = new System.Drawing.Size(528, 274);
-            // 
-            // pnlRodape
-            // 
-            this.pnlRodape.Location = new System.Drawing.Point(0, 324);
-            this.pnlRodape.Size = new System.Drawing.Size(528, 33);
-            // 
-            // tabControl1
-            // 
-            this.tabControl1.Size = new System.Drawing.Size(528, 274);
-            // 
-            // pnlCabecalho
-            // 
-            this.pnlCabecalho.Size = new System.Drawing.Size(528, 50);
-            // 
-            // pnlConteudo
-            // 
-            this.pnlConteudo.Size = new System.Drawing.Size(528, 357);
-            // 
-            // pnlTudo2
-            // 
-            this.pnlTudo2.Controls.Add(this.cmbUsuario);
-            this.pnlTudo2.Controls.Add(this.lblNumeroInspecao);
-            this.pnlTudo2.Controls.Add(this.lblNumero);
-            this.pnlTudo2.Controls.Add(this.txtObservacao);
-            this.pnlTudo2.Controls.Add(this.cmbMotivo);
-            this.pnlTudo2.Controls.Add(this.lblObrigatorio);
-            this.pnlTudo2.Controls.Add(this.lblObservacao);
-            this.pnlTudo2.Controls.Add(this.lblMotivo);
-            this.pnlTudo2.Controls.Add(this.lblData);
-            this.pnlTudo2.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.pnlTudo2.Location = new System.Drawing.Point(3, 3);
-            this.pnlTudo2.Name = "pnlTudo2";
-            this.pnlTudo2.Size = new System.Drawing.Size(514, 242);
-            this.pnlTudo2.TabIndex = 0;
-            // 
-            // cmbUsuario
-            // 
-            this.cmbUsuario.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cmbUsuario.FormattingEnabled = true;
-            this.cmbUsuario.Location = new System.Drawing.Point(115, 82);
-            this.cmbUsuario.Name = "cmbUsuario";
-            this.cmbUsuario.Size = new System.Drawing.Size(223, 21);
-            this.cmbUsuario.TabIndex = 4;
-            this.toolTip2.SetToolTip(this.cmbUsuario, "Motivo pelo qual o certificado está sendo cancelado.");
-            // 
-            // lblNumeroInspecao
-            // 
-            this.lblNumeroInspecao.AutoSize = true;
-            this.lblNumeroInspecao.Location = new System.Drawing.Point(115, 49);
-            this.lblNumeroInspecao.Name = "lblNumeroInspecao";
-            this.lblNumeroInspecao.Size = new System.Drawing.Size(40, 13);
-            this.lblNumeroInspecao.TabIndex = 2;
-            this.lblNumeroInspecao.Text = "           ";
-            this.toolTip2.SetToolTip(this.lblNumeroInspecao, "Número da inspeção.");
-            // 
-            // lblNumero
-            // 
-            this.lblNumero.AutoSize = true;
-            this.lblNumero.Location = new System.Drawing.Point(50, 49);
-            this.lblNumero.Name = "lblNumero";
-            this.lblNumero.Size = new System.Drawing.Size(59, 13);
-            this.lblNumero.TabIndex = 1;
-            this.lblNumero.Text = "* Número:";
-            // 
-            // txtObservacao
-            // 
-            this.txtObservacao.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.Suggest;
-            this.txtObservacao.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.CustomSource;
-            this.txtObservacao.Location = new System.Drawing.Point(115, 160);
-            this.txtObservacao.MaxLength = 500;
-            this.txtObservacao.Multiline = true;
-            this.txtObservacao.Name = "txtObservacao";
-            this.txtObservacao.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
-            this.txtObservacao.Size = new System.Drawing.Size(368, 67);
-            this.txtObservacao.TabIndex = 8;
-            this.toolTip2.SetToolTip(this.txtObservacao, "Registros de outros dados relevantes sobre o cancelamento.");
-            // 
-            // cmbMotivo
-            // 
-            this.cmbMotivo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cmbMotivo.FormattingEnabled = true;
-            this.cmbMotivo.Location = new System.Drawing.Point(115, 119);
-            this.cmbMotivo.Name = "cmbMotivo";
-            this.cmbMotivo.Size = new System.Drawing.Size(223, 21);
-            this.cmbMotivo.TabIndex = 6;
-            this.toolTip2.SetToolTip(this.cmbMotivo, "Motivo pelo qual o certificado está sendo cancelado.");
-            // 
-            // lblObrigatorio
-            // 
-            this.lblObrigatorio.AutoSize = true;
-            this.lblObrigatorio.Location = new System.Drawing.Point(115, 16);
-            this.lblObrigatorio.Name = "lblObrigatorio";
-            this.lblObrigatorio.Size = new System.Drawing.Size(223, 13);
-            this.lblObrigatorio.TabIndex = 0;
-            this.lblObrigatorio.Text = "* Campos com preenchimento obrigatório";
-            // 
-            // lblObservacao
-            // 
-            this.lblObservacao.AutoSize = true;
-            this.lblObservacao.Location = new System.Drawing.Point(31, 160);
-            this.lblObservacao.Name = "lblObservacao";
-            this.lblObservacao.Size = new System.Drawing.Size(78, 13);
-            this.lblObservacao.TabIndex = 7;
-            this.lblObservacao.Text = "* Observação:";
-            // 
-            // lblMotivo
-            // 
-            this.lblMotivo.AutoSize = true;
-            this.lblMotivo.Location = new System.Drawing.Point(55, 123);
-            this.lblMotivo.Name = "lblMotivo";
-            this.lblMotivo.Size = new System.Drawing.Size(54, 13);
-            this.lblMotivo.TabIndex = 5;
-            this.lblMotivo.Text = "* Motivo:";
-            // 
-            // lblData
-            // 
-            this.lblData.AutoSize = true;
-            this.lblData.Location = new System.Drawing.Point(51, 86);
-            this.lblData.Name = "lblData";
-            this.lblData.Size = new System.Drawing.Size(58, 13);
-            this.lblData.TabIndex = 3;
-            this.lblData.Text = "* Usuário:";
-            // 
-            // FormCancelarCIPP
-            // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(568, 472);
-            this.Name = "FormCancelarCIPP";
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-            this.Text = "Cancelar CIPP";
-            ((System.ComponentModel.ISupportInitialize)(this.bs)).EndInit();
-            this.tabCadastro.ResumeLayout(false);
-            this.pnlControles.ResumeLayout(false);
-            this.tabControl1.ResumeLayout(false);
-            this.pnlCabecalho.ResumeLayout(false);
-            this.pnlConteudo.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.errorProvider1)).EndInit();
-            this.pnlTudo2.ResumeLayout(false);
-            this.pnlTudo2.PerformLayout();
-            this.ResumeLayout(false);
-            this.PerformLayout();
-
+                InspecaoCIPP.Desativar(_codigo, (Usuario)cmbUsuario.SelectedItem, (MotivoCancelamento)cmbMotivo.SelectedValue, txtObservacao.Text));
         }
     }
 }

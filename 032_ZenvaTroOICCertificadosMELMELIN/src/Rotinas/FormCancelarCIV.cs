@@ -11,17 +11,17 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
     /// </summary>
     public class FormCancelarCIV : FormCadastro
     {
-        private readonly int _codigo;
+        protected readonly int _codigo;
         private Panel pnlTudo2;
         private Label lblObservacao;
         private Label lblMotivo;
         private Label lblData;
         private Label lblObrigatorio;
-        private ComboBox cmbMotivo;
-        private TextBox txtObservacao;
+        protected ComboBox cmbMotivo;
+        protected TextBox txtObservacao;
         private Label lblNumero;
-        private Label lblNumeroInspecao;
-        private ComboBox cmbUsuario;
+        protected Label lblNumeroInspecao;
+        protected ComboBox cmbUsuario;
         private System.ComponentModel.IContainer components = null;
 
         public FormCancelarCIV(int codigo)
