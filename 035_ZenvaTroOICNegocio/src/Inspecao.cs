@@ -1,5 +1,7 @@
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Xml.Serialization;
 using ZenvaTro.OIC.Servicos.UGC;
 
@@ -61,7 +63,29 @@ namespace ZenvaTro.OIC.Negocio
             }
         }
 
+        /// <summary>O proprietário de outra inspeção do veículo.</summary>
+        protected void CopiarProprietario(Inspecao outra)
+        {
+            NomeProprietario = outra.NomeProprietario;
+            DocumentoProprietario = outra.DocumentoProprietario;
+            Endereco = outra.Endereco;
+            Bairro = outra.Bairro;
+            MunicipioProprietario = outra.MunicipioProprietario;
+            UFProprietario = outra.UFProprietario;
+            CEP = outra.CEP;
+            Telefone = outra.Telefone;
+            Email = outra.Email;
+        }
+
         #endregion
+
+        public string Observacao { get; set; }
+
+        /// <summary>Acrescenta o texto da observação padronizada ao fim da observação.</summary>
+        public void AcrescentaObservacao(Observacao observacao)
+        {
+            Observacao = InspecaoCSVSerproCI.Acrescenta(Observacao, observacao.Descricao);
+        }
 
         public List<InspecaoFoto> Fotos { get; set; } = new List<InspecaoFoto>();
 
@@ -80,6 +104,33 @@ namespace ZenvaTro.OIC.Negocio
         protected void GravarFotos()
         {
             WSEnvioUGC.GravarFotos(NomeCertificado, Codigo, Fotos.Select(f => f.Binario).ToList());
+        }
+
+        #region Documento
+
+        /// <summary>A inspeção inteira como o documento (XML) que se guarda dela.</summary>
+        protected string Escrever()
+        {
+            var escrito = new StringWriter();
+            new XmlSerializer(GetType()).Serialize(escrito, this);
+            return escrito.ToString();
+        }
+
+        /// <summary>Traz da inspeção lida do documento (do mesmo tipo) o que ele guarda.</summary>
+        protected void Copiar(Inspecao lida)
+        {
+            foreach (PropertyInfo propriedade in GetType().GetProperties())
+                if (propriedade.CanWrite && propriedade.GetSetMethod() != null && propriedade.GetIndexParameters().Length == 0
+                    && !propriedade.IsDefined(typeof(XmlIgnoreAttribute)))
+                    propriedade.SetValue(this, propriedade.GetValue(lida));
+        }
+
+        #endregion
+
+        /// <summary>Créditos pré-pagos do organismo no portal, ou null quando ele não usa créditos.</summary>
+        public static SaldoPrePago ObterSaldoPrePago()
+        {
+            return WSEnvioUGC.ObterSaldoPrePago();
         }
     }
 }

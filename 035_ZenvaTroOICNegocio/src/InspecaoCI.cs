@@ -93,15 +93,7 @@ namespace ZenvaTro.OIC.Negocio
             LinhaMecanizada = medicoes.LinhaMecanizada;
             FrenagemMotocicleta = medicoes.FrenagemMotocicleta;
             TodosItensChecklist = testes;
-            NomeProprietario = csv.NomeProprietario;
-            DocumentoProprietario = csv.DocumentoProprietario;
-            Endereco = csv.Endereco;
-            Bairro = csv.Bairro;
-            MunicipioProprietario = csv.MunicipioProprietario;
-            UFProprietario = csv.UFProprietario;
-            CEP = csv.CEP;
-            Telefone = csv.Telefone;
-            Email = csv.Email;
+            CopiarProprietario(csv);
             Fotos = ci.Fotos;
         }
 
@@ -139,7 +131,6 @@ namespace ZenvaTro.OIC.Negocio
         public string DocumentosReferencia { get; set; }
         public string ReferenciaModelo { get; set; }
         public string Modificacao { get; set; }
-        public string Observacao { get; set; }
         public Veiculo Veiculo { get; set; }
         public InspecaoVeiculoGNV GNV { get; set; }
         public InspecaoSinistro Sinistro { get; set; }
@@ -200,8 +191,6 @@ namespace ZenvaTro.OIC.Negocio
         {
             if (Situacao != SituacaoCI.Desativado)
                 Situacao = Conforme ? SituacaoCI.Conforme : SituacaoCI.NaoConforme;
-            var escrito = new StringWriter();
-            Serializador.Serialize(escrito, this);
             RegistroCI registro = WSEnvioUGC.GravarInspecaoCI(new RegistroCI
             {
                 Codigo = Codigo,
@@ -213,7 +202,7 @@ namespace ZenvaTro.OIC.Negocio
                 NumeroCSVNovo = NumeroCSVNovo,
                 NumeroOS = NumeroOS,
                 NumeracaoEspecial = NumeracaoEspecial,
-                Conteudo = escrito.ToString()
+                Conteudo = Escrever()
             });
             Codigo = registro.Codigo;
             NumeroCIGlobal = registro.NumeroCIGlobal;
@@ -240,12 +229,6 @@ namespace ZenvaTro.OIC.Negocio
         public static void Desativar(int codigo, Usuario usuario, MotivoCancelamento motivo, string observacao)
         {
             WSEnvioUGC.DesativarInspecaoCI(codigo, usuario.CodUGC, (int)motivo, observacao);
-        }
-
-        /// <summary>Créditos pré-pagos do organismo no portal, ou null quando ele não usa créditos.</summary>
-        public static SaldoPrePago ObterSaldoPrePago()
-        {
-            return WSEnvioUGC.ObterSaldoPrePago();
         }
 
         #endregion

@@ -29,11 +29,7 @@ namespace ZenvaTro.OIC.Negocio
             var salvo = Banco.Consultar("SELECT Codigo, Conteudo FROM InspecaoCSV WHERE CodInspecaoMovel = @p0 ORDER BY Codigo DESC LIMIT 1", inspecaoMovel.Codigo);
             if (salvo.Rows.Count > 0)
             {
-                var lida = (InspecaoCSV)Serializador.Deserialize(new StringReader((string)salvo.Rows[0]["Conteudo"]));
-                foreach (var propriedade in typeof(InspecaoCSV).GetProperties())
-                    if (propriedade.CanWrite && propriedade.GetSetMethod() != null && propriedade.GetIndexParameters().Length == 0
-                        && !Attribute.IsDefined(propriedade, typeof(XmlIgnoreAttribute)))
-                        propriedade.SetValue(this, propriedade.GetValue(lida));
+                Copiar((InspecaoCSV)Serializador.Deserialize(new StringReader((string)salvo.Rows[0]["Conteudo"])));
                 Codigo = Convert.ToInt32(salvo.Rows[0]["Codigo"]);
             }
             else
@@ -115,11 +111,6 @@ namespace ZenvaTro.OIC.Negocio
         public void CarregaTestes(List<InspecaoTeste> testes)
         {
             Todos = testes.ToList();
-        }
-
-        public void AcrescentaObservacao(Observacao observacao)
-        {
-            Observacao = InspecaoCSVSerproCI.Acrescenta(Observacao, observacao.Descricao);
         }
 
         /// <summary>Traz para o CSV a observação do relatório de inspeção.</summary>
@@ -282,19 +273,6 @@ namespace ZenvaTro.OIC.Negocio
                 CIFinal.Grava();
             }
             return pdf;
-        }
-
-        /// <summary>Créditos pré-pagos do organismo no portal, ou null quando ele não usa créditos.</summary>
-        public static SaldoPrePago ObterSaldoPrePago()
-        {
-            return WSEnvioUGC.ObterSaldoPrePago();
-        }
-
-        private string Escrever()
-        {
-            var escrito = new StringWriter();
-            Serializador.Serialize(escrito, this);
-            return escrito.ToString();
         }
 
         #endregion

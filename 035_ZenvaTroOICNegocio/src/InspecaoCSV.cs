@@ -42,7 +42,6 @@ namespace ZenvaTro.OIC.Negocio
         public DateTime DataEmissao { get; set; }
         public DateTime DataVencimento { get; set; }
         public string NumeroNF { get; set; }
-        public string Observacao { get; set; }
         public Usuario Inspetor { get; set; }
         public Usuario ResponsavelTecnico { get; set; }
 

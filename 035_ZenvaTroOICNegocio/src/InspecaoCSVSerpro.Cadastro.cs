@@ -30,19 +30,6 @@ namespace ZenvaTro.OIC.Negocio
             return new string((texto ?? string.Empty).Where(char.IsDigit).ToArray());
         }
 
-        /// <summary>O proprietário como a tela o tem.</summary>
-        public void CopiarCliente(Cliente cliente)
-        {
-            NomeProprietario = cliente.Proprietario;
-            DocumentoProprietario = string.IsNullOrEmpty(cliente.CPF) ? cliente.CNPJ : cliente.CPF;
-            Endereco = cliente.Endereco;
-            CEP = cliente.CEP;
-            MunicipioProprietario = cliente.Municipio;
-            UFProprietario = cliente.UF?.Sigla;
-            Telefone = cliente.Telefone;
-            Email = cliente.Email;
-        }
-
         /// <summary>O número da ordem de serviço escolhida, o proprietário e o condutor dela.</summary>
         public void CopiarOrdemServico(OrdemServico os)
         {

@@ -89,7 +89,6 @@ namespace ZenvaTro.OIC.Negocio
         public string NumeroNF { get; set; }
         public bool Reinspecao { get; set; }
         public string NumeroReinspecao { get; set; }
-        public string Observacao { get; set; }
         /// <summary>Observações do SERPRO sobre o veículo, da consulta à BIN.</summary>
         public string Observacoes { get; set; }
         public Checklist CheckList { get; set; }
@@ -181,11 +180,6 @@ namespace ZenvaTro.OIC.Negocio
         {
             if (CI != null)
                 CI.CalculaVencimento(Conforme);
-        }
-
-        public void AcrescentaObservacao(Observacao observacao)
-        {
-            Observacao = InspecaoCSVSerproCI.Acrescenta(Observacao, observacao.Descricao);
         }
 
         /// <summary>Traz para o CSV a observação do relatório de inspeção.</summary>
@@ -366,12 +360,6 @@ namespace ZenvaTro.OIC.Negocio
             return WSEnvioUGC.ObterPdfAutorizacaoPreviaCSV(numero);
         }
 
-        /// <summary>Créditos pré-pagos do organismo no portal, ou null quando ele não usa créditos.</summary>
-        public static SaldoPrePago ObterSaldoPrePago()
-        {
-            return WSEnvioUGC.ObterSaldoPrePago();
-        }
-
         private void CopiarRegistro(RegistroCSV registro)
         {
             Copiar(Ler(registro.Conteudo));
@@ -383,24 +371,9 @@ namespace ZenvaTro.OIC.Negocio
             Fotos = Enumerable.Range(0, WSEnvioUGC.ObterFotos(NomeCertificado, Codigo).Count).Select(i => new InspecaoFoto()).ToList();
         }
 
-        private string Escrever()
-        {
-            var escrito = new StringWriter();
-            Serializador.Serialize(escrito, this);
-            return escrito.ToString();
-        }
-
         private static InspecaoCSVSerpro Ler(string conteudo)
         {
             return (InspecaoCSVSerpro)Serializador.Deserialize(new StringReader(conteudo));
-        }
-
-        private void Copiar(InspecaoCSVSerpro lida)
-        {
-            foreach (var propriedade in typeof(InspecaoCSVSerpro).GetProperties())
-                if (propriedade.CanWrite && propriedade.GetSetMethod() != null && propriedade.GetIndexParameters().Length == 0
-                    && !Attribute.IsDefined(propriedade, typeof(XmlIgnoreAttribute)))
-                    propriedade.SetValue(this, propriedade.GetValue(lida));
         }
 
         #endregion

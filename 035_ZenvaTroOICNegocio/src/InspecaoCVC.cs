@@ -36,15 +36,7 @@ namespace ZenvaTro.OIC.Negocio
             if (csv == null)
                 return;
             NumeroCSV = csv.NumeroCSV ?? NumeroCSV;
-            NomeProprietario = csv.NomeProprietario;
-            DocumentoProprietario = csv.DocumentoProprietario;
-            Endereco = csv.Endereco;
-            Bairro = csv.Bairro;
-            MunicipioProprietario = csv.MunicipioProprietario;
-            UFProprietario = csv.UFProprietario;
-            CEP = csv.CEP;
-            Telefone = csv.Telefone;
-            Email = csv.Email;
+            CopiarProprietario(csv);
             NumeroNF = csv.NumeroNF;
             Veiculo.CopiarDadosVeiculo(csv.Veiculo);
         }

@@ -37,10 +37,7 @@ namespace ZenvaTro.OIC.Negocio
             var salvo = Banco.Escalar("SELECT Conteudo FROM Inspecao" + NomeCertificado + " WHERE CodInspecaoMovel = @p0", inspecaoMovel.Codigo) as string;
             if (salvo != null)
             {
-                var lida = Ler(salvo);
-                foreach (PropertyInfo propriedade in GetType().GetProperties())
-                    if (propriedade.CanWrite && propriedade.GetIndexParameters().Length == 0 && !propriedade.IsDefined(typeof(XmlIgnoreAttribute)))
-                        propriedade.SetValue(this, propriedade.GetValue(lida));
+                Copiar(Ler(salvo));
             }
             else
             {
@@ -76,7 +73,6 @@ namespace ZenvaTro.OIC.Negocio
         public string NumeroConsultaBIN { get; set; }
         public string NumeroOS { get; set; }
         public string NumeroNF { get; set; }
-        public string Observacao { get; set; }
         public Usuario Inspetor { get; set; }
         public Usuario ResponsavelTecnico { get; set; }
         /// <summary>Testes do certificado com o resultado de cada um.</summary>
@@ -192,12 +188,6 @@ namespace ZenvaTro.OIC.Negocio
             }
         }
 
-        /// <summary>Acrescenta o texto da observação padronizada ao fim da observação.</summary>
-        public void AcrescentaObservacao(Observacao observacao)
-        {
-            Observacao = string.IsNullOrEmpty(Observacao) ? observacao.Descricao : Observacao + Environment.NewLine + observacao.Descricao;
-        }
-
         public void CarregaTestes(List<InspecaoTeste> testes)
         {
             Todos = testes.ToList();
@@ -220,13 +210,6 @@ namespace ZenvaTro.OIC.Negocio
         private InspecaoDETRAN Ler(string conteudo)
         {
             return (InspecaoDETRAN)new XmlSerializer(GetType()).Deserialize(new StringReader(conteudo));
-        }
-
-        private string Escrever()
-        {
-            var escrito = new StringWriter();
-            new XmlSerializer(GetType()).Serialize(escrito, this);
-            return escrito.ToString();
         }
 
         /// <summary>Guarda o certificado no banco local, para ser retomado da inspeção da linha, e o resultado nela.</summary>
@@ -275,12 +258,6 @@ namespace ZenvaTro.OIC.Negocio
                 DataHoraVistoria = r.DataHoraVistoria,
                 DataHoraEmissao = r.DataHoraEmissao
             }).ToList();
-        }
-
-        /// <summary>Créditos pré-pagos do organismo no portal, ou null quando ele não usa créditos.</summary>
-        public static SaldoPrePago ObterSaldoPrePago()
-        {
-            return WSEnvioUGC.ObterSaldoPrePago();
         }
 
         #endregion

@@ -92,7 +92,6 @@ namespace ZenvaTro.OIC.Negocio
         public string CarroceriaOnibus { get; set; }
 
         public string DocumentosReferencia { get; set; }
-        public string Observacao { get; set; }
         public string Procedimentos { get; set; }
         public string ReferenciaModelo { get; set; }
 
@@ -126,8 +125,6 @@ namespace ZenvaTro.OIC.Negocio
         /// <summary>Grava no portal as alterações do laudo.</summary>
         public void Grava()
         {
-            var escrito = new StringWriter();
-            Serializador.Serialize(escrito, this);
             WSEnvioUGC.AlterarInspecaoLIT(new RegistroLIT
             {
                 Codigo = Codigo,
@@ -140,7 +137,7 @@ namespace ZenvaTro.OIC.Negocio
                 NumeroPlaca = Veiculo.Placa,
                 NumeroChassi = Veiculo.Chassi,
                 Situacao = Situacao,
-                Conteudo = escrito.ToString()
+                Conteudo = Escrever()
             });
         }
 

@@ -65,7 +65,6 @@ namespace ZenvaTro.OIC.Negocio
         public string DigitoVerificadorCSV { get; set; }
         public string NumeroOS { get; set; }
         public string NumeroNF { get; set; }
-        public string Observacao { get; set; }
         public string InformacoesAdicionais { get; set; }
         public Veiculo Veiculo { get; set; }
         public List<InspecaoVeiculoCaracteristica> Caracteristicas { get; set; } = new List<InspecaoVeiculoCaracteristica>();
@@ -112,12 +111,6 @@ namespace ZenvaTro.OIC.Negocio
             NumeroOS = os.Numero.ToString();
         }
 
-        /// <summary>Acrescenta o texto da observação padronizada ao fim da observação.</summary>
-        public void AcrescentaObservacao(Observacao observacao)
-        {
-            Observacao = string.IsNullOrEmpty(Observacao) ? observacao.Descricao : Observacao + Environment.NewLine + observacao.Descricao;
-        }
-
         /// <summary>Os testes marcados na árvore; o laudo é conforme quando nenhum é não conforme.</summary>
         public void CarregaTestes(List<InspecaoTeste> testes)
         {
@@ -144,10 +137,8 @@ namespace ZenvaTro.OIC.Negocio
                 Banco.Executar("INSERT INTO LaudoDAERRS (NumeroLaudo, DigitoVerificador) VALUES (@p0, @p1)", NumeroLaudo, DigitoVerificador);
                 Codigo = Convert.ToInt32(Banco.Escalar("SELECT Codigo FROM LaudoDAERRS WHERE NumeroLaudo = @p0", NumeroLaudo));
             }
-            var escrito = new StringWriter();
-            Serializador.Serialize(escrito, this);
             Banco.Executar("UPDATE LaudoDAERRS SET DataInspecao = @p0, Placa = @p1, Chassi = @p2, Situacao = @p3, Conteudo = @p4 WHERE Codigo = @p5",
-                DataInspecao.ToString(FormatoData, CultureInfo.InvariantCulture), Veiculo.Placa?.Valor, Veiculo.Chassi, (int)Situacao, escrito.ToString(), Codigo);
+                DataInspecao.ToString(FormatoData, CultureInfo.InvariantCulture), Veiculo.Placa?.Valor, Veiculo.Chassi, (int)Situacao, Escrever(), Codigo);
         }
 
         /// <summary>Laudos que atendem a todos os filtros dados (null deixa o filtro de fora).</summary>
@@ -189,12 +180,6 @@ namespace ZenvaTro.OIC.Negocio
         {
             Banco.Executar("UPDATE LaudoDAERRS SET Situacao = @p0, CodUsuarioCancelamento = @p1, MotivoCancelamento = @p2, ObservacaoCancelamento = @p3 WHERE Codigo = @p4",
                 (int)SituacaoLITDAERRS.Cancelado, usuario.CodUGC, (int)motivo, observacao, codigo);
-        }
-
-        /// <summary>Créditos pré-pagos do organismo no portal, ou null quando ele não usa créditos.</summary>
-        public static SaldoPrePago ObterSaldoPrePago()
-        {
-            return WSEnvioUGC.ObterSaldoPrePago();
         }
 
         private static InspecaoLaudoDAERRS Ler(DataTable tabela)

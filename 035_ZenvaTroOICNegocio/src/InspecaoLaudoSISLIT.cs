@@ -82,7 +82,6 @@ namespace ZenvaTro.OIC.Negocio
         public string NumeroOS { get; set; }
         public string NumeroNF { get; set; }
         public decimal ValorNF { get; set; }
-        public string Observacao { get; set; }
 
         /// <summary>Testes do laudo com o resultado de cada um.</summary>
         public List<InspecaoTeste> Todos { get; set; } = new List<InspecaoTeste>();
@@ -141,12 +140,6 @@ namespace ZenvaTro.OIC.Negocio
             NumeroOS = os.Numero.ToString();
         }
 
-        /// <summary>Acrescenta o texto da observação padronizada ao fim da observação.</summary>
-        public void AcrescentaObservacao(Observacao observacao)
-        {
-            Observacao = string.IsNullOrEmpty(Observacao) ? observacao.Descricao : Observacao + Environment.NewLine + observacao.Descricao;
-        }
-
         /// <summary>Os testes marcados na árvore; o laudo é conforme quando nenhum é não conforme.</summary>
         public void CarregaTestes(List<InspecaoTeste> testes)
         {
@@ -176,8 +169,6 @@ namespace ZenvaTro.OIC.Negocio
         {
             if (Responsavel == null)
                 throw new NegocioException("O Responsável Técnico deve se autenticar biometricamente!");
-            var escrito = new StringWriter();
-            Serializador.Serialize(escrito, this);
             RegistroSISLIT registro = WSEnvioUGC.EnviarLaudoSISLIT(new RegistroSISLIT
             {
                 DataInspecao = DataInspecao,
@@ -185,7 +176,7 @@ namespace ZenvaTro.OIC.Negocio
                 Proprietario = Proprietario,
                 NumeroPlaca = Veiculo.Placa,
                 NumeroChassi = Veiculo.Chassi,
-                Conteudo = escrito.ToString()
+                Conteudo = Escrever()
             });
             Codigo = registro.Codigo;
             NumeroLaudo = registro.NumeroLaudo;
@@ -208,12 +199,6 @@ namespace ZenvaTro.OIC.Negocio
         public static void Desativar(int numero, int digito, Usuario usuario)
         {
             WSEnvioUGC.DesativarLaudoSISLIT(numero, digito, usuario.CodUGC);
-        }
-
-        /// <summary>Créditos pré-pagos do organismo no portal, ou null quando ele não usa créditos.</summary>
-        public static SaldoPrePago ObterSaldoPrePago()
-        {
-            return WSEnvioUGC.ObterSaldoPrePago();
         }
 
         #endregion

@@ -9,8 +9,6 @@ namespace ZenvaTro.OIC.Servicos.UGC
 {
     public static partial class WSEnvioUGC
     {
-        private const string FormatoDataCI = "yyyy-MM-dd HH:mm:ss";
-
         /// <summary>
         /// Grava o relatório do organismo. Um novo (código 0) recebe o código, o número geral e o
         /// número da sequência dos conformes ou dos não conformes; devolve o registro gravado.
@@ -32,7 +30,7 @@ namespace ZenvaTro.OIC.Servicos.UGC
                         registro.Codigo = Convert.ToInt32(comando.ExecuteScalar());
                 }
                 using (var comando = Portal.Comando(conexao, "UPDATE InspecaoCI SET Situacao = @p0, DataInspecao = @p1, Placa = @p2, Chassi = @p3, NumeroCSV = @p4, NumeroCSVNovo = @p5, NumeroOS = @p6, NumeracaoEspecial = @p7, Conteudo = @p8 WHERE Codigo = @p9 AND CodOrgao = @p10",
-                    (int)registro.Situacao, registro.DataInspecao.ToString(FormatoDataCI, CultureInfo.InvariantCulture), registro.NumeroPlaca?.Valor, registro.NumeroChassi?.Valor,
+                    (int)registro.Situacao, registro.DataInspecao.ToString(FormatoDataHora, CultureInfo.InvariantCulture), registro.NumeroPlaca?.Valor, registro.NumeroChassi?.Valor,
                     registro.NumeroCSV, registro.NumeroCSVNovo, registro.NumeroOS, registro.NumeracaoEspecial, registro.Conteudo, registro.Codigo, CodOrgao))
                     if (comando.ExecuteNonQuery() == 0)
                         throw new InvalidOperationException("Relatório de inspeção não encontrado: " + registro.Codigo + ".");
@@ -54,7 +52,7 @@ namespace ZenvaTro.OIC.Servicos.UGC
             return LerInspecoesCI("(@p1 IS NULL OR Placa = @p1) AND (@p2 IS NULL OR Chassi = @p2) AND (@p3 IS NULL OR DataInspecao >= @p3) AND (@p4 IS NULL OR DataInspecao <= @p4) " +
                 "AND (@p5 IS NULL OR NumeroCSV = @p5 OR NumeroCSVNovo = @p5) AND (@p6 IS NULL OR NumeroOS = @p6) AND (@p7 IS NULL OR NumeroCIGlobal = @p7) AND (@p8 IS NULL OR NumeroCIConforme = @p8) " +
                 "AND (@p9 IS NULL OR NumeroCINaoConforme = @p9) AND (@p10 IS NULL OR NumeracaoEspecial = @p10)",
-                placa, chassi, dataInicial?.ToString(FormatoDataCI, CultureInfo.InvariantCulture), dataFinal?.ToString(FormatoDataCI, CultureInfo.InvariantCulture),
+                placa, chassi, dataInicial?.ToString(FormatoDataHora, CultureInfo.InvariantCulture), dataFinal?.ToString(FormatoDataHora, CultureInfo.InvariantCulture),
                 numeroCsv, numeroOs, numeroCi, numeroCiConforme, numeroCiNaoConforme, numeracaoEspecial);
         }
 
@@ -81,7 +79,7 @@ namespace ZenvaTro.OIC.Servicos.UGC
                         NumeroCIConforme = leitor["NumeroCIConforme"] == DBNull.Value ? (int?)null : Convert.ToInt32(leitor["NumeroCIConforme"]),
                         NumeroCINaoConforme = leitor["NumeroCINaoConforme"] == DBNull.Value ? (int?)null : Convert.ToInt32(leitor["NumeroCINaoConforme"]),
                         Situacao = (SituacaoCI)Convert.ToInt32(leitor["Situacao"]),
-                        DataInspecao = DateTime.ParseExact((string)leitor["DataInspecao"], FormatoDataCI, CultureInfo.InvariantCulture),
+                        DataInspecao = DateTime.ParseExact((string)leitor["DataInspecao"], FormatoDataHora, CultureInfo.InvariantCulture),
                         NumeroPlaca = leitor["Placa"] as string,
                         NumeroChassi = leitor["Chassi"] as string,
                         NumeroCSV = leitor["NumeroCSV"] == DBNull.Value ? (int?)null : Convert.ToInt32(leitor["NumeroCSV"]),

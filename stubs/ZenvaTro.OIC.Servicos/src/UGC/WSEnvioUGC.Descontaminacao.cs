@@ -48,7 +48,7 @@ namespace ZenvaTro.OIC.Servicos.UGC
                 inspecao.Compartimentos = ListarItensDescontaminacao(conexao, "SELECT Capacidade, Produto FROM CompartimentoDescontaminacao WHERE CodInspecao = @p0 ORDER BY Codigo", codigo,
                     l => new CompartimentoDescontaminacao { Capacidade = Convert.ToInt32(l["Capacidade"]), Produto = l["Produto"] as string });
                 inspecao.Instrumentos = ListarItensDescontaminacao(conexao, "SELECT Tipo, Descricao, NumeroSerie, DataCalibracao FROM InstrumentoDescontaminacao WHERE CodInspecao = @p0 ORDER BY Codigo", codigo,
-                    l => new InstrumentoDescontaminacao { Tipo = (TipoInstrumentoDescontaminacao)Convert.ToInt32(l["Tipo"]), Descricao = l["Descricao"] as string, NumeroSerie = l["NumeroSerie"] as string, DataCalibracao = LerDataDescontaminacao(l["DataCalibracao"]) });
+                    l => new InstrumentoDescontaminacao { Tipo = (TipoInstrumentoDescontaminacao)Convert.ToInt32(l["Tipo"]), Descricao = l["Descricao"] as string, NumeroSerie = l["NumeroSerie"] as string, DataCalibracao = Data(l["DataCalibracao"]) ?? DateTime.MinValue });
                 inspecao.Lacres = ListarItensDescontaminacao(conexao, "SELECT Numero, Contem FROM LacreDescontaminacao WHERE CodInspecao = @p0 ORDER BY Codigo", codigo,
                     l => new LacreDescontaminacao { Numero = l["Numero"] as string, Contem = l["Contem"] as string });
                 inspecao.Notas = ListarItensDescontaminacao(conexao, "SELECT Descricao FROM NotaDescontaminacao WHERE CodInspecao = @p0 ORDER BY Codigo", codigo, l => l["Descricao"] as string);
@@ -105,8 +105,8 @@ namespace ZenvaTro.OIC.Servicos.UGC
                 Codigo = Convert.ToInt32(leitor["Codigo"]),
                 NumeroDescontaminacao = Convert.ToInt32(leitor["NumeroDescontaminacao"]),
                 NumeracaoEspecial = leitor["NumeracaoEspecial"] as string,
-                DataInspecao = LerDataDescontaminacao(leitor["DataInspecao"]),
-                DataValidade = LerDataDescontaminacao(leitor["DataValidade"]),
+                DataInspecao = Data(leitor["DataInspecao"]) ?? DateTime.MinValue,
+                DataValidade = Data(leitor["DataValidade"]) ?? DateTime.MinValue,
                 Situacao = (SituacaoDescontaminacao)Convert.ToInt32(leitor["Situacao"]),
                 Proprietario = leitor["Proprietario"] as string,
                 NumeroPlaca = leitor["Placa"] as string,
@@ -119,11 +119,6 @@ namespace ZenvaTro.OIC.Servicos.UGC
                 RGCondutor = leitor["RGCondutor"] as string,
                 Observacoes = leitor["Observacoes"] as string
             };
-        }
-
-        private static DateTime LerDataDescontaminacao(object valor)
-        {
-            return valor is string texto ? DateTime.ParseExact(texto, FormatoDataHora, CultureInfo.InvariantCulture) : DateTime.MinValue;
         }
 
         private static List<T> ListarItensDescontaminacao<T>(SqliteConnection conexao, string sql, int codigo, Func<IDataRecord, T> ler)
