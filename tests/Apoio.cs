@@ -42,11 +42,12 @@ namespace ZenvaTro.OIC.Testes
             Programa.ConfigurarIdentificacao();
         }
 
-        /// <summary>Usuário cadastrado no portal pelos administradores dele.</summary>
-        public static void CadastrarUsuarioPortal(string login, string senha, string nome, int codOrgao = 10)
+        /// <summary>Usuário cadastrado no portal pelos administradores dele (responsável técnico e/ou inspetor, com CREA e número DENATRAN).</summary>
+        public static void CadastrarUsuarioPortal(string login, string senha, string nome, int codOrgao = 10, bool rt = false, bool inspetor = false, string crea = null, int? numeroDENATRAN = null)
         {
             using (var conexao = Portal.Abrir())
-            using (var comando = Portal.Comando(conexao, "INSERT INTO UsuarioPortal (CodOrgao, Login, Senha, Nome, CPF) VALUES (@p0, @p1, @p2, @p3, '52998224725')", codOrgao, login, senha, nome))
+            using (var comando = Portal.Comando(conexao, "INSERT INTO UsuarioPortal (CodOrgao, Login, Senha, Nome, CPF, RT, Inspetor, CREA, NumeroDENATRAN) VALUES (@p0, @p1, @p2, @p3, '52998224725', @p4, @p5, @p6, @p7)",
+                codOrgao, login, senha, nome, rt ? 1 : 0, inspetor ? 1 : 0, crea, numeroDENATRAN))
                 comando.ExecuteNonQuery();
         }
 
@@ -127,6 +128,20 @@ namespace ZenvaTro.OIC.Testes
         public static void Clicar(object tela, string botao)
         {
             Campo<Button>(tela, botao).PerformClick();
+        }
+
+        /// <summary>Valor da célula da grade na coluna com esse título.</summary>
+        public static object Celula(DataGridView grade, string coluna, int linha = 0)
+        {
+            return grade[grade.Columns.Cast<DataGridViewColumn>().First(c => c.HeaderText == coluna).Index, linha].Value;
+        }
+
+        /// <summary>Pesquisa pela placa na tela de consulta (respondendo as mensagens); devolve a grade do resultado.</summary>
+        public static DataGridView Pesquisar(Form tela, string placa)
+        {
+            Campo<MaskedTextBox>(tela, "mskPlaca").Text = placa;
+            Mensagens(() => Clicar(tela, "btnPesquisar"));
+            return Campo<DataGridView>(tela, "gridMestre");
         }
 
         /// <summary>Clica na primeira linha da grade, na coluna com esse título, como o usuário.</summary>

@@ -52,11 +52,6 @@ namespace ZenvaTro.OIC.Testes.Telas
             return Apoio.Campo<DataGridView>(tela, "gridMestre");
         }
 
-        private static object Celula(DataGridView grade, string coluna)
-        {
-            return grade[grade.Columns.Cast<DataGridViewColumn>().First(c => c.HeaderText == coluna).Index, 0].Value;
-        }
-
         private static List<string> ClicarColuna(DataGridView grade, string coluna, params Action<Form>[] janelas)
         {
             int indice = grade.Columns.Cast<DataGridViewColumn>().First(c => c.HeaderText == coluna).Index;
@@ -78,8 +73,8 @@ namespace ZenvaTro.OIC.Testes.Telas
                 Apoio.Clicar(tela, "btnPesquisar");
                 var grade = Apoio.Campo<DataGridView>(tela, "gridMestre");
                 Assert.Equal(new object[] { 346 }, grade.Rows.Cast<DataGridViewRow>().Where(l => !l.IsNewRow).Select(l => l.Cells[0].Value));
-                Assert.Equal(SituacaoCIPP.Reprovado, Celula(grade, "Situação"));
-                Assert.Equal("ABC1D23", Celula(grade, "Placa"));
+                Assert.Equal(SituacaoCIPP.Reprovado, Apoio.Celula(grade, "Situação"));
+                Assert.Equal("ABC1D23", Apoio.Celula(grade, "Placa"));
             }
         }
 
@@ -98,7 +93,7 @@ namespace ZenvaTro.OIC.Testes.Telas
                     Apoio.Campo<TextBox>(janela, "txtDetalhamento").Text = "Nome do proprietário corrigido";
                     Apoio.Clicar(janela, "btnSalvar");
                 });
-                Assert.Equal("Transportes Beta", Celula(grade, "Proprietário"));
+                Assert.Equal("Transportes Beta", Apoio.Celula(grade, "Proprietário"));
             }
             var edicao = WSEnvioUGC.BuscarInspecaoCIPP(null, null, null, null, null, 345, null, null).Single().Edicoes.Single();
             Assert.True(edicao.Correcao);
@@ -131,9 +126,7 @@ namespace ZenvaTro.OIC.Testes.Telas
         public void CancelamentoMudaASituacaoETiraAEdicao()
         {
             Registrar(Novo(345));
-            using (var conexao = Portal.Abrir())
-            using (var comando = Portal.Comando(conexao, "INSERT INTO UsuarioPortal (CodOrgao, Login, Nome, RT) VALUES (10, 'rt', 'Ana Souza', 1)"))
-                comando.ExecuteNonQuery();
+            Apoio.CadastrarUsuarioPortal("rt", "x", "Ana Souza", rt: true);
             using (var tela = new FormRelatorioCIPP(false))
             {
                 tela.Show();
@@ -145,8 +138,8 @@ namespace ZenvaTro.OIC.Testes.Telas
                     Apoio.Campo<TextBox>(janela, "txtObservacao").Text = "Impresso torto";
                     Apoio.Clicar(janela, "btnSalvar");
                 });
-                Assert.Equal(SituacaoCIPP.Cancelado, Celula(grade, "Situação"));
-                Assert.Null(Celula(grade, "Editar"));
+                Assert.Equal(SituacaoCIPP.Cancelado, Apoio.Celula(grade, "Situação"));
+                Assert.Null(Apoio.Celula(grade, "Editar"));
             }
         }
 

@@ -26,10 +26,7 @@ namespace ZenvaTro.OIC.Testes.Telas
         {
             Apoio.NovaPasta();
             Apoio.Identificar();
-            Apoio.CadastrarUsuarioPortal("rt", "x", "Rita Tecnica");
-            using (var conexao = Portal.Abrir())
-            using (var comando = Portal.Comando(conexao, "UPDATE UsuarioPortal SET RT = 1, Inspetor = 1, CREA = 'CREA-77'"))
-                comando.ExecuteNonQuery();
+            Apoio.CadastrarUsuarioPortal("rt", "x", "Rita Tecnica", rt: true, inspetor: true, crea: "CREA-77");
             Banco.Executar("INSERT INTO EscopoAcreditacao (Codigo, Nome, CI, Ativo) VALUES (1, 'Veiculo modificado', 1, 1)");
         }
 

@@ -156,18 +156,10 @@ namespace ZenvaTro.OIC.Testes.Telas
             }
         }
 
-        private static void CadastrarRT()
-        {
-            Apoio.CadastrarUsuarioPortal("rt", "x", "Paulo Responsável");
-            using (var conexao = Portal.Abrir())
-            using (var comando = Portal.Comando(conexao, "UPDATE UsuarioPortal SET RT = 1"))
-                comando.ExecuteNonQuery();
-        }
-
         [Fact]
         public void CancelamentoDeixaOCIVCanceladoSemEditarNemCancelar()
         {
-            CadastrarRT();
+            Apoio.CadastrarUsuarioPortal("rt", "x", "Paulo Responsável", rt: true);
             GravarCIV(1, "ABC1D23", "9BWZZZ377VT004251", DateTime.Today, 5001);
             using (var tela = Consulta("ABC1D23"))
             {
@@ -194,7 +186,7 @@ namespace ZenvaTro.OIC.Testes.Telas
         [InlineData(0, 0, "", "txtObservacao")]
         public void CancelamentoExigeUsuarioMotivoEObservacao(int usuario, int motivo, string observacao, string campoComErro)
         {
-            CadastrarRT();
+            Apoio.CadastrarUsuarioPortal("rt", "x", "Paulo Responsável", rt: true);
             GravarCIV(1, "ABC1D23", "9BWZZZ377VT004251", DateTime.Today, 5001);
             using (var tela = new ZenvaTro.OIC.CertificadosMELMELIN.Rotinas.FormCancelarCIV(1))
             {

@@ -23,15 +23,11 @@ namespace ZenvaTro.OIC.Testes.Telas
             _pasta = Apoio.NovaPasta();
             Apoio.Identificar();
             Apoio.LeitorDePdf(_pasta);
-            Apoio.CadastrarUsuarioPortal("rita", "1", "Rita Tecnica");
+            Apoio.CadastrarUsuarioPortal("rita", "1", "Rita Tecnica", rt: true, inspetor: true, numeroDENATRAN: 777);
             using (var conexao = Portal.Abrir())
-            {
-                using (var comando = Portal.Comando(conexao, "UPDATE UsuarioPortal SET RT = 1, Inspetor = 1, NumeroDENATRAN = 777"))
-                    comando.ExecuteNonQuery();
-                using (var comando = Portal.Comando(conexao, "INSERT INTO Veiculo (Placa, Chassi, MarcaModelo, TipoVeiculo, AnoFabricacao, AnoModelo, Cor, Especie, Carrocaria, Combustivel) " +
-                    "VALUES ('ABC1D23', '9BWZZZ377VT004251', 'VW/GOL', 'AUTOMOVEL', 2015, 2016, 'PRATA', 'PASSAGEIRO', 'NAO APLICAVEL', 'ALCOOL/GASOLINA')"))
-                    comando.ExecuteNonQuery();
-            }
+            using (var comando = Portal.Comando(conexao, "INSERT INTO Veiculo (Placa, Chassi, MarcaModelo, TipoVeiculo, AnoFabricacao, AnoModelo, Cor, Especie, Carrocaria, Combustivel) " +
+                "VALUES ('ABC1D23', '9BWZZZ377VT004251', 'VW/GOL', 'AUTOMOVEL', 2015, 2016, 'PRATA', 'PASSAGEIRO', 'NAO APLICAVEL', 'ALCOOL/GASOLINA')"))
+                comando.ExecuteNonQuery();
         }
 
         private static Action<Form> LerDigital()

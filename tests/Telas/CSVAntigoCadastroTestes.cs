@@ -23,10 +23,9 @@ namespace ZenvaTro.OIC.Testes.Telas
         {
             Apoio.NovaPasta();
             Apoio.Identificar();
-            Apoio.CadastrarUsuarioPortal("rt", "x", "Rita Tecnica");
+            Apoio.CadastrarUsuarioPortal("rt", "x", "Rita Tecnica", rt: true, inspetor: true, crea: "CREA-77");
             using (var conexao = Portal.Abrir())
-            using (var comando = Portal.Comando(conexao, "UPDATE UsuarioPortal SET RT = 1, Inspetor = 1, CREA = 'CREA-77';" +
-                "INSERT INTO Veiculo (Placa, Chassi, Renavam, MarcaModelo, TipoVeiculo, AnoFabricacao, AnoModelo, CMT, PBT, Cor, Especie, Carrocaria, Combustivel) " +
+            using (var comando = Portal.Comando(conexao, "INSERT INTO Veiculo (Placa, Chassi, Renavam, MarcaModelo, TipoVeiculo, AnoFabricacao, AnoModelo, CMT, PBT, Cor, Especie, Carrocaria, Combustivel) " +
                 "VALUES ('" + Placa + "', '" + Chassi + "', '00123456789', 'VW/GOL', 'AUTOMOVEL', 2015, 2015, 1500, 1400, 'BRANCA', 'PASSAGEIRO', 'NAO APLICAVEL', 'GASOLINA');" +
                 "INSERT INTO AutorizacaoVeiculo VALUES (41, '" + Chassi + "', '2026-01-01 00:00:00', '2099-01-01 00:00:00', 'Ativa', 'Modificação de suspensão');"))
                 comando.ExecuteNonQuery();

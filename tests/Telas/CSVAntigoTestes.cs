@@ -165,9 +165,7 @@ namespace ZenvaTro.OIC.Testes.Telas
         /// <summary>Desativa o CSV da busca: motivo e observação no cancelamento, e a digital do RT do organismo (número DENATRAN 777).</summary>
         private static List<string> Desativar(FormRelatorioCSV tela, int numero)
         {
-            using (var conexao = Portal.Abrir())
-            using (var comando = Portal.Comando(conexao, "INSERT INTO UsuarioPortal (CodOrgao, Login, Nome, CREA, NumeroDENATRAN, RT) VALUES (10, 'rt', 'Rita Tecnica', 'CREA-1', 777, 1)"))
-                comando.ExecuteNonQuery();
+            Apoio.CadastrarUsuarioPortal("rt", "x", "Rita Tecnica", rt: true, crea: "CREA-1", numeroDENATRAN: 777);
             NaBusca(tela, numero, "");
             Action<Form> cancelar = janela =>
             {

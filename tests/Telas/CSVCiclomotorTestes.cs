@@ -18,10 +18,7 @@ namespace ZenvaTro.OIC.Testes.Telas
         {
             Apoio.NovaPasta();
             Apoio.Identificar();
-            Apoio.CadastrarUsuarioPortal("rt", "x", "Rita Tecnica");
-            using (var conexao = Portal.Abrir())
-            using (var comando = Portal.Comando(conexao, "UPDATE UsuarioPortal SET RT = 1, Inspetor = 1"))
-                comando.ExecuteNonQuery();
+            Apoio.CadastrarUsuarioPortal("rt", "x", "Rita Tecnica", rt: true, inspetor: true);
             Banco.Executar("INSERT INTO Municipio (Nome, UF) VALUES ('Canoas', 'RS')");
         }
 

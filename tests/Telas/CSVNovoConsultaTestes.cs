@@ -32,9 +32,9 @@ namespace ZenvaTro.OIC.Testes.Telas
                 "INSERT INTO EscopoCSV (Codigo, Nome) VALUES (1003, 'Rebaixamento de suspensão'), (1007, 'Instalação de GNV'), (1040, 'Inspeção CITV'), (1041, 'Inspeção ANTT');" +
                 "INSERT INTO TipoCSVEscopo (CodEscopo, TipoCSV) VALUES (1003, 1), (1040, 4), (1041, 6);" +
                 "INSERT INTO AutorizacaoPrevia VALUES (888, @p0, 1003, 'Rebaixamento', 'PASSAGEIRO', 'AUTOMOVEL', 'NAO APLICAVEL', 'GASOLINA', 5, @p1);" +
-                "INSERT INTO AutorizacaoPrevia (Numero, Chassi, CodEscopo) VALUES (889, @p0, 1040), (890, @p0, 1041);" +
-                "INSERT INTO UsuarioPortal (CodOrgao, Login, Nome, CREA, RT) VALUES (10, 'rt', 'Rita Tecnica', 'CREA-1', 1);", Chassi, PdfAutorizacao))
+                "INSERT INTO AutorizacaoPrevia (Numero, Chassi, CodEscopo) VALUES (889, @p0, 1040), (890, @p0, 1041);", Chassi, PdfAutorizacao))
                 comando.ExecuteNonQuery();
+            Apoio.CadastrarUsuarioPortal("rt", "x", "Rita Tecnica", rt: true, crea: "CREA-1");
         }
 
         /// <summary>CSV da inspeção da linha, consultado na BIN para os escopos dados e enviado ao SERPRO.</summary>

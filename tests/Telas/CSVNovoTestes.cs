@@ -25,8 +25,7 @@ namespace ZenvaTro.OIC.Testes.Telas
         {
             _pasta = Apoio.NovaPasta();
             Apoio.Identificar();
-            Apoio.CadastrarUsuarioPortal("rt", "x", "Rita Tecnica");
-            Portal("UPDATE UsuarioPortal SET RT = 1, Inspetor = 1, CREA = 'CREA-77'");
+            Apoio.CadastrarUsuarioPortal("rt", "x", "Rita Tecnica", rt: true, inspetor: true, crea: "CREA-77");
             Portal("INSERT INTO EscopoCSV (Codigo, Nome) VALUES (1001, 'Inspeção de segurança'), (1007, 'Instalação de GNV'), (1005, 'Sinistro')");
             Portal("INSERT INTO TipoCSVEscopo (CodEscopo, TipoCSV) VALUES (1001, 1), (1007, 1), (1005, 1)");
             Portal("INSERT INTO Veiculo (Placa, Chassi, Renavam, CpfCnpjProprietario, MarcaModelo, TipoVeiculo, AnoFabricacao, AnoModelo, CMT, PBT, Cor, Especie, Carrocaria, Combustivel) " +

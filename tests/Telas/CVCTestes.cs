@@ -29,8 +29,7 @@ namespace ZenvaTro.OIC.Testes.Telas
             typeof(Orgao).GetField("_instancia", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             Banco.Executar("INSERT INTO Municipio (Nome, UF) VALUES ('Salvador', 'BA')");
             Apoio.LeitorDePdf(_pasta);
-            Apoio.CadastrarUsuarioPortal("rita", "1", "Rita Tecnica");
-            Portal("UPDATE UsuarioPortal SET RT = 1, Inspetor = 1, NumeroDENATRAN = 777");
+            Apoio.CadastrarUsuarioPortal("rita", "1", "Rita Tecnica", rt: true, inspetor: true, numeroDENATRAN: 777);
             Portal("INSERT INTO EscopoCSV (Codigo, Nome) VALUES (1001, 'Inspeção de segurança')");
             Portal("INSERT INTO TipoCSVEscopo (CodEscopo, TipoCSV) VALUES (1001, 1)");
             Portal("INSERT INTO AutorizacaoPrevia (Numero, Chassi, CodEscopo, Descricao) VALUES (501, '" + Chassi + "', 1001, 'Inspeção')");

@@ -44,18 +44,6 @@ namespace ZenvaTro.OIC.Testes.Telas
             }
         }
 
-        private static DataGridView Pesquisar(FormRelatorioDescontaminacao tela, string placa)
-        {
-            Apoio.Campo<MaskedTextBox>(tela, "mskPlaca").Text = placa;
-            Apoio.Mensagens(() => Apoio.Clicar(tela, "btnPesquisar"));
-            return Apoio.Campo<DataGridView>(tela, "gridMestre");
-        }
-
-        private static object Celula(DataGridView grade, string coluna, int linha = 0)
-        {
-            return grade[grade.Columns.Cast<DataGridViewColumn>().First(c => c.HeaderText == coluna).Index, linha].Value;
-        }
-
         private static int Linhas(DataGridView grade)
         {
             return grade.Rows.Cast<DataGridViewRow>().Count(l => !l.IsNewRow);
@@ -74,11 +62,11 @@ namespace ZenvaTro.OIC.Testes.Telas
                 Assert.Equal("Verifique o preenchimento do formulário!", mensagens.Single());
                 Assert.Equal("No mínimo um campo deve ser preenchido!", Apoio.Campo<ErrorProvider>(tela, "errorProvider1").GetError(Apoio.Campo<Control>(tela, "mskPlaca")));
 
-                var grade = Pesquisar(tela, "ABC1D23");
+                var grade = Apoio.Pesquisar(tela, "ABC1D23");
                 Assert.Equal(1, Linhas(grade));
-                Assert.Equal(41, Celula(grade, "Número Descontaminação"));
-                Assert.Equal("9BWZZZ377VT004251", Celula(grade, "Chassi"));
-                Assert.Equal("Editar", Celula(grade, "Editar"));
+                Assert.Equal(41, Apoio.Celula(grade, "Número Descontaminação"));
+                Assert.Equal("9BWZZZ377VT004251", Apoio.Celula(grade, "Chassi"));
+                Assert.Equal("Editar", Apoio.Celula(grade, "Editar"));
             }
         }
 
@@ -89,7 +77,7 @@ namespace ZenvaTro.OIC.Testes.Telas
             using (var tela = new FormRelatorioDescontaminacao(false))
             {
                 tela.Show();
-                var grade = Pesquisar(tela, "ABC1D23");
+                var grade = Apoio.Pesquisar(tela, "ABC1D23");
                 grade.Refresh();
                 int mudancas = 0;
                 grade.SizeChanged += (s, e) => mudancas++;
@@ -123,7 +111,7 @@ namespace ZenvaTro.OIC.Testes.Telas
             using (var tela = new FormRelatorioDescontaminacao(false))
             {
                 tela.Show();
-                var grade = Pesquisar(tela, "ABC1D23");
+                var grade = Apoio.Pesquisar(tela, "ABC1D23");
                 var mensagens = Apoio.Mensagens(() => Apoio.ClicarColuna(grade, "Editar"), DialogResult.OK, janela =>
                 {
                     Assert.IsType<FormCadastrarDescontaminacao>(janela);
@@ -133,8 +121,8 @@ namespace ZenvaTro.OIC.Testes.Telas
                 });
 
                 Assert.Equal("Descontaminação alterada com sucesso!", mensagens.Single());
-                Assert.Equal("Maria Souza", Celula(grade, "Proprietário"));
-                Assert.Equal("ESP-9", Celula(grade, "Numeração Especial"));
+                Assert.Equal("Maria Souza", Apoio.Celula(grade, "Proprietário"));
+                Assert.Equal("ESP-9", Apoio.Celula(grade, "Numeração Especial"));
                 var gravada = InspecaoNegocio.Obter(codigo);
                 Assert.Equal("L-123", gravada.Lacres.Single().Numero);
                 Assert.Equal("Gasolina", gravada.Compartimentos.Single().Produto);
@@ -165,15 +153,12 @@ namespace ZenvaTro.OIC.Testes.Telas
         [Fact]
         public void CancelamentoMudaASituacaoETiraEditarECancelar()
         {
-            Apoio.CadastrarUsuarioPortal("rt", "senha", "Rita Tavares");
-            using (var conexao = Portal.Abrir())
-            using (var comando = Portal.Comando(conexao, "UPDATE UsuarioPortal SET RT = 1"))
-                comando.ExecuteNonQuery();
+            Apoio.CadastrarUsuarioPortal("rt", "senha", "Rita Tavares", rt: true);
             int codigo = Emitir(41, "ABC1D23", "9BWZZZ377VT004251");
             using (var tela = new FormRelatorioDescontaminacao(false))
             {
                 tela.Show();
-                var grade = Pesquisar(tela, "ABC1D23");
+                var grade = Apoio.Pesquisar(tela, "ABC1D23");
                 var mensagens = Apoio.Mensagens(() => Apoio.ClicarColuna(grade, "Cancelar"), DialogResult.OK, janela =>
                 {
                     Assert.IsType<FormCancelarDescontaminacao>(janela);
@@ -185,9 +170,9 @@ namespace ZenvaTro.OIC.Testes.Telas
                 });
 
                 Assert.Equal(new[] { "Verifique o preenchimento do formulário!", "Descontaminação cancelado com sucesso!" }, mensagens);
-                Assert.Equal("Cancelada", Celula(grade, "Situação").ToString());
-                Assert.Null(Celula(grade, "Editar"));
-                Assert.Null(Celula(grade, "Cancelar"));
+                Assert.Equal("Cancelada", Apoio.Celula(grade, "Situação").ToString());
+                Assert.Null(Apoio.Celula(grade, "Editar"));
+                Assert.Null(Apoio.Celula(grade, "Cancelar"));
                 using (var conexao = Portal.Abrir())
                 using (var comando = Portal.Comando(conexao, "SELECT MotivoCancelamento || '|' || ObservacaoCancelamento || '|' || u.Nome FROM InspecaoDescontaminacao d JOIN UsuarioPortal u ON u.Codigo = d.CodUsuarioCancelamento WHERE d.Codigo = @p0", codigo))
                     Assert.Equal("2|Impresso torto|Rita Tavares", comando.ExecuteScalar());
@@ -205,7 +190,7 @@ namespace ZenvaTro.OIC.Testes.Telas
             using (var tela = new FormRelatorioDescontaminacao(false))
             {
                 tela.Show();
-                var grade = Pesquisar(tela, "ABC1D23");
+                var grade = Apoio.Pesquisar(tela, "ABC1D23");
                 Apoio.Mensagens(() => Apoio.ClicarColuna(grade, "Imprimir"), DialogResult.OK, janela =>
                 {
                     Assert.IsType<FormImprimirDescontaminacao>(janela);

@@ -25,7 +25,8 @@ namespace ZenvaTro.OIC.Testes.Telas
         {
             _pasta = Apoio.NovaPasta();
             Apoio.Identificar();
-            Portal("INSERT INTO UsuarioPortal (CodOrgao, Login, Senha, Nome, CPF, CREA, RT, Inspetor) VALUES (10, 'ana', 'x', 'Ana Souza', '52998224725', 'CREA-RS 1234', 1, 0), (10, 'bruno', 'x', 'Bruno Lima', '52998224725', 'CREA-RS 5678', 0, 1)");
+            Apoio.CadastrarUsuarioPortal("ana", "x", "Ana Souza", rt: true, crea: "CREA-RS 1234");
+            Apoio.CadastrarUsuarioPortal("bruno", "x", "Bruno Lima", inspetor: true, crea: "CREA-RS 5678");
         }
 
         #region Apoio
@@ -65,8 +66,7 @@ namespace ZenvaTro.OIC.Testes.Telas
 
         private static object Celula(Form tela, string coluna, int linha = 0)
         {
-            var grade = Apoio.Campo<DataGridView>(tela, "gridMestre");
-            return grade[grade.Columns.Cast<DataGridViewColumn>().First(c => c.HeaderText == coluna).Index, linha].Value;
+            return Apoio.Celula(Apoio.Campo<DataGridView>(tela, "gridMestre"), coluna, linha);
         }
 
         private static void ClicarColuna(Form tela, string coluna, int linha = 0)

@@ -21,10 +21,7 @@ namespace ZenvaTro.OIC.Testes.Telas
             _pasta = Apoio.NovaPasta();
             Apoio.Identificar();
             Apoio.LeitorDePdf(_pasta);
-            Apoio.CadastrarUsuarioPortal("rita", "1", "Rita Tecnica");
-            using (var conexao = Portal.Abrir())
-            using (var comando = Portal.Comando(conexao, "UPDATE UsuarioPortal SET RT = 1"))
-                comando.ExecuteNonQuery();
+            Apoio.CadastrarUsuarioPortal("rita", "1", "Rita Tecnica", rt: true);
         }
 
         [Fact]

@@ -64,18 +64,6 @@ namespace ZenvaTro.OIC.Testes.Telas
             return codigo;
         }
 
-        private static DataGridView Pesquisar(FormRelatorioLIT tela, string placa)
-        {
-            Apoio.Campo<MaskedTextBox>(tela, "mskPlaca").Text = placa;
-            Apoio.Mensagens(() => Apoio.Clicar(tela, "btnPesquisar"));
-            return Apoio.Campo<DataGridView>(tela, "gridMestre");
-        }
-
-        private static object Celula(DataGridView grade, string coluna)
-        {
-            return grade[grade.Columns.Cast<DataGridViewColumn>().First(c => c.HeaderText == coluna).Index, 0].Value;
-        }
-
         [Fact]
         public void PesquisaSemFiltroTrazOsLaudosDoOrganismoEPlacaInvalidaERecusada()
         {
@@ -85,12 +73,12 @@ namespace ZenvaTro.OIC.Testes.Telas
             using (var tela = new FormRelatorioLIT(false))
             {
                 tela.Show();
-                var grade = Pesquisar(tela, "");
+                var grade = Apoio.Pesquisar(tela, "");
                 Assert.Equal(new object[] { 41, 42 }, grade.Rows.Cast<DataGridViewRow>().Where(l => !l.IsNewRow).Select(l => l.Cells[0].Value));
 
-                grade = Pesquisar(tela, "XYZ9876");
-                Assert.Equal(42, Celula(grade, "Número"));
-                Assert.Equal("LIV", Celula(grade, "Modalidade"));
+                grade = Apoio.Pesquisar(tela, "XYZ9876");
+                Assert.Equal(42, Apoio.Celula(grade, "Número"));
+                Assert.Equal("LIV", Apoio.Celula(grade, "Modalidade"));
 
                 Apoio.Campo<MaskedTextBox>(tela, "mskPlaca").Text = "AB12";
                 Assert.Equal("Verifique o preenchimento do formulário!", Apoio.Mensagens(() => Apoio.Clicar(tela, "btnPesquisar")).Single());
@@ -104,7 +92,7 @@ namespace ZenvaTro.OIC.Testes.Telas
             using (var tela = new FormRelatorioLIT(false))
             {
                 tela.Show();
-                var grade = Pesquisar(tela, "ABC1D23");
+                var grade = Apoio.Pesquisar(tela, "ABC1D23");
                 var mensagens = Apoio.Mensagens(() => Apoio.ClicarColuna(grade, "Editar"), DialogResult.OK, janela =>
                 {
                     Assert.IsType<FormCadastrarLIT>(janela);
@@ -114,8 +102,8 @@ namespace ZenvaTro.OIC.Testes.Telas
                 });
 
                 Assert.Equal("LIT alterado com sucesso!", mensagens.Single());
-                Assert.Equal("Maria Souza", Celula(grade, "Proprietário"));
-                Assert.Equal("ESP-9", Celula(grade, "Num. Especial"));
+                Assert.Equal("Maria Souza", Apoio.Celula(grade, "Proprietário"));
+                Assert.Equal("ESP-9", Apoio.Celula(grade, "Num. Especial"));
                 Assert.Equal(3, new InspecaoLIT(InspecaoLIT.Obter(codigo)).Todos.Count);
             }
         }
@@ -123,15 +111,12 @@ namespace ZenvaTro.OIC.Testes.Telas
         [Fact]
         public void CancelamentoMudaASituacaoETiraEditarECancelar()
         {
-            Apoio.CadastrarUsuarioPortal("rt", "senha", "Rita Tavares");
-            using (var conexao = Portal.Abrir())
-            using (var comando = Portal.Comando(conexao, "UPDATE UsuarioPortal SET RT = 1"))
-                comando.ExecuteNonQuery();
+            Apoio.CadastrarUsuarioPortal("rt", "senha", "Rita Tavares", rt: true);
             int codigo = Emitir(41, "ABC1D23");
             using (var tela = new FormRelatorioLIT(false))
             {
                 tela.Show();
-                var grade = Pesquisar(tela, "ABC1D23");
+                var grade = Apoio.Pesquisar(tela, "ABC1D23");
                 var mensagens = Apoio.Mensagens(() => Apoio.ClicarColuna(grade, "Cancelar"), DialogResult.OK, janela =>
                 {
                     Apoio.Clicar(janela, "btnSalvar");
@@ -142,9 +127,9 @@ namespace ZenvaTro.OIC.Testes.Telas
                 });
 
                 Assert.Equal(new[] { "Verifique o preenchimento do formulário!", "LIT cancelado com sucesso!" }, mensagens);
-                Assert.Null(Celula(grade, "Editar"));
-                Assert.Null(Celula(grade, "Cancelar"));
-                Assert.Equal("Imprimir", Celula(grade, "Imprimir"));
+                Assert.Null(Apoio.Celula(grade, "Editar"));
+                Assert.Null(Apoio.Celula(grade, "Cancelar"));
+                Assert.Equal("Imprimir", Apoio.Celula(grade, "Imprimir"));
                 using (var conexao = Portal.Abrir())
                 using (var comando = Portal.Comando(conexao, "SELECT Situacao || '|' || MotivoCancelamento || '|' || ObservacaoCancelamento || '|' || u.Nome FROM InspecaoLIT l JOIN UsuarioPortal u ON u.Codigo = l.CodUsuarioCancelamento WHERE l.Codigo = @p0", codigo))
                     Assert.Equal("2|2|Impresso torto|Rita Tavares", comando.ExecuteScalar());
@@ -160,7 +145,7 @@ namespace ZenvaTro.OIC.Testes.Telas
             using (var tela = new FormRelatorioLIT(false))
             {
                 tela.Show();
-                var grade = Pesquisar(tela, "ABC1D23");
+                var grade = Apoio.Pesquisar(tela, "ABC1D23");
                 Apoio.Mensagens(() => Apoio.ClicarColuna(grade, "Imprimir"), DialogResult.OK, janela =>
                 {
                     Assert.IsType<FormImprimirLIT>(janela);

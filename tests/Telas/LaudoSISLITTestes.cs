@@ -22,10 +22,7 @@ namespace ZenvaTro.OIC.Testes.Telas
             _pasta = Apoio.NovaPasta();
             Apoio.Identificar();
             Apoio.LeitorDePdf(_pasta);
-            Apoio.CadastrarUsuarioPortal("rita", "1", "Rita Tecnica");
-            using (var conexao = Portal.Abrir())
-            using (var comando = Portal.Comando(conexao, "UPDATE UsuarioPortal SET RT = 1"))
-                comando.ExecuteNonQuery();
+            Apoio.CadastrarUsuarioPortal("rita", "1", "Rita Tecnica", rt: true);
         }
 
         /// <summary>Laudo enviado ao SISLIT pelo cadastro; devolve o número dele.</summary>
@@ -37,18 +34,6 @@ namespace ZenvaTro.OIC.Testes.Telas
             laudo.AutenticarResponsavelTecnico(Usuario.ListarUsuarioPortalRT().Single());
             laudo.SalvarLaudoSISLIT();
             return laudo.NumeroLaudo;
-        }
-
-        private static DataGridView Pesquisar(FormRelatorioLaudoSISLIT tela, string placa)
-        {
-            Apoio.Campo<MaskedTextBox>(tela, "mskPlaca").Text = placa;
-            Apoio.Mensagens(() => Apoio.Clicar(tela, "btnPesquisar"));
-            return Apoio.Campo<DataGridView>(tela, "gridMestre");
-        }
-
-        private static object Celula(DataGridView grade, string coluna)
-        {
-            return grade[grade.Columns.Cast<DataGridViewColumn>().First(c => c.HeaderText == coluna).Index, 0].Value;
         }
 
         private static Action<Form> LerDigital(int indice)
@@ -107,10 +92,10 @@ namespace ZenvaTro.OIC.Testes.Telas
             using (var tela = new FormRelatorioLaudoSISLIT())
             {
                 tela.Show();
-                var grade = Pesquisar(tela, "ABC1D23");
+                var grade = Apoio.Pesquisar(tela, "ABC1D23");
                 Assert.Equal(1, grade.Rows.Count);
-                Assert.Equal(numero, Celula(grade, "Número"));
-                Assert.Equal("Aprovado", Celula(grade, "Situação"));
+                Assert.Equal(numero, Apoio.Celula(grade, "Número"));
+                Assert.Equal("Aprovado", Apoio.Celula(grade, "Situação"));
 
                 Apoio.Mensagens(() => Apoio.ClicarColuna(grade, "Imprimir"), DialogResult.OK, Apoio.EscolherPasta(_pasta));
                 string pdf = Leitor.Texto(File.ReadAllBytes(Path.Combine(_pasta, "LaudoSISLIT" + numero + ".pdf")));
@@ -120,7 +105,7 @@ namespace ZenvaTro.OIC.Testes.Telas
                 Apoio.ClicarColuna(grade, "");
                 var mensagens = Apoio.Mensagens(() => Apoio.Clicar(tela, "btnDesativar"), DialogResult.OK, LerDigital(0));
                 Assert.Equal(new[] { "1 Laudo(s) cancelado(s) com sucesso." }, mensagens);
-                Assert.Equal("Cancelado", Celula(grade, "Situação"));
+                Assert.Equal("Cancelado", Apoio.Celula(grade, "Situação"));
             }
         }
 
@@ -131,11 +116,11 @@ namespace ZenvaTro.OIC.Testes.Telas
             using (var tela = new FormRelatorioLaudoSISLIT())
             {
                 tela.Show();
-                var grade = Pesquisar(tela, "ABC1D23");
-                Assert.Equal("Reprovado", Celula(grade, "Situação"));
+                var grade = Apoio.Pesquisar(tela, "ABC1D23");
+                Assert.Equal("Reprovado", Apoio.Celula(grade, "Situação"));
                 Apoio.ClicarColuna(grade, "");
                 Apoio.Mensagens(() => Apoio.Clicar(tela, "btnDesativar"), DialogResult.OK, LerDigital(0));
-                Assert.Equal("Cancelado", Celula(grade, "Situação"));
+                Assert.Equal("Cancelado", Apoio.Celula(grade, "Situação"));
 
                 Apoio.ClicarColuna(grade, "");
                 var mensagens = Apoio.Mensagens(() => Apoio.Clicar(tela, "btnDesativar"), DialogResult.OK, LerDigital(0));
