@@ -20,6 +20,8 @@ namespace ZenvaTro.OIC.Testes.Telas
             Apoio.Identificar();
             Apoio.CadastrarUsuarioPortal("rt", "x", "Rita Tecnica", rt: true, inspetor: true);
             Banco.Executar("INSERT INTO Municipio (Nome, UF) VALUES ('Canoas', 'RS')");
+            // A marca/modelo predefinida do ciclomotor (CodMarcaModeloCiclomotor) cadastrada.
+            Banco.Executar("INSERT INTO MarcaModelo (Codigo, Nome) VALUES (1, 'HONDA/BIZ 50')");
         }
 
         /// <summary>Uma inspeção de ciclomotor da linha, com as fotos da câmera dadas.</summary>
@@ -91,6 +93,7 @@ namespace ZenvaTro.OIC.Testes.Telas
             Assert.Equal(new[] { "Inspeção salva com sucesso!" }, mensagens);
             var salvo = new InspecaoCSVSerpro(InspecaoMovelCSV.BuscarInspecaoMovelCSV(1));
             Assert.Equal("CICLO-123", salvo.Veiculo.IdentificadorCiclomotor);
+            Assert.Equal("HONDA/BIZ 50", salvo.Veiculo.Marca.Nome);
             Assert.Equal("CICLOMOTOR", salvo.Veiculo.Tipo.Nome);
             Assert.Equal("PASSAGEIRO", salvo.Veiculo.Especie.Nome);
             Assert.Equal("NAO APLICAVEL", salvo.Veiculo.Carrocaria.Nome);

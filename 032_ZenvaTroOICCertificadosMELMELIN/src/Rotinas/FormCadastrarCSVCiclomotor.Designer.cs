@@ -225,7 +225,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
             this.lblMarcaModelo.Size = new System.Drawing.Size(300, 22);
             this.lblMarcaModelo.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.grpVeiculo.Controls.Add(this.lblMarcaModelo);
-            this.lblMarcaModelo.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bsVeiculo, "Marca", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.lblMarcaModelo.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bsVeiculo, "Marca", true, System.Windows.Forms.DataSourceUpdateMode.Never));
             this.btnMarcaModelo.Name = "btnMarcaModelo";
             this.btnMarcaModelo.Text = "Marca/Modelo...";
             this.btnMarcaModelo.Location = new System.Drawing.Point(200, 48);
