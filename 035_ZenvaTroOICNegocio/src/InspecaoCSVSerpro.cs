@@ -304,12 +304,12 @@ namespace ZenvaTro.OIC.Negocio
             };
             if (string.IsNullOrEmpty(NumeroCSV))
             {
-                // O número só existe depois do envio: o documento vai numa segunda gravação.
+                // O número e a data de emissão só existem depois do envio: o documento vai numa segunda gravação; um CSV editado guarda os seus.
                 registro.Conteudo = Escrever();
                 WSEnvioUGC.EnviarCSVNovo(registro, out _);
                 NumeroCSV = registro.NumeroCSV;
+                DataEmissao = registro.DataEmissao;
             }
-            DataEmissao = registro.DataEmissao;
             registro.Conteudo = Escrever();
             WSEnvioUGC.EnviarCSVNovo(registro, out byte[] pdf);
             CodigoInspecaoUGC = registro.Codigo;

@@ -106,6 +106,35 @@ namespace ZenvaTro.OIC.Testes.Telas
             tela.ValidateChildren();
         }
 
+        /// <summary>O instalador do kit no portal e os selos impressos após a emissão.</summary>
+        private static void SelosGNV()
+        {
+            Portal("INSERT INTO InstaladorGNV (Numero, Nome, AtestadoQualidade) VALUES (77, 'Conversoes Zanetti', 'AQ-9')");
+            Banco.Executar("INSERT INTO Parametro (Nome, Valor) VALUES ('ImprimirSelosAposEmissaoCertificados', 'True')");
+        }
+
+        /// <summary>Preenche o CSV de instalação de GNV: redutor, instalador e cilindro.</summary>
+        private static void PreencherGNV(FormCadastrarCSVNovo tela)
+        {
+            Preencher(tela, 1007);
+            Aba(tela, "tbpGNV");
+            Apoio.Campo<TextBox>(tela, "txtMarcaRedutor").Text = "Lovato";
+            Apoio.Campo<TextBox>(tela, "txtNumeroSerieRedutor").Text = "RED-77";
+            Apoio.Mensagens(() => Apoio.Clicar(tela, "btnBuscarInstaladorGNV"), DialogResult.OK, janela => Apoio.Clicar(janela, "btnSelecionar"));
+            Apoio.Campo<BindingSource>(tela, "bsCilindros").Add(new InspecaoVeiculoCilindroGNV
+            {
+                Marca = "Faber", NumeroSerie = "CIL-12", Certificado = "C-1", Fabricacao = new DateTime(2020, 1, 1),
+                ProximaRequalificacao = DateTime.Today.AddYears(2), CapacidadeVolumetrica = 60
+            });
+            Aba(tela, "tbpProprietario");
+        }
+
+        /// <summary>A data de emissão (até os segundos) gravada no documento que o portal guarda do CSV 1.</summary>
+        private static string EmissaoNoDocumento()
+        {
+            return System.Xml.Linq.XDocument.Parse(ZenvaTro.OIC.Servicos.UGC.WSEnvioUGC.ObterCSVNovo("1").Conteudo).Root.Element("DataEmissao").Value.Substring(0, 19);
+        }
+
         [Fact]
         public void CadastroPelaJanelaPrincipalConsultaABINAvisaOCampoVazioEnviaEGravaOPDF()
         {
@@ -131,18 +160,21 @@ namespace ZenvaTro.OIC.Testes.Telas
         }
 
         [Fact]
-        public void CSVEnviadoEditadoPelaBuscaMostraOInspetorESalvaAAlteracao()
+        public void CSVEnviadoEditadoPelaBuscaMostraOInspetorESalvaAAlteracaoComAMesmaEmissao()
         {
             InspecaoComFotos();
+            SelosGNV();
             string pasta = Path.Combine(_pasta, "certificados");
             Directory.CreateDirectory(pasta);
             PelaJanelaPrincipal(tela =>
             {
-                Preencher(tela, 1001);
+                PreencherGNV(tela);
                 Apoio.Campo<TextBox>(tela, "txtOS").Text = "OS-58";
-                Apoio.Mensagens(() => Apoio.Clicar(tela, "btnSalvarUGC"), DialogResult.OK, Apoio.EscolherPasta(pasta));
+                Apoio.Mensagens(() => Apoio.Clicar(tela, "btnSalvarUGC"), DialogResult.OK, Apoio.EscolherPasta(pasta), selo => selo.Close());
             });
+            string emissao = EmissaoNoDocumento();
             string inspetor = null;
+            Form seloAposEdicao = null;
             using (var busca = new ZenvaTro.OIC.CertificadosMELMELIN.Relatorios.FormRelatorioCSVNovo())
             {
                 busca.Show();
@@ -151,23 +183,25 @@ namespace ZenvaTro.OIC.Testes.Telas
                 Apoio.Mensagens(() => Apoio.ClicarColuna(Apoio.Campo<DataGridView>(busca, "gridMestre"), "Editar"), DialogResult.OK, janela =>
                 {
                     var tela = (FormCadastrarCSVNovo)janela;
+                    Aba(tela, "tbpGNV");
                     Aba(tela, "tbpProprietario");
                     inspetor = Apoio.Campo<ComboBox>(tela, "cbxInspetorPortal").Text;
                     Apoio.Campo<TextBox>(Apoio.Campo<Control>(tela, "proprietario1"), "txtNome").Text = "Joao Pereira Filho";
                     Apoio.Campo<Button>(tela, "btnSalvarUGC").Visible = true;
-                    Apoio.Mensagens(() => Apoio.Clicar(tela, "btnSalvarUGC"), DialogResult.OK, Apoio.EscolherPasta(pasta));
+                    Apoio.Mensagens(() => Apoio.Clicar(tela, "btnSalvarUGC"), DialogResult.OK, Apoio.EscolherPasta(pasta), selo => { seloAposEdicao = selo; selo.Close(); });
                 });
             }
             Assert.Equal("Rita Tecnica", inspetor);
             Assert.Equal("Joao Pereira Filho", InspecaoCSVSerpro.BuscarNovo(DateTime.MinValue, DateTime.MinValue, null, 0, Placa, null).Single().Proprietario);
+            Assert.Equal(emissao, EmissaoNoDocumento());
+            Assert.IsType<FormImprimirSeloGNV>(seloAposEdicao);
         }
 
         [Fact]
         public void CSVComGNVSalvoAbreOSeloGNVPreenchidoEImprime()
         {
             InspecaoComFotos();
-            Portal("INSERT INTO InstaladorGNV (Numero, Nome, AtestadoQualidade) VALUES (77, 'Conversoes Zanetti', 'AQ-9')");
-            Banco.Executar("INSERT INTO Parametro (Nome, Valor) VALUES ('ImprimirSelosAposEmissaoCertificados', 'True')");
+            SelosGNV();
             string pasta = Path.Combine(_pasta, "certificados");
             Directory.CreateDirectory(pasta);
             string impressora = Path.Combine(Path.GetTempPath(), "impressora");
@@ -175,17 +209,7 @@ namespace ZenvaTro.OIC.Testes.Telas
             string[] selo = null;
             PelaJanelaPrincipal(tela =>
             {
-                Preencher(tela, 1007);
-                Aba(tela, "tbpGNV");
-                Apoio.Campo<TextBox>(tela, "txtMarcaRedutor").Text = "Lovato";
-                Apoio.Campo<TextBox>(tela, "txtNumeroSerieRedutor").Text = "RED-77";
-                Apoio.Mensagens(() => Apoio.Clicar(tela, "btnBuscarInstaladorGNV"), DialogResult.OK, janela => Apoio.Clicar(janela, "btnSelecionar"));
-                Apoio.Campo<BindingSource>(tela, "bsCilindros").Add(new InspecaoVeiculoCilindroGNV
-                {
-                    Marca = "Faber", NumeroSerie = "CIL-12", Certificado = "C-1", Fabricacao = new DateTime(2020, 1, 1),
-                    ProximaRequalificacao = DateTime.Today.AddYears(2), CapacidadeVolumetrica = 60
-                });
-                Aba(tela, "tbpProprietario");
+                PreencherGNV(tela);
                 Apoio.Campo<TextBox>(tela, "txtOS").Text = "OS-56";
                 Apoio.Mensagens(() => Apoio.Clicar(tela, "btnSalvarUGC"), DialogResult.OK, Apoio.EscolherPasta(pasta), janela =>
                 {
