@@ -76,6 +76,8 @@ namespace ZenvaTro.OIC.Testes.Telas
             using (var tela = new FormCancelarCSV())
             {
                 tela.Show();
+                // O Salvar cabe inteiro no rodapé, mais estreito nesta tela que na base.
+                Assert.True(tela.pnlRodape.ClientRectangle.Contains(Apoio.Campo<Button>(tela, "btnSalvar").Bounds));
                 Apoio.Mensagens(() => Apoio.Clicar(tela, "btnSalvar"));
                 var erros = Apoio.Campo<ErrorProvider>(tela, "errorProvider1");
                 Assert.Equal("Selecione o motivo do cancelamento", erros.GetError(Apoio.Campo<Control>(tela, "cmbMotivo")));

@@ -47,6 +47,8 @@ namespace ZenvaTro.OIC.Controles.Formularios
             this.btnSalvar.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btnSalvar.ForeColor = System.Drawing.Color.White;
             this.btnSalvar.Location = new System.Drawing.Point(502, 4);
+            // À direita do rodapé, qualquer que seja a largura que a tela derivada lhe dê.
+            this.btnSalvar.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
             this.btnSalvar.Name = "btnSalvar";
             this.btnSalvar.Size = new System.Drawing.Size(95, 25);
             this.btnSalvar.TabIndex = 0;
