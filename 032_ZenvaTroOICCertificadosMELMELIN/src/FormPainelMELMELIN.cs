@@ -19,8 +19,8 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN
             AdicionaTela("Consultas", "Consultar Reclamação/Apelação Inmetro", () => new FormRelatorioReclamacaoInmetro());
             AdicionaTela("Rotinas", "Cadastro de Relatório de Inspeção", () => new FormCadastrarCI());
             AdicionaTela("Consultas", "Consultar Relatório de Inspeção", () => new FormRelatorioCI());
-            AdicionaCadastro("Relatório de Inspeção", inspecao => new FormCadastrarCI(inspecao));
-            // A lista traz a inspeção sem as fotos, que a tela do ciclomotor lê ao abrir.
+            // A lista traz a inspeção sem as fotos, que as telas do relatório e do ciclomotor leem ao abrir.
+            AdicionaCadastro("Relatório de Inspeção", inspecao => { inspecao.CarregaObjeto(); return new FormCadastrarCI(inspecao); });
             AdicionaCadastro("CSV - Ciclomotor", inspecao => { inspecao.CarregaObjeto(); return new FormCadastrarCSVCiclomotor(inspecao); });
             AdicionaTela("Impressões", "5 - Imprimir Selo Acessibilidade Urbano", () => new FormImprimirSeloUrbano());
             AdicionaTela("Impressões", "5 - Imprimir Selo Acessibilidade Rodoviário", () => new FormImprimirSeloRodoviario());

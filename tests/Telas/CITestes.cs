@@ -131,16 +131,25 @@ namespace ZenvaTro.OIC.Testes.Telas
         }
 
         [Fact]
-        public void CadastroDeInspecaoDaLinhaTrazPlacaChassiEFotos()
+        public void CadastroDaInspecaoPendenteDaJanelaPrincipalTrazPlacaChassiEGravaAsFotosDaLinha()
         {
-            var movel = InspecaoMovelCSV.BuscarInspecaoMovelCSV(Apoio.InspecaoDaLinha("DEF4G56", SituacaoInspecaoMovel.Vistoriada));
-            using (var tela = new FormCadastrarCI(movel))
+            Apoio.InspecaoDaLinha("DEF4G56", SituacaoInspecaoMovel.Vistoriada);
+            string[] veiculo = null;
+            using (var painel = new ZenvaTro.OIC.CertificadosMELMELIN.FormPainelMELMELIN())
             {
-                tela.Show();
-                Assert.Equal("DEF4G56", Apoio.Campo<MaskedTextBox>(tela, "mskPlaca").Text);
-                Assert.Equal(Chassi, Apoio.Campo<MaskedTextBox>(tela, "mskChassi").Text);
-                Assert.Equal(2, Apoio.Campo<InspecaoCI>(tela, "_inspecao").Fotos.Count);
+                painel.Show();
+                Apoio.Campo<ComboBox>(painel, "cmbCadastro").SelectedItem = "Relatório de Inspeção";
+                Application.DoEvents();
+                Apoio.Mensagens(() => Apoio.Clicar(painel, "btnCadastrar"), DialogResult.OK, tela =>
+                {
+                    veiculo = new[] { Apoio.Campo<MaskedTextBox>(tela, "mskPlaca").Text, Apoio.Campo<MaskedTextBox>(tela, "mskChassi").Text };
+                    Preencher((FormCadastrarCI)tela, "DEF4G56", Chassi, "Joao Pereira");
+                    Apoio.Clicar(tela, "btnSalvar");
+                });
             }
+            Assert.Equal(new[] { "DEF4G56", Chassi }, veiculo);
+            var gravada = InspecaoCI.Buscar("DEF4G56", null, null, null, null, null, null, null, null, null).Single();
+            Assert.Equal(2, WSEnvioUGC.ObterFotos("CI", gravada.Codigo).Count);
         }
 
         [Fact]
