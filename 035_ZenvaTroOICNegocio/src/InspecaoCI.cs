@@ -185,7 +185,7 @@ namespace ZenvaTro.OIC.Negocio
 
         /// <summary>
         /// Grava a inspeção no portal: uma nova recebe o código e os números do relatório (geral e
-        /// da sequência dos conformes ou dos não conformes); depois vão as fotos.
+        /// da sequência dos conformes ou dos não conformes), uma editada leva os seus; depois vão as fotos.
         /// </summary>
         public void Grava()
         {
@@ -194,6 +194,9 @@ namespace ZenvaTro.OIC.Negocio
             RegistroCI registro = WSEnvioUGC.GravarInspecaoCI(new RegistroCI
             {
                 Codigo = Codigo,
+                NumeroCIGlobal = NumeroCIGlobal,
+                NumeroCIConforme = NumeroCIConforme,
+                NumeroCINaoConforme = NumeroCINaoConforme,
                 Situacao = Situacao,
                 DataInspecao = DataInspecao,
                 NumeroPlaca = Veiculo.Placa,

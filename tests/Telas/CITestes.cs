@@ -176,13 +176,14 @@ namespace ZenvaTro.OIC.Testes.Telas
             {
                 tela.Show();
                 var grade = Pesquisar(tela, "ABC1D23");
-                Apoio.Mensagens(() => ClicarCelula(grade, Coluna(grade, "Editar")), DialogResult.OK, janela =>
+                var mensagens = Apoio.Mensagens(() => ClicarCelula(grade, Coluna(grade, "Editar")), DialogResult.OK, janela =>
                 {
                     Apoio.Campo<TabControl>(janela, "tabControl1").SelectedTab = Apoio.Campo<TabPage>(janela, "tbpCI");
                     Apoio.Campo<TextBox>(janela, "txtOS").Text = "OS-55";
                     Apoio.Clicar(janela, "btnSalvar");
                 });
                 Assert.Equal("OS-55", grade[Coluna(grade, "OS"), 0].Value);
+                Assert.Contains("Relatório de Inspeção 1 salvo com sucesso.", mensagens);
             }
             Assert.Single(InspecaoCI.Buscar(null, null, null, null, null, "OS-55", null, null, null, null));
         }
