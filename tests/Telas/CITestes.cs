@@ -153,6 +153,29 @@ namespace ZenvaTro.OIC.Testes.Telas
         }
 
         [Fact]
+        public void TesteMarcadoNaListaDeVerificacaoEscolhidaFicaNaoConformeNoRelatorioEAoReabrir()
+        {
+            Banco.Executar("INSERT INTO Checklist (Codigo, Nome) VALUES (4, 'Inspecao visual'); INSERT INTO ChecklistTeste VALUES (4, 'Iluminacao', 'Farois'), (4, 'Iluminacao', 'Lanternas')");
+            Func<Form, TreeNodeCollection> testes = tela => Apoio.Campo<TreeView>(Apoio.Campo<object>(tela, "arvoreTeste1"), "treeView1").Nodes[0].Nodes;
+            using (var tela = new FormCadastrarCI())
+            {
+                tela.Show();
+                Preencher(tela, "ABC1D23", Chassi, "Joao Pereira");
+                Apoio.Campo<ComboBox>(tela, "cmbChecklist").SelectedValue = 4;
+                testes(tela)[0].Checked = true;
+                Apoio.Mensagens(() => Apoio.Clicar(tela, "btnSalvar"));
+            }
+            var gravada = new InspecaoCI(InspecaoCI.Buscar("ABC1D23", null, null, null, null, null, null, null, null, null).Single());
+            Assert.Equal(1, gravada.NumeroCINaoConforme);
+            Assert.Equal("Farois", gravada.TodosItensChecklist.Single(t => t.Resultado == ResultadoTeste.Nao_Conforme).Teste.Descricao);
+            using (var tela = new FormCadastrarCI(gravada))
+            {
+                tela.Show();
+                Assert.Equal(new[] { true, false }, testes(tela).Cast<TreeNode>().Select(n => n.Checked));
+            }
+        }
+
+        [Fact]
         public void ConsultaPedeUmFiltroEListaOCadastrado()
         {
             Cadastrar("ABC1D23");

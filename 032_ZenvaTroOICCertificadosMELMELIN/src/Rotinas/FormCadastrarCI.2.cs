@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using UGC.Comum.Negocio.Dominio;
 using ZenvaTro.OIC.Controles.Dialogos;
@@ -26,6 +28,16 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
             _autoCompletar?.Atualizar();
             Dialogo.MostraInformacao("Relatório de Inspeção " + _inspecao.NumeroCIGlobal + " salvo com sucesso.");
             DialogResult = DialogResult.OK;
+        }
+
+        /// <summary>
+        /// A árvore de inconformidades mostra os grupos da lista de verificação escolhida, com os
+        /// testes que a inspeção já marcou (uma cópia: a árvore refaz a sua saída ao marcá-los).
+        /// </summary>
+        private void cmbChecklist_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            var checklist = cmbChecklist.SelectedItem as Checklist;
+            arvoreTeste1.Inicializa(checklist == null ? new List<GrupoTeste>() : checklist.GruposTeste, _inspecao.TodosItensChecklist?.ToList());
         }
 
         /// <summary>Passa para a inspeção o que os campos sem ligação de dados mostram.</summary>

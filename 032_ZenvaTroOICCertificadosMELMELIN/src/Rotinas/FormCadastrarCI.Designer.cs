@@ -664,6 +664,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
             this.cmbInspetor.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbResponsavelTecnico.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbChecklist.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbChecklist.SelectedIndexChanged += new System.EventHandler(this.cmbChecklist_SelectedIndexChanged);
             this.cmbTipoMonta.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbUFOrigem.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbObservacaoPadronizada.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
