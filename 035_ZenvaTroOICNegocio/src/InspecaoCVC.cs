@@ -17,8 +17,11 @@ namespace ZenvaTro.OIC.Negocio
         {
         }
 
-        /// <summary>O CVC da inspeção da linha (o salvo localmente dela ou um novo).</summary>
-        public InspecaoCVC(InspecaoMovelCSV inspecaoMovel) : base(inspecaoMovel)
+        /// <summary>
+        /// O CVC da inspeção da linha: o salvo localmente do veículo (as telas o abrem numa cópia nova
+        /// da inspeção da linha) ou um novo.
+        /// </summary>
+        public InspecaoCVC(InspecaoMovelCSV inspecaoMovel) : base(inspecaoMovel, true)
         {
         }
 

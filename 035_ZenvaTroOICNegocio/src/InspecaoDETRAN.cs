@@ -29,11 +29,15 @@ namespace ZenvaTro.OIC.Negocio
         /// <summary>
         /// O certificado da inspeção da linha: o salvo localmente dela ou, sem ele, um novo com placa,
         /// chassi, data e fotos; o veículo vem do último certificado do tipo reprovado do organismo
-        /// para ele (dado RNC anterior).
+        /// para ele (dado RNC anterior). Com retomaDoVeiculo (aberto numa cópia nova da inspeção da
+        /// linha), o salvo localmente de outra cópia do mesmo veículo, ainda não enviado, passa a esta.
         /// </summary>
-        protected InspecaoDETRAN(InspecaoMovelCSV inspecaoMovel) : this()
+        protected InspecaoDETRAN(InspecaoMovelCSV inspecaoMovel, bool retomaDoVeiculo = false) : this()
         {
             InspecaoMovel = inspecaoMovel;
+            if (retomaDoVeiculo)
+                Banco.Executar("UPDATE OR IGNORE Inspecao" + NomeCertificado + " SET CodInspecaoMovel = @p0 WHERE CodInspecaoMovel = (SELECT MAX(m.Codigo) FROM InspecaoMovel m " +
+                    "JOIN Inspecao" + NomeCertificado + " c ON c.CodInspecaoMovel = m.Codigo WHERE m.Chassi = @p1 OR m.Placa = @p2)", inspecaoMovel.Codigo, inspecaoMovel.Chassi?.Valor, inspecaoMovel.Placa?.Valor);
             var salvo = Banco.Escalar("SELECT Conteudo FROM Inspecao" + NomeCertificado + " WHERE CodInspecaoMovel = @p0", inspecaoMovel.Codigo) as string;
             if (salvo != null)
             {

@@ -244,6 +244,45 @@ namespace ZenvaTro.OIC.Testes.Telas
         }
 
         [Fact]
+        public void SalvoLocalmenteDaConsultaDoCSVAntigoERetomadoAoEmitirDeNovoEEnviadoUmaVez()
+        {
+            int codigo = InspecaoSemPlaca();
+            Banco.Executar("UPDATE InspecaoMovel SET NumeroCSV = 501, Situacao = @p0 WHERE Codigo = @p1", (int)SituacaoInspecaoMovel.Concluida, codigo);
+            Portal("INSERT INTO InspecaoCSV (NumeroCSV, DigitoVerificador, CodOrgao, DataInspecao, DataEmissao, Situacao, Proprietario, Placa, Chassi, CodTipo, NomeTipo) " +
+                "VALUES (501, 7, 10, '2026-12-01 10:00:00', '2026-12-01 11:00:00', 1, 'Maria Souza', NULL, '" + Chassi + "', 2, 'Modificação')");
+            string retomada = null;
+            using (var busca = new FormRelatorioCSV())
+            {
+                busca.Show();
+                Apoio.Campo<MaskedTextBox>(busca, "mskChassi").Text = Chassi;
+                Apoio.Mensagens(() => Apoio.Clicar(busca, "btnPesquisar"));
+                Action<Action<Form>> emitirCVC = acao => Apoio.Mensagens(() => Apoio.ClicarColuna(Apoio.Campo<DataGridView>(busca, "gridMestre"), "Emitir CVC"), DialogResult.Yes, cvc =>
+                {
+                    for (int i = 0; i < 100 && !Apoio.Campo<Button>(cvc, "btnSalvarUGC").Visible; i++)
+                    {
+                        Application.DoEvents();
+                        System.Threading.Thread.Sleep(50);
+                    }
+                    acao(cvc);
+                    cvc.DialogResult = DialogResult.Cancel;
+                });
+                emitirCVC(cvc =>
+                {
+                    Preencher((FormCadastrarCVC)cvc);
+                    Apoio.Mensagens(() => Apoio.Clicar(cvc, "btnSalvarLocalmente"));
+                });
+                emitirCVC(cvc =>
+                {
+                    retomada = Apoio.Campo<InspecaoCVC>(cvc, "_inspecao").NumeroOS + " " + Apoio.Campo<InspecaoCVC>(cvc, "_inspecao").NomeProprietario;
+                    Apoio.Mensagens(() => Apoio.Clicar(cvc, "btnSalvarUGC"), DialogResult.Yes, LerDigital(), Apoio.EscolherPasta(_pasta));
+                });
+            }
+            Assert.Equal("OS-56 Joao Pereira", retomada);
+            Assert.Single(InspecaoCVC.Buscar(null, null, DateTime.MinValue, DateTime.MaxValue));
+            Assert.Equal(0L, Banco.Escalar("SELECT COUNT(*) FROM InspecaoCVC"));
+        }
+
+        [Fact]
         public void EmitidoDaConsultaDoCSVAntigoTrazONumeroEOProprietarioDoCSV()
         {
             var movel = InspecaoMovelCSV.BuscarInspecaoMovelCSV(InspecaoSemPlaca());
