@@ -130,10 +130,13 @@ namespace ZenvaTro.OIC.Testes.Telas
             }
         }
 
-        [Fact]
-        public void CadastroDaInspecaoPendenteDaJanelaPrincipalTrazPlacaChassiEGravaAsFotosDaLinha()
+        /// <summary>
+        /// Cadastra o relatório da inspeção pendente da linha (com duas fotos) pela janela principal;
+        /// devolve a placa e o chassi que a tela trouxe.
+        /// </summary>
+        private static string[] CadastrarDaLinha(string placa)
         {
-            Apoio.InspecaoDaLinha("DEF4G56", SituacaoInspecaoMovel.Vistoriada);
+            Apoio.InspecaoDaLinha(placa, SituacaoInspecaoMovel.Vistoriada);
             string[] veiculo = null;
             using (var painel = new ZenvaTro.OIC.CertificadosMELMELIN.FormPainelMELMELIN())
             {
@@ -143,11 +146,17 @@ namespace ZenvaTro.OIC.Testes.Telas
                 Apoio.Mensagens(() => Apoio.Clicar(painel, "btnCadastrar"), DialogResult.OK, tela =>
                 {
                     veiculo = new[] { Apoio.Campo<MaskedTextBox>(tela, "mskPlaca").Text, Apoio.Campo<MaskedTextBox>(tela, "mskChassi").Text };
-                    Preencher((FormCadastrarCI)tela, "DEF4G56", Chassi, "Joao Pereira");
+                    Preencher((FormCadastrarCI)tela, placa, Chassi, "Joao Pereira");
                     Apoio.Clicar(tela, "btnSalvar");
                 });
             }
-            Assert.Equal(new[] { "DEF4G56", Chassi }, veiculo);
+            return veiculo;
+        }
+
+        [Fact]
+        public void CadastroDaInspecaoPendenteDaJanelaPrincipalTrazPlacaChassiEGravaAsFotosDaLinha()
+        {
+            Assert.Equal(new[] { "DEF4G56", Chassi }, CadastrarDaLinha("DEF4G56"));
             var gravada = InspecaoCI.Buscar("DEF4G56", null, null, null, null, null, null, null, null, null).Single();
             Assert.Equal(2, WSEnvioUGC.ObterFotos("CI", gravada.Codigo).Count);
         }
@@ -192,9 +201,9 @@ namespace ZenvaTro.OIC.Testes.Telas
         }
 
         [Fact]
-        public void EdicaoPelaConsultaGravaAMudanca()
+        public void EdicaoPelaConsultaGravaAMudancaComONumeroEAsFotos()
         {
-            Cadastrar("ABC1D23");
+            CadastrarDaLinha("ABC1D23");
             using (var tela = new FormRelatorioCI())
             {
                 tela.Show();
@@ -209,6 +218,7 @@ namespace ZenvaTro.OIC.Testes.Telas
                 Assert.Contains("Relatório de Inspeção 1 salvo com sucesso.", mensagens);
             }
             Assert.Single(InspecaoCI.Buscar(null, null, null, null, null, "OS-55", null, null, null, null));
+            Assert.Equal(2, WSEnvioUGC.ObterFotos("CI", 1).Count(f => f != null));
         }
 
         [Fact]

@@ -350,6 +350,8 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Relatorios
             var inspecaoEditar = BuscarInspecao(numeroCI);
             // inspecaoEditar can be null here if the lookup fails. The grid is reloaded only when
             // the edit form returns OK.
+            // The photo binaries are loaded first, as the save sends them to the portal again.
+            inspecaoEditar?.ObterFotosBinarios();
             var form = new FormCadastrarCI(inspecaoEditar);
             form.ShowDialog();
             if (form.DialogResult == DialogResult.OK)
@@ -361,7 +363,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Relatorios
         private void Imprimir(int numeroCI)
         {
             var inspecaoEditar = BuscarInspecao(numeroCI);
-            // Photo binaries are loaded only for printing. Editar does not load them.
+            // Photo binaries are loaded before the print form receives the report.
             inspecaoEditar.ObterFotosBinarios();
             var form = new FormImprimirCI(inspecaoEditar, false);
             form.ShowDialog();
