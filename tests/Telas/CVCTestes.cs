@@ -111,12 +111,18 @@ namespace ZenvaTro.OIC.Testes.Telas
         {
             var tela = new FormCadastrarCVC(InspecaoMovelCSV.BuscarInspecaoMovelCSV(codigo), (InspecaoCSVSerpro)null, null);
             tela.Show();
+            Esperar(tela);
+            return tela;
+        }
+
+        /// <summary>Espera a consulta de reprovação no DETRAN, que mostra os botões de envio.</summary>
+        private static void Esperar(Form tela)
+        {
             for (int i = 0; i < 100 && !Apoio.Campo<Button>(tela, "btnSalvarUGC").Visible; i++)
             {
                 Application.DoEvents();
                 System.Threading.Thread.Sleep(50);
             }
-            return tela;
         }
 
         [Fact]
@@ -258,11 +264,7 @@ namespace ZenvaTro.OIC.Testes.Telas
                 Apoio.Mensagens(() => Apoio.Clicar(busca, "btnPesquisar"));
                 Action<Action<Form>> emitirCVC = acao => Apoio.Mensagens(() => Apoio.ClicarColuna(Apoio.Campo<DataGridView>(busca, "gridMestre"), "Emitir CVC"), DialogResult.Yes, cvc =>
                 {
-                    for (int i = 0; i < 100 && !Apoio.Campo<Button>(cvc, "btnSalvarUGC").Visible; i++)
-                    {
-                        Application.DoEvents();
-                        System.Threading.Thread.Sleep(50);
-                    }
+                    Esperar(cvc);
                     acao(cvc);
                     cvc.DialogResult = DialogResult.Cancel;
                 });
