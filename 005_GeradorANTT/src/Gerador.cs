@@ -28,6 +28,10 @@ namespace GeradorANTT
             //Limpa as fontes de Dados do Relatório
             localReport.DataSources.Clear();
 
+            bdsANTT.Clear();
+            bdsTestes.Clear();
+            bdsTestes2.Clear();
+
             bdsANTT.Add(entrada);
 
             int i = 0;
