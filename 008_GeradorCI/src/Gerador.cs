@@ -195,8 +195,7 @@ namespace GeradorCI
         public void Gerar(LocalReport localReport, EntradaCI entradaCi)
         {
             // Only the four item lists are rebuilt on every call. The other binding sources
-            // created in the constructor keep the rows added by earlier calls on the same
-            // instance.
+            // created in the constructor are emptied before the new rows are added.
             bdsItensInspecionados1 = new BindingSource();
             bdsItensInspecionados1.DataSource = typeof(Inconformidade);
             bdsItensInspecionados2 = new BindingSource();
@@ -239,6 +238,23 @@ namespace GeradorCI
             entradaCi.PropriedadesDocumento.SuprimirFotoChassi = true;
             if (entradaCi.Inspecao.FotoChassi != null && entradaCi.Inspecao.FotoChassi.Length != 0)
                 entradaCi.PropriedadesDocumento.SuprimirFotoChassi = false;
+            bdsPropriedadesDocumento.Clear();
+            bdsOrganismo.Clear();
+            bdsProprietario.Clear();
+            bdsVeiculoCRLV.Clear();
+            bdsVeiculoAtual.Clear();
+            bdsInspecao.Clear();
+            bdsInconformidades.Clear();
+            bdsGNV.Clear();
+            bdsGNVComponente.Clear();
+            bdsGNVCilindro.Clear();
+            bdsMedicoesOpacidade.Clear();
+            bdsMedicoesFrenometro.Clear();
+            bdsFrenagemMotocicleta.Clear();
+            bdsEmissoesGasesPoluentes.Clear();
+            bdsLinhaInspecaoMecanizada.Clear();
+            bdsCombustiveis.Clear();
+            bdsFotosAdicionais.Clear();
             bdsPropriedadesDocumento.Add(entradaCi.PropriedadesDocumento);
             bdsOrganismo.Add(entradaCi.Organismo);
             bdsProprietario.Add(entradaCi.Proprietario);
