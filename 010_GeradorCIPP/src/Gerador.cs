@@ -148,6 +148,8 @@ namespace GeradorCIPP
             #endregion
 
             #region Dados Gerais
+                this.bdsInspecaoCIPP.Clear();
+                this.bdsOIAPP.Clear();
                 this.bdsInspecaoCIPP.Add(entradaCIPP.Inspecao);
                 this.bdsOIAPP.Add(entradaCIPP.OIAPP);
             #endregion
@@ -204,6 +206,7 @@ namespace GeradorCIPP
             #region Datasource Limpos
 
                 reportViewer.LocalReport.DataSources.Clear();
+                this.bdsInspecaoCIPP.Clear();
                 this.bdsInspecaoCIPP.Add(entradaCIPP.Inspecao);
 
             #endregion
@@ -266,6 +269,12 @@ namespace GeradorCIPP
             #region Datasource Limpos
 
                 reportViewer.LocalReport.DataSources.Clear();
+                this.bdsInspecaoCIPP.Clear();
+                this.bdsOIAPP.Clear();
+                this.bdsItemTesteCIPP1.Clear();
+                this.bdsItemTesteCIPP2.Clear();
+                this.bdsItemTesteCIPP3.Clear();
+                this.bdsItemTesteCIPP4.Clear();
 
             #endregion
 
@@ -359,6 +368,10 @@ namespace GeradorCIPP
         public void GeraRNCFrente(ReportViewer reportViewer, EntradaCIPP entradaCIPP)
         {
             #region Dados Gerais
+            this.bdsInspecaoCIPP.Clear();
+            this.bdsOIAPP.Clear();
+            this.bdsReinspecaoCIPP.Clear();
+            this.bdsRNC.Clear();
             this.bdsInspecaoCIPP.Add(entradaCIPP.Inspecao);
             this.bdsOIAPP.Add(entradaCIPP.OIAPP);
             this.bdsRNC.Add(entradaCIPP.RNC);
@@ -454,6 +467,9 @@ namespace GeradorCIPP
             reportViewer.LocalReport.DataSources.Clear();
 
             #region Dados Gerais
+                this.bdsInspecaoCIPP.Clear();
+                this.bdsOIAPP.Clear();
+                this.bdsReparoCIPP.Clear();
                 this.bdsInspecaoCIPP.Add(entradaCIPP.Inspecao);
                 this.bdsOIAPP.Add(entradaCIPP.OIAPP);
                 this.bdsReparoCIPP.Add(entradaCIPP.Reparo);
@@ -494,6 +510,9 @@ namespace GeradorCIPP
 
             #region Dados Gerais
 
+                this.bdsInspecaoCIPP.Clear();
+                this.bdsOIAPP.Clear();
+                this.bdsEdicaoCIPP.Clear();
                 this.bdsInspecaoCIPP.Add(entradaCIPP.Inspecao);
                 this.bdsOIAPP.Add(entradaCIPP.OIAPP);
 
