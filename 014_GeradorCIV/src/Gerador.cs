@@ -101,6 +101,11 @@ namespace GeradorCIV
             if (!(!String.IsNullOrEmpty(entrada.DadosProprietario.CEP) && !entrada.DadosProprietario.CEP.Equals("00000-000") && !entrada.DadosProprietario.CEP.Equals("     -")) || entrada.DadosProprietario.CEP.Equals("        "))
                 entrada.DadosProprietario.CEP = "PREENCHIMENTO NÃO NECESSÁRIO,<br />CONFORME ARTIGO 3º DA RESOLUÇÃO<br />CONTRAN Nº 310/2009";
             
+            bdsDadosOIVA.Clear();
+            bdsDadosProprietario.Clear();
+            bdsDadosVeiculo.Clear();
+            bdsDadosInspecao.Clear();
+            bdsMargemTopoSegundaViaFrente.Clear();
             bdsDadosOIVA.Add(entrada.DadosOIVA);
             bdsDadosProprietario.Add(entrada.DadosProprietario);
             bdsDadosVeiculo.Add(entrada.DadosVeiculo);
@@ -141,6 +146,9 @@ namespace GeradorCIV
         /// </summary>
         public void GeraCIVVerso(ReportViewer report, EntradaCIV entrada, double margemEsquerda, double margemTopo, int margemTopoSegundaVia)
         {
+            bdsDadosInspecao.Clear();
+            bdsDadosVerso.Clear();
+            bdsMargemTopoSegundaViaVerso.Clear();
             bdsDadosInspecao.Add(entrada.DadosInspecao);
             bdsDadosVerso.Add(entrada.DadosVerso);
 
@@ -172,13 +180,15 @@ namespace GeradorCIV
         /// </summary>
         public void GerarCIVSuplementacao(ReportViewer report, EntradaCIV entrada)
         {
+            bdsDadosOIVA.Clear();
+            bdsDadosInspecao.Clear();
+            bdsDadosEdicoes.Clear();
             bdsDadosOIVA.Add(entrada.DadosOIVA);
             bdsDadosInspecao.Add(entrada.DadosInspecao);
 
             foreach (var d in entrada.Edicoes)
             {
-                // Page numbers start at 1 and follow the rows already in the source. If earlier
-                // calls left rows behind, numbering carries on from them.
+                // Page numbers start at 1 and follow the rows already in the source.
                 d.Pagina = (bdsDadosEdicoes.Count + 1);
 
                 // The report prints the "X" text fields. Flags that are false leave those fields
@@ -238,6 +248,11 @@ namespace GeradorCIV
                     break;
             }
 
+            bdsDadosOIVA.Clear();
+            bdsDadosProprietario.Clear();
+            bdsDadosVeiculo.Clear();
+            bdsDadosInspecao.Clear();
+            bdsDadosRNC.Clear();
             bdsDadosOIVA.Add(entrada.DadosOIVA);
             bdsDadosProprietario.Add(entrada.DadosProprietario);
             bdsDadosVeiculo.Add(entrada.DadosVeiculo);
@@ -245,7 +260,7 @@ namespace GeradorCIV
             bdsDadosRNC.Add(entrada.DadosRNC);
 
             var itens = ParseInconformidades(entrada.DadosRNC.Inconformidades);
-            // Replacing DataSource discards earlier rows, unlike the Add calls above.
+            // Replacing DataSource discards earlier rows, as the Clear calls above do.
             bdsInconformidades.DataSource = itens;
 
             report.LocalReport.DataSources.Clear();
@@ -263,9 +278,8 @@ namespace GeradorCIV
         }
 
         /// <summary>
-        /// Full inspection report. The opacity, gas and item sources are recreated here, so
-        /// repeated calls do not pile up rows in them. The OIVA, inspection, vehicle and owner
-        /// sources still receive a new row on each call.
+        /// Full inspection report. The opacity, gas, item, OIVA, inspection, vehicle and owner
+        /// sources are recreated here, so repeated calls do not pile up rows in them.
         /// </summary>
         public void GeraRelatorioInspecao(ReportViewer report, EntradaCIV entrada)
         {
@@ -283,6 +297,18 @@ namespace GeradorCIV
 
             bdsItensInspecionados4 = new BindingSource();
             bdsItensInspecionados4.DataSource = typeof(Inconformidade);
+
+            bdsDadosInspecao = new BindingSource();
+            bdsDadosInspecao.DataSource = typeof(DadosInspecao);
+
+            bdsDadosOIVA = new BindingSource();
+            bdsDadosOIVA.DataSource = typeof(DadosOIVA);
+
+            bdsDadosVeiculo = new BindingSource();
+            bdsDadosVeiculo.DataSource = typeof(DadosVeiculo);
+
+            bdsDadosProprietario = new BindingSource();
+            bdsDadosProprietario.DataSource = typeof(DadosProprietario);
 
             bdsDadosInspecao.Add(entrada.DadosInspecao);
             bdsDadosOIVA.Add(entrada.DadosOIVA);
