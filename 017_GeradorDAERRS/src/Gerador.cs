@@ -49,6 +49,12 @@ namespace GeradorDAERRS
             entrada.Inspecao.LogoSolvotra = GetBytesFromImage(Properties.Resources.LogoSOLVOTRA_64x64);
             localReport.DataSources.Clear();
 
+            bdsInspecao.Clear();
+            bdsOrganismo.Clear();
+            bdsVeiculo.Clear();
+            bdsVeiculoFotos.Clear();
+            bdsVeiculoProprietario.Clear();
+
             bdsInspecao.Add(entrada.Inspecao);
             bdsOrganismo.Add(entrada.Organismo);
             bdsVeiculo.Add(entrada.Veiculo);
