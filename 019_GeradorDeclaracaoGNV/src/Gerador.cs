@@ -19,6 +19,7 @@ namespace GeradorDeclaracaoGNV
         public void Gerar(LocalReport localReport, Declaracao entrada)
         {
             localReport.DataSources.Clear();
+            BdsDeclaracao.Clear();
             BdsDeclaracao.Add(entrada);
             localReport.ReportEmbeddedResource = "GeradorDeclaracaoGNV.Reports.rptDeclaracaoSeloGNV.rdlc";
             localReport.Refresh();
