@@ -71,8 +71,13 @@ namespace GeradorLinhaInspecao
 					    break;
 			    }
 
-			    // Items are appended and never removed, so each source keeps every entry passed to
-			    // earlier calls on this same instance, and the report sees all of them.
+			    // Each source is emptied first, so the report sees only the entry passed to this call.
+			    bdsEntrada.Clear();
+			    bdsEntradaAlinhameto.Clear();
+			    bdsEntradaEquipamento.Clear();
+			    bdsEntradaFreioEstacionamento.Clear();
+			    bdsEntradaFreioServico.Clear();
+			    bdsEntradaSuspensao.Clear();
 			    bdsEntrada.Add(entradaLinhaInspecao);
 			    bdsEntradaAlinhameto.Add((entradaLinhaInspecao).Alinhamento);
 			    bdsEntradaEquipamento.Add((entradaLinhaInspecao).Equipamento);
