@@ -35,8 +35,10 @@ namespace GeradorReclamacaoInmetro
                 entrada.ExibirHistorico = true;
             }
 
-            // BindingSource items are never cleared, so a second Gerar on the same instance adds
-            // more rows to both sources.
+            // BindingSource items are cleared first, so a second Gerar on the same instance only
+            // holds the rows of the current entry.
+            bdsReclamacaoInmetro.Clear();
+            bdsHistorico.Clear();
             bdsReclamacaoInmetro.Add(entrada);
 
             if (entrada.Historico != null)
