@@ -22,8 +22,8 @@ namespace GeradorSeloAcessibilidadeUrbano
             // Clears the old sources first, so repeated calls don't register the same dataset
             // twice.
             ReportViewer.LocalReport.DataSources.Clear();
-            // Each call appends the entry, so the binding source keeps every entry added on this
-            // instance.
+            // Each call replaces the previous entries, so the binding source holds only this entry.
+            bdsSeloAcessibilidadeUrbano.Clear();
             bdsSeloAcessibilidadeUrbano.Add(entrada);
 
             ReportViewer.LocalReport.ReportEmbeddedResource = "GeradorSeloAcessibilidadeUrbano.Reports.rptSeloAcessibilidadeUrbano.rdlc";
