@@ -21,6 +21,7 @@ namespace GeradorSeloGLPCIV
             // Removing earlier sources leaves only the one named source below bound to the report.
             ReportViewer.LocalReport.DataSources.Clear();
             // atribui um objeto ao bindingSourse que representa minha classe
+            bdsSeloGLPCIV.Clear();
             bdsSeloGLPCIV.Add(entrada);
             // atribui o BindingSource no ReportViewer com o objeto EntradaSeloGLP
             ReportDataSource datasource = new ReportDataSource("bdsEntradaSeloGLPCIV", bdsSeloGLPCIV);
