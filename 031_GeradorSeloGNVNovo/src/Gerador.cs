@@ -25,8 +25,8 @@ namespace GeradorSeloGNVNovo
             // Cleared first so the report never holds two sources under the same name.
             ReportViewer.LocalReport.DataSources.Clear();            
 
-            // The source is never cleared here, so each call adds another record to the ones
-            // already bound by earlier calls on this instance.
+            // The source is cleared first, so each call binds only the record passed in.
+            this.bdsSeloGNV.Clear();
             this.bdsSeloGNV.Add(entrada);
 
             ReportViewer.LocalReport.ReportEmbeddedResource = "GeradorSeloGNVNovo.Reports.rptSeloGNV.rdlc";
