@@ -66,7 +66,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Relatorios
         {
             // Text leaves out prompt characters, so the length counts only typed characters. The
             // mask makes them upper-case ASCII and allows at most 21.
-            if (String.IsNullOrEmpty(mskChassi.Text) || mskChassi.Text.Length < 3)
+            if (String.IsNullOrEmpty(mskChassi.Text) || mskChassi.Text.Length < 3 || !NumeroChassi.Validar(mskChassi.Text))
             {
                 AdicionaErro(mskChassi, "Informe um número de chassi válido");
             }
@@ -76,8 +76,8 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Relatorios
 
         protected override void CarregaMestre()
         {
-            // This stays null when the typed text fails NumeroChassi.Validar, and the query below
-            // is then called with null.
+            // ValidaFormulario rejects text that fails NumeroChassi.Validar, so this is set below
+            // before the query runs.
             NumeroChassi chassi = (string)null;
 
             if (NumeroChassi.Validar(mskChassi.Text))
