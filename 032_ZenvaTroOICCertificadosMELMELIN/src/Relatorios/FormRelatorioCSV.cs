@@ -276,6 +276,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Relatorios
                                  Usuario usuario)
         {
             int i = 0;
+            int desativados = 0;
             StringBuilder sb = new StringBuilder();
             foreach (NumeroDigito csv in csvs)
             {
@@ -286,10 +287,12 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Relatorios
                     "Desativando CSV " + csv.Numero,
                     () =>
                         {
-                            // Without a NumeroDENATRAN this certificate is not deactivated, but
-                            // the lookup and duplicate below still run.
-                            if(usuario.NumeroDENATRAN.HasValue)
-                                Negocio.InspecaoCSV.Desativar(csvClosure.Numero, csvClosure.Digito, motivo, observacao, usuario.NumeroDENATRAN.Value);
+                            // Without a NumeroDENATRAN this certificate is not deactivated, and
+                            // the lookup and duplicate below do not run.
+                            if(!usuario.NumeroDENATRAN.HasValue)
+                                return;
+                            Negocio.InspecaoCSV.Desativar(csvClosure.Numero, csvClosure.Digito, motivo, observacao, usuario.NumeroDENATRAN.Value);
+                            desativados++;
                             // A NegocioException here is only listed in the image alert, so one
                             // failure does not stop the remaining certificates.
                             try
@@ -310,8 +313,8 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Relatorios
                         });
             }
 
-            // The count is every selected certificate, whatever happened to each one.
-            Dialogo.MostraInformacao(csvs.Count + " CSV(s) cancelado(s) com sucesso.");
+            // The count is only the certificates actually deactivated.
+            Dialogo.MostraInformacao(desativados + " CSV(s) cancelado(s) com sucesso.");
 
             if (sb.Length > 0)
             {
