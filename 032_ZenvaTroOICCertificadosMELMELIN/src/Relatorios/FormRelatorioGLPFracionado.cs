@@ -250,7 +250,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Relatorios
             if (!string.IsNullOrEmpty(this.mskPlaca.Text) && !NumeroPlaca.Validar(mskPlaca.Text))
                 AdicionaErro(mskPlaca, "Informe uma placa válida");
 
-            if (!string.IsNullOrEmpty(this.mskChassi.Text) && this.mskChassi.Text.Length < 3)
+            if (!string.IsNullOrEmpty(this.mskChassi.Text) && !NumeroChassi.Validar(this.mskChassi.Text))
                 AdicionaErro(mskChassi, "Informe uma chassi válido");
 
             if (this.chkDataInspecao.Checked)
