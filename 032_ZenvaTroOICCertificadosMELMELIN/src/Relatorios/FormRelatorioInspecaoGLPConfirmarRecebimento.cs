@@ -78,8 +78,18 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Relatorios
         /// </summary>
         private void btnSolicitar_Click(object sender, EventArgs e)
         {
-            // Every box must hold an integer, because Convert.ToInt32 throws FormatException on
-            // empty or non-numeric text. Calls already made for earlier types are not undone here.
+            // Every box must hold an integer, so all are checked before any call is made. Calls
+            // already made for earlier types are not undone here.
+            int numero;
+            foreach (TextBox caixa in new TextBox[] { txtNumIniCIV, txtNumFimCIV, txtNumIniCIPP, txtNumFimCIPP, txtNumIniSelo, txtNumFimSelo, txtNumIniPlaca, txtNumFimPlaca })
+            {
+                if (!int.TryParse(caixa.Text, out numero))
+                {
+                    Dialogo.MostraAlerta("Os campos número inicial e final devem ser preenchidos com números inteiros!");
+                    return;
+                }
+            }
+
             if(Convert.ToInt32(txtNumIniCIV.Text) > 0 && Convert.ToInt32(txtNumFimCIV.Text) > 0)
                 _inspecao.ConfirmarRecebimentoNumeracaoGLP(_numeroOrdemConfeccao, "CIV", Convert.ToInt32(txtNumIniCIV.Text), Convert.ToInt32(txtNumFimCIV.Text));
 
