@@ -237,9 +237,9 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Relatorios
             }
             if (!String.IsNullOrEmpty(this.mskChassi.Text))
             {
-                // Any chassis of three or more characters passes this check, but CarregaMestre
-                // still drops it when NumeroChassi.Validar rejects it.
-                if (this.mskChassi.Text.Length < 3)
+                // A chassis must have three or more characters and pass NumeroChassi.Validar,
+                // since CarregaMestre drops any value that Validar rejects.
+                if (this.mskChassi.Text.Length < 3 || !NumeroChassi.Validar(this.mskChassi.Text))
                     this.AdicionaErro(this.mskChassi, "Informe uma chassi válido");
             }
             return !this.TemErroFormulario;
