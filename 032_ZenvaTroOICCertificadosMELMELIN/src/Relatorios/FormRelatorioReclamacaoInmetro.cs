@@ -212,7 +212,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Relatorios
             // record.
             if (e.RowIndex >= 0 && e.ColumnIndex >= 0)
             {
-                string numeroProtocolo = gridMestre[0, e.RowIndex].Value.ToString();
+                string numeroProtocolo = Convert.ToString(gridMestre[0, e.RowIndex].Value);
                 if (!string.IsNullOrEmpty(numeroProtocolo))
                 {
                     if (e.ColumnIndex == _cmnImprimir.Index)
