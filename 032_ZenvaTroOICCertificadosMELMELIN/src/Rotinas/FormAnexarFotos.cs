@@ -25,7 +25,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
             InitializeComponent();
             // Save closes the dialog with OK only after btSalvar_Click has run, so its changes are
             // in place when ShowDialog returns.
-            btSalvar.DialogResult = DialogResult.OK;
+            btSalvar.DialogResult = DialogResult.None;
             _movimento = movimento;
             BindingControles();
         }
@@ -127,6 +127,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
             ((InspecaoMovel) _movimento).Linha = linha;
             ((InspecaoMovel) _movimento).GravouVideo = false;
             ((InspecaoMovel) _movimento).CapturarSemOCR(true);
+            DialogResult = DialogResult.OK;
         }
     }
 }
