@@ -540,10 +540,9 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
                 cmbEscopoAcreditacao.SelectedItem = _inspecao.CI.EscopoAcreditacao;
                 if (_inspecao.CI.Inspetor != null && _inspecao.CI.Inspetor.CodUGC.HasValue)
                 {
-                    // The inspector and technical manager are selected by SelectedItem, using
-                    // their CodUGC. The saved values only show if the list items compare equal to
-                    // those codes.
-                    cmbInspetor.SelectedItem = _inspecao.CI.Inspetor.CodUGC;
+                    // The inspector and technical manager are selected by SelectedValue, using
+                    // the key that each combo's ValueMember names.
+                    cmbInspetor.SelectedValue = _inspecao.CI.Inspetor.CodUGC.Value;
                 }
                 else
                 {
@@ -552,7 +551,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
 
                 if (_inspecao.CI.ResponsavelTecnico != null)
                 {
-                    cmbResponsavelTecnico.SelectedItem = _inspecao.CI.ResponsavelTecnico.CodUGC;
+                    cmbResponsavelTecnico.SelectedValue = _inspecao.CI.ResponsavelTecnico.Codigo;
                 }
                 else
                 {
