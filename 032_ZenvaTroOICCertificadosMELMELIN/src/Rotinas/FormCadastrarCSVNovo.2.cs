@@ -22,8 +22,8 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
         /// <summary>
         /// Validates the form, then queries the national database (BIN) and refreshes every
         /// dependent panel. The estaConsultando flag blocks a second query while one is pending. It
-        /// is cleared on validation failure and inside the callback, so it stays set if the
-        /// callback never reaches that point.
+        /// is cleared on validation failure, inside the callback, and once the query returns or
+        /// throws.
         /// </summary>
         private void BuscarBIN()
         {
@@ -136,6 +136,8 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
                 }
                 else
                 {
+                    try
+                    {
                     this.ExecutaMetodo(
                         "Consultando dados do veículo na BIN",
                         () =>
@@ -208,6 +210,11 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
                                 this.bsComponentesGNV.ResetBindings(false);
                             }
                         });
+                    }
+                    finally
+                    {
+                        this.estaConsultando = false;
+                    }
                 }
             }
             else
