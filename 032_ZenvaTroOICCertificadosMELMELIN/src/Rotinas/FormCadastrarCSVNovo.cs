@@ -302,12 +302,12 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
                 // The inspector is matched only when a CodUGC value exists; otherwise -1 clears
                 // the selection.
                 if (_inspecao.CI.Inspetor != null && _inspecao.CI.Inspetor.CodUGC.HasValue)
-                    cmbInspetor.SelectedItem = _inspecao.CI.Inspetor.CodUGC;
+                    cmbInspetor.SelectedValue = _inspecao.CI.Inspetor.CodUGC;
                 else
                     cmbInspetor.SelectedItem = -1;
 
                 if (_inspecao.CI.ResponsavelTecnico != null)
-                    cmbResponsavelTecnico.SelectedItem = _inspecao.CI.ResponsavelTecnico.CodUGC;
+                    cmbResponsavelTecnico.SelectedValue = _inspecao.CI.ResponsavelTecnico.Codigo;
                 else
                     cmbResponsavelTecnico.SelectedItem = -1;
             }
