@@ -44,6 +44,16 @@ namespace ZenvaTro.OIC.Negocio
             Veiculo.CopiarDadosVeiculo(csv.Veiculo);
         }
 
+        /// <summary>Traz do CSV (fluxo novo) emitido antes o proprietário, a NF e os dados do veículo; sem CSV, nada muda.</summary>
+        public void CopiarCSV(InspecaoCSVSerpro csv)
+        {
+            if (csv == null)
+                return;
+            CopiarProprietario(csv);
+            NumeroNF = csv.NumeroNF;
+            Veiculo.CopiarDadosVeiculo(csv.Veiculo);
+        }
+
         /// <summary>CVCs do organismo vistoriados de inicio a fim, com a placa e o chassi dados (null deixa o filtro de fora).</summary>
         public static List<CVCCabecalho> Buscar(NumeroPlaca placa, NumeroChassi chassi, DateTime inicio, DateTime fim)
         {

@@ -33,6 +33,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
         private bool _fechou;
         private InspecaoCVC _inspecao;
         private readonly InspecaoMovelCSV _inspecaoMovel;
+        private readonly InspecaoCSVSerpro _csvSerpro;
         private int? _numeroCSV;
         private string _numeroCSVSerpro;
         private TabPage _ultimaTabVisitada;
@@ -53,13 +54,14 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
         }
 
         /// <summary>
-        /// This overload never assigns _csv, so it stays null. InicializaObjeto then takes the
+        /// This overload leaves _csv null and keeps its data in _csvSerpro. InicializaObjeto then takes the
         /// branch that parses _numeroCSVSerpro.
         /// </summary>
         public FormCadastrarCVC(InspecaoMovelCSV inspecaoMovel, InspecaoCSVSerpro csv, string numeroCSV, bool inspecaoForaDaBahia = false)
         {
             InitializeComponent();
             _inspecaoMovel = inspecaoMovel;
+            _csvSerpro = csv;
             _numeroCSVSerpro = numeroCSV;
             _inspecaoForaDaBahia = inspecaoForaDaBahia;
         }
@@ -1680,7 +1682,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
                     _inspecao.NumeroCSV = _numeroCSV.Value;
             }
             else {
-                _inspecao.CopiarCSV(_csv);
+                _inspecao.CopiarCSV(_csvSerpro);
 
                 // Null or empty text is skipped. Any other text must parse as an int, or int.Parse
                 // throws FormatException, or OverflowException above int.MaxValue.
