@@ -208,7 +208,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
 				}
 				// Binding an empty list when there is no order history keeps the columns in place,
 				// so the header renames below do not fail on a grid without columns.
-				if( grdOS.DataSource == null )
+				if( dados.Historico.OrdemServico == null )
 					grdOS.DataSource = new List<ListaOrdemServico>();
 
 				// Indices follow the property order of ListaOrdemServico: 0 Numero, 1
