@@ -593,9 +593,9 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
         {
             // 11 digits match the length of a CPF and 14 the length of a CNPJ. Only those two
             // counts turn the label green, and any other count, including 12 or 13, stays gray.
-            this.lblCpfCnpjDigitado.Text = String.Format("{0} digitos informados", ((TextBox)sender).TextLength);
+            this.lblCpfCnpjDigitado.Text = String.Format("{0} digitos informados", ((TextBoxBase)sender).TextLength);
 
-            if(((TextBox)sender).TextLength == 11 || ((TextBox)sender).TextLength == 14)
+            if(((TextBoxBase)sender).TextLength == 11 || ((TextBoxBase)sender).TextLength == 14)
                 this.lblCpfCnpjDigitado.ForeColor = Color.Green;
             else
                 this.lblCpfCnpjDigitado.ForeColor = Color.DarkGray;
