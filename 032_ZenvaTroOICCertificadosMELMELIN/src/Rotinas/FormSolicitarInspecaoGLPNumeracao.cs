@@ -136,14 +136,20 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
                 retorno = false;
                 _MensagemAlerta = "Um dos documentos deve ser diferente de zero!";
             }
-            else if (Convert.ToInt32(txtQdteCIV.Text) < 0 || Convert.ToInt32(txtQdteCIPP.Text) < 0 || Convert.ToInt32(txtQdtePlaca.Text) < 0 || Convert.ToInt32(txtQdteSelo.Text) < 0)
+            else if (!QuantidadeValida(txtQdteCIV.Text) || !QuantidadeValida(txtQdteCIPP.Text) || !QuantidadeValida(txtQdtePlaca.Text) || !QuantidadeValida(txtQdteSelo.Text))
             {
-                // The Convert.ToInt32 calls above throw for text that is not an int, such as
-                // 2147483648, and that exception leaves btnSolicitar_Click through the rethrow.
+                // Text that is not an int, such as 2147483648, fails the check above and gets
+                // this alert as well.
                 retorno = false;
                 _MensagemAlerta = "O número do documento deve ser maior que zero!";
             }
             return retorno;
+        }
+
+        private static bool QuantidadeValida(string texto)
+        {
+            int valor;
+            return int.TryParse(texto, out valor) && valor >= 0;
         }
 
         private void ValidadorCaracteres_KeyPress(object sender, KeyPressEventArgs e)
