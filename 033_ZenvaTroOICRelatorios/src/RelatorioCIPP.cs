@@ -502,7 +502,7 @@ namespace ZenvaTro.OIC.Relatorios
             gerador.GeraRNCVerso(_reportViewerRNCVerso, _cipp);
             gerador.GerarRelatorioCIPP(_reportViewerRelatorioCIPP, _cipp);
 
-            if (_inspecao.EdicaoAtual != null)
+            if (_edicaoAtual != null || _inspecao.EdicaoAtual != null)
             {
                 gerador.GeraSuplementoCIPP(_reportViewerSuplementoCIPP, _cipp);
             }
