@@ -355,7 +355,7 @@ namespace ZenvaTro.OIC.Relatorios {
 
 		/// <summary>
 		/// Formats a CPF or CNPJ by digit count: 11 digits as 000.000.000-00, 14 as
-		/// 00.000.000//0000-00, 15 with a three-digit first block. Any other length, including the
+		/// 00.000.000/0000-00, 15 with a three-digit first block. Any other length, including the
 		/// "N/I" placeholder, is returned unchanged. A null argument throws, since Length is read
 		/// directly.
 		/// </summary>
@@ -364,9 +364,9 @@ namespace ZenvaTro.OIC.Relatorios {
 			if(cnpj.Length == 11)
 				mask = cnpj.Substring(0, 3) + "." + cnpj.Substring(3, 3) + "." + cnpj.Substring(6, 3) + "-" + cnpj.Substring(9, 2);
 			if(cnpj.Length == 14)
-				mask = cnpj.Substring(0, 2) + "." + cnpj.Substring(2, 3) + "." + cnpj.Substring(5, 3) + "//" + cnpj.Substring(8, 4) + "-" + cnpj.Substring(12, 2);
+				mask = cnpj.Substring(0, 2) + "." + cnpj.Substring(2, 3) + "." + cnpj.Substring(5, 3) + "/" + cnpj.Substring(8, 4) + "-" + cnpj.Substring(12, 2);
 			if(cnpj.Length == 15)
-				mask = cnpj.Substring(0, 3) + "." + cnpj.Substring(3, 3) + "." + cnpj.Substring(6, 3) + "//" + cnpj.Substring(9, 4) + "-" + cnpj.Substring(13, 2);
+				mask = cnpj.Substring(0, 3) + "." + cnpj.Substring(3, 3) + "." + cnpj.Substring(6, 3) + "/" + cnpj.Substring(9, 4) + "-" + cnpj.Substring(13, 2);
 			return mask;
 		}
 
