@@ -30,6 +30,7 @@ namespace GeradorCITV
         {
             ReportViewer.LocalReport.DataSources.Clear();
 
+            bdsEntradaCITV.Clear();
             bdsEntradaCITV.Add(entradaCITV);
 
             ReportViewer.LocalReport.DataSources.Clear();

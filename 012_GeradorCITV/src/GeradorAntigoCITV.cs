@@ -27,6 +27,7 @@ namespace GeradorCITV
         {
             ReportViewer.LocalReport.DataSources.Clear();
 
+            bdsEntradaAntigoCITV.Clear();
             bdsEntradaAntigoCITV.Add(entradaCITV);
 
             ReportViewer.LocalReport.DataSources.Clear();

@@ -179,8 +179,11 @@ namespace GeradorLaudoInspecaoTecnica
             // name.
             localReport.DataSources.Clear();
 
-            // These sources keep their rows across calls, so one Gerador serves one report; a
-            // second call appends a second entrada.
+            // These sources are emptied first, so a second call binds only its own entrada.
+            BdsLIT.Clear();
+            BdsCaracteristica.Clear();
+            BdsFotoLinha.Clear();
+            BdsItemInspecao.Clear();
             BdsLIT.Add(entrada);
             foreach (Caracteristica caracteristica in entrada.Caracteristicas)
             {
