@@ -113,9 +113,9 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Relatorios
                     this.AdicionaErro(this.mskPlaca, "Informe uma placa válida");
                 }
 
-                // Only a minimum of three characters is checked here. The mask already caps the
-                // chassis at 21.
-                if (!String.IsNullOrEmpty(this.mskChassi.Text) && this.mskChassi.Text.Length < 3)
+                // The chassis must pass NumeroChassi.Validar, since the search drops any other
+                // value. The mask already caps the chassis at 21.
+                if (!String.IsNullOrEmpty(this.mskChassi.Text) && (this.mskChassi.Text.Length < 3 || !NumeroChassi.Validar(this.mskChassi.Text)))
                 {
                     this.AdicionaErro(this.mskChassi, "Informe uma chassi válido");
                 }

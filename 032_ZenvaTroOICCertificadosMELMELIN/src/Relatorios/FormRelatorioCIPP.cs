@@ -228,8 +228,8 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Relatorios
 
             if (!string.IsNullOrEmpty(mskChassi.Text))
             {
-                // The only check here is a minimum length of 3 characters.
-                if (mskChassi.Text.Length < 3) AdicionaErro(mskChassi, msgChassiInvalido);
+                // The chassis must pass NumeroChassi.Validar, since the search drops any other value.
+                if (mskChassi.Text.Length < 3 || !NumeroChassi.Validar(mskChassi.Text)) AdicionaErro(mskChassi, msgChassiInvalido);
             }
 
             if (chkDataInspecao.Checked)

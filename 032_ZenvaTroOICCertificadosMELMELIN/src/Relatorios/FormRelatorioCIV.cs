@@ -224,7 +224,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Relatorios
             }
 
             if (!string.IsNullOrEmpty(mskChassi.Text) &&
-                mskChassi.Text.Length < 3)
+                (mskChassi.Text.Length < 3 || !NumeroChassi.Validar(mskChassi.Text)))
             {
                 AdicionaErro(mskChassi, "Informe uma chassi válido");
             }

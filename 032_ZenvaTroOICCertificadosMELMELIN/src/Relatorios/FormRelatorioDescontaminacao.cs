@@ -204,9 +204,8 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Relatorios
             {
                 AdicionaErro(mskPlaca, "Informe uma placa válida");
             }
-            // Here the chassi only needs 3 characters. The search itself still applies
-            // NumeroChassi.Validar.
-            if (!string.IsNullOrEmpty(mskChassi.Text) && mskChassi.Text.Length < 3)
+            // The chassi must pass NumeroChassi.Validar, since the search drops any other value.
+            if (!string.IsNullOrEmpty(mskChassi.Text) && (mskChassi.Text.Length < 3 || !NumeroChassi.Validar(mskChassi.Text)))
             {
                 AdicionaErro(mskChassi, "Informe uma chassi válido");
             }
