@@ -165,9 +165,9 @@ namespace ZenvaTro.OIC.Testes.Telas
         }
 
         /// <summary>Desativa o CSV da busca: motivo e observação no cancelamento, e a digital do RT do organismo (número DENATRAN 777).</summary>
-        private static List<string> Desativar(FormRelatorioCSV tela, int numero)
+        private static List<string> Desativar(FormRelatorioCSV tela, int numero, int? numeroDENATRAN = 777)
         {
-            Apoio.CadastrarUsuarioPortal("rt", "x", "Rita Tecnica", rt: true, crea: "CREA-1", numeroDENATRAN: 777);
+            Apoio.CadastrarUsuarioPortal("rt", "x", "Rita Tecnica", rt: true, crea: "CREA-1", numeroDENATRAN: numeroDENATRAN);
             NaBusca(tela, numero, "");
             Action<Form> cancelar = janela =>
             {
@@ -222,6 +222,19 @@ namespace ZenvaTro.OIC.Testes.Telas
         }
 
         [Fact]
+        public void RTSemNumeroDENATRANNaoCancelaNemDuplica()
+        {
+            Apoio.InspecaoDaLinha("ABC1D23", SituacaoInspecaoMovel.Concluida, numeroCSV: 501);
+            using (var tela = new FormRelatorioCSV())
+            {
+                tela.Show();
+                Assert.Equal(new[] { "0 CSV(s) cancelado(s) com sucesso." }, Desativar(tela, 501, null));
+            }
+            Assert.Equal(1L, Cancelamento(501)[0]);
+            Assert.Empty(InspecaoMovelCSV.ListarPendentes());
+        }
+
+        [Fact]
         public void CSVConformeNaoPodeSerDesativado()
         {
             Apoio.InspecaoDaLinha("XYZ9876", SituacaoInspecaoMovel.Concluida, numeroCSV: 502);
@@ -272,6 +285,7 @@ namespace ZenvaTro.OIC.Testes.Telas
                 Leitor.Valores(texto, "TestesReprovados", "Grupo_Descricao").Zip(Leitor.Valores(texto, "TestesReprovados", "Teste_Descricao"), (g, t) => g + " " + t));
             Assert.Contains("C-77", Leitor.Valores(texto, "DadosEspecificos", "Conteudo_Coluna1"));
             Assert.Equal(new[] { "529.982.247-25" }, Leitor.Valores(texto, "DadosProprietario", "Cpf_Cnpj"));
+            Assert.Equal(new[] { "11.222.333/0001-81" }, Leitor.Valores(texto, "DadosCadastrais_1via", "CpfCnpj"));
         }
     }
 }

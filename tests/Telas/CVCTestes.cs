@@ -129,7 +129,7 @@ namespace ZenvaTro.OIC.Testes.Telas
         public void DepoisDoCSVOCVCEnviadoAoDETRANDevolveOPDF()
         {
             int codigo = InspecaoSemPlaca();
-            string aberto = null;
+            string aberto = null, proprietario = null;
             using (var painel = new FormPainelMELMELIN())
             {
                 painel.Show();
@@ -141,6 +141,7 @@ namespace ZenvaTro.OIC.Testes.Telas
                     Apoio.Mensagens(() => Apoio.Clicar(tela, "btnSalvarUGC"), DialogResult.Yes, Apoio.EscolherPasta(_pasta), cvc =>
                     {
                         aberto = cvc.GetType().Name + " " + Apoio.Campo<Label>(cvc, "lblIdentificacao").Text;
+                        proprietario = Apoio.Campo<InspecaoCVC>(cvc, "_inspecao").NomeProprietario;
                         // Fechada pela resposta, como o Close de dentro de um relógio não a fecha sob o Mono.
                         cvc.DialogResult = DialogResult.Cancel;
                     });
@@ -148,6 +149,7 @@ namespace ZenvaTro.OIC.Testes.Telas
             }
             // O CSV passa ao CVC uma cópia homologada da inspeção da linha, que o CVC retoma aqui.
             Assert.Equal("FormCadastrarCVC " + Chassi, aberto);
+            Assert.Equal("Joao Pereira", proprietario);
             int copia = codigo + 1;
             Assert.Equal(SituacaoInspecaoMovel.Homologada, InspecaoMovelCSV.BuscarInspecaoMovelCSV(copia).Situacao);
             using (var tela = Abrir(copia))

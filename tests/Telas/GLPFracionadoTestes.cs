@@ -140,6 +140,11 @@ namespace ZenvaTro.OIC.Testes.Telas
                 Assert.Equal("Verifique o preenchimento do formulário!", mensagens.Single());
                 Assert.Equal("No mínimo um campo deve ser preenchido!", Apoio.Campo<ErrorProvider>(tela, "errorProvider1").GetError(Apoio.Campo<Control>(tela, "nudGLP")));
                 Assert.Equal(0, Apoio.Campo<DataGridView>(tela, "gridMestre").Rows.Count);
+
+                // Um chassi incompleto é recusado, e não deixado de fora da busca.
+                Apoio.Campo<MaskedTextBox>(tela, "mskChassi").Text = "9BWZZZ";
+                Assert.Equal("Verifique o preenchimento do formulário!", Apoio.Mensagens(() => Apoio.Clicar(tela, "btnPesquisar")).Single());
+                Assert.Equal(0, Apoio.Campo<DataGridView>(tela, "gridMestre").Rows.Count);
             }
         }
 
@@ -332,9 +337,13 @@ namespace ZenvaTro.OIC.Testes.Telas
                     Assert.Equal("5000001", Apoio.Campo<TextBox>(janela, "txtNumIniCIV").Text);
                     Assert.Equal("800010", Apoio.Campo<TextBox>(janela, "txtNumFimSelo").Text);
                     Assert.Equal("0", Apoio.Campo<TextBox>(janela, "txtNumIniCIPP").Text);
+                    // Uma caixa vazia é avisada antes de qualquer tipo ser confirmado.
+                    Apoio.Campo<TextBox>(janela, "txtNumFimPlaca").Text = "";
+                    Apoio.Clicar(janela, "btnSolicitar");
+                    Apoio.Campo<TextBox>(janela, "txtNumFimPlaca").Text = "0";
                     Apoio.Clicar(janela, "btnSolicitar");
                 });
-                Assert.Equal("Recebido com sucesso!", mensagens.Single());
+                Assert.Equal(new[] { "Os campos número inicial e final devem ser preenchidos com números inteiros!", "Recebido com sucesso!" }, mensagens);
                 Assert.Equal("JÁ INFORMADO", Celula(tela, "Confirmar Recebido", 1));
             }
             Assert.Equal("CA|Pedido em duplicidade", Portal("SELECT Status || '|' || MotivoCancelamento FROM SolicitacaoNumeracaoGLP WHERE NumeroOrdemConfeccao = 31"));
