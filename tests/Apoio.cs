@@ -171,7 +171,7 @@ namespace ZenvaTro.OIC.Testes
                 string pasta = Path.GetDirectoryName(typeof(Apoio).Assembly.Location);
                 while (!File.Exists(Path.Combine(pasta, "ZenvaTro.OIC.CertificadosMELMELIN.slnx")))
                     pasta = Path.GetDirectoryName(pasta.TrimEnd(Path.DirectorySeparatorChar));
-                return Directory.GetFiles(Path.Combine(pasta, "032_ZenvaTroOICCertificadosMELMELIN", "bin"), "ZenvaTro.OIC.CertificadosMELMELIN.exe", SearchOption.AllDirectories).First();
+                return Directory.GetFiles(Path.Combine(pasta, "ZenvaTro.OIC.CertificadosMELMELIN", "bin"), "ZenvaTro.OIC.CertificadosMELMELIN.exe", SearchOption.AllDirectories).First();
             }
         }
 
