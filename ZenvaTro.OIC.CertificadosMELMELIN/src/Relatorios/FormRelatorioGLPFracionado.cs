@@ -7,7 +7,7 @@ using ZenvaTro.OIC.Negocio;
 using ZenvaTro.OIC.Controles.Controles;
 using ZenvaTro.OIC.Controles.Dialogos;
 
-using linqServico = ZenvaTro.OIC.Servicos.UGC;
+using ServicosUGC = ZenvaTro.OIC.Servicos.UGC;
 using dominioComum = UGC.Comum.Negocio.Dominio;
 using ZenvaTro.OIC.Controles.Formularios;
 using System.IO;
@@ -37,7 +37,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Relatorios
         /// Holds the result of the latest search only. Row actions look inspections up here by
         /// NumeroGLP, so they only reach rows from that search.
         /// </summary>
-        private List<linqServico.InspecaoGLPFracionado> _inspecoes;
+        private List<ServicosUGC.InspecaoGLPFracionado> _inspecoes;
 
         /// <summary>
         /// With selecionar true the form only picks a record: no action columns are built and cell
@@ -174,7 +174,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Relatorios
 
                 for (int i = 0; i < _inspecoes.Count; i++)
                 {
-                    linqServico.InspecaoGLPFracionado inspecao = _inspecoes.ElementAt(i);
+                    ServicosUGC.InspecaoGLPFracionado inspecao = _inspecoes.ElementAt(i);
 
                     gridMestre[cmnGLP.Index, i].Value = inspecao.RelatorioNumeroInspecaoString;
                     gridMestre[cmnNumBoleto.Index, i].Value = inspecao.NumeroBoleto;
@@ -193,7 +193,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Relatorios
                     {
                         // Cancelled rows get no link text. The click handler only cancels when
                         // this cell is non-null, so clicking there does nothing.
-                        if (inspecao.Situacao != linqServico.SituacaoGLP.Cancelado)
+                        if (inspecao.Situacao != ServicosUGC.SituacaoGLP.Cancelado)
                             gridMestre[_cmnCancelar.Index, i].Value = "Cancelar";
 
                         gridMestre[_cmnImprimir.Index, i].Value = "Imprimir";
@@ -280,11 +280,11 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Relatorios
         /// </summary>
         private InspecaoGLPFracionado BuscarInspecao(int numeroGLP)
         {
-            linqServico.InspecaoGLPFracionado inspecao = _inspecoes.FirstOrDefault(x => x.NumeroGLP == numeroGLP);
+            ServicosUGC.InspecaoGLPFracionado inspecao = _inspecoes.FirstOrDefault(x => x.NumeroGLP == numeroGLP);
 
             if (inspecao != null)
             {
-                linqServico.InspecaoGLPFracionado inspGLP = InspecaoGLPFracionado.Obter(inspecao.Codigo);
+                ServicosUGC.InspecaoGLPFracionado inspGLP = InspecaoGLPFracionado.Obter(inspecao.Codigo);
 
                 if (inspGLP != null)
                 {
@@ -341,7 +341,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Relatorios
 
         private void Cancelar(int numeroGLP)
         {
-            linqServico.InspecaoGLPFracionado inspecao = this._inspecoes.FirstOrDefault(x => x.NumeroGLP == numeroGLP);
+            ServicosUGC.InspecaoGLPFracionado inspecao = this._inspecoes.FirstOrDefault(x => x.NumeroGLP == numeroGLP);
             if (inspecao != null)
             {
                 FormCancelarGLP form = new FormCancelarGLP(inspecao);

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using ZenvaTro.OIC.Controles.Formularios;
 using ZenvaTro.OIC.Negocio;
 using ZenvaTro.OIC.Negocio.Enums;
-using ntl = ZenvaTro.OIC.Servicos.UGC;
+using ServicosUGC = ZenvaTro.OIC.Servicos.UGC;
 
 namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
 {
@@ -29,7 +29,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
 
         private System.ComponentModel.IContainer components = null;
 
-        public FormCancelarDescontaminacao(ntl.InspecaoDescontaminacao inspecao)
+        public FormCancelarDescontaminacao(ServicosUGC.InspecaoDescontaminacao inspecao)
         {
             InitializeComponent();
             // Only the code is kept for the deactivation; the inspection number is just displayed.
