@@ -33,7 +33,8 @@ namespace ZenvaTro.OIC.Negocio
         {
             Binario = binario;
             TipoFoto = new TipoFotoInspecao { Codigo = codigoTipo };
-            Descricao = (codigoTipo == 11 ? "Traseira" : codigoTipo == 12 ? "Dianteira" : "Foto") + " " + data.ToString("dd/MM/yyyy HH:mm");
+            Descricao = (codigoTipo == Enums.TipoFoto.Traseira ? "Traseira" : codigoTipo == Enums.TipoFoto.Dianteira ? "Dianteira" : "Foto")
+                + " " + data.ToString("dd/MM/yyyy HH:mm");
         }
 
         /// <summary>Foto com o código do tipo; sem data, a de agora; sem descrição, a do tipo e da data.</summary>

@@ -77,8 +77,8 @@ namespace ZenvaTro.OIC.Relatorios
             }).ToList();
 
             List<InspecaoFoto> fotos = inspecao.Fotos.Where(f => f.Binario != null).ToList();
-            entrada.ImagemTraseira = fotos.FirstOrDefault(f => f.TipoFoto?.Codigo == 11)?.Binario ?? fotos.ElementAtOrDefault(0)?.Binario;
-            entrada.ImagemDianteira = fotos.FirstOrDefault(f => f.TipoFoto?.Codigo == 12)?.Binario ?? fotos.ElementAtOrDefault(1)?.Binario;
+            entrada.ImagemTraseira = fotos.FirstOrDefault(f => f.TipoFoto?.Codigo == TipoFoto.Traseira)?.Binario ?? fotos.ElementAtOrDefault(0)?.Binario;
+            entrada.ImagemDianteira = fotos.FirstOrDefault(f => f.TipoFoto?.Codigo == TipoFoto.Dianteira)?.Binario ?? fotos.ElementAtOrDefault(1)?.Binario;
 
             return entrada;
         }

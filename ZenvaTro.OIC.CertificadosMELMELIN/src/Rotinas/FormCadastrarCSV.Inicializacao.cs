@@ -164,10 +164,10 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
             {
                 // Each list gets its own InspecaoFoto instance, so the two photo controls never
                 // share an object.
-                var fci1 = new Negocio.InspecaoFoto(Uteis.Imagem.ImageToBytes(_inspecao.InspecaoMovelCSV.FotoTraseira), 11);
+                var fci1 = new Negocio.InspecaoFoto(Uteis.Imagem.ImageToBytes(_inspecao.InspecaoMovelCSV.FotoTraseira), Negocio.Enums.TipoFoto.Traseira);
                 ff.Add(fci1);
-                var fci2 = new Negocio.InspecaoFoto(Uteis.Imagem.ImageToBytes(_inspecao.InspecaoMovelCSV.FotoTraseira), 11);
-                var fANTT1 = new Negocio.InspecaoFoto(Uteis.Imagem.ImageToBytes(_inspecao.InspecaoMovelCSV.FotoDianteira), 12);
+                var fci2 = new Negocio.InspecaoFoto(Uteis.Imagem.ImageToBytes(_inspecao.InspecaoMovelCSV.FotoTraseira), Negocio.Enums.TipoFoto.Traseira);
+                var fANTT1 = new Negocio.InspecaoFoto(Uteis.Imagem.ImageToBytes(_inspecao.InspecaoMovelCSV.FotoDianteira), Negocio.Enums.TipoFoto.Dianteira);
                 fa.Add(fci2);
                 fa.Add(fANTT1);
             }

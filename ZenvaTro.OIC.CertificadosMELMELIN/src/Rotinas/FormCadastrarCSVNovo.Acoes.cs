@@ -606,8 +606,8 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
             // added, each one only if present, tagged 12 and 11 respectively.
             ci.Fotos = new List<InspecaoFoto>();
 
-            if (inspecaoMovelCSV.FotoDianteira != null) ci.Fotos.Add(new InspecaoFoto(Imagem.ImageToBytes(inspecaoMovelCSV.FotoDianteira), 12, ci.DataInspecao));
-            if (inspecaoMovelCSV.FotoTraseira != null) ci.Fotos.Add(new InspecaoFoto(Imagem.ImageToBytes(inspecaoMovelCSV.FotoTraseira), 11, ci.DataInspecao));
+            if (inspecaoMovelCSV.FotoDianteira != null) ci.Fotos.Add(new InspecaoFoto(Imagem.ImageToBytes(inspecaoMovelCSV.FotoDianteira), TipoFoto.Dianteira, ci.DataInspecao));
+            if (inspecaoMovelCSV.FotoTraseira != null) ci.Fotos.Add(new InspecaoFoto(Imagem.ImageToBytes(inspecaoMovelCSV.FotoTraseira), TipoFoto.Traseira, ci.DataInspecao));
         }
 
         private void CalcularVencimentoCI()

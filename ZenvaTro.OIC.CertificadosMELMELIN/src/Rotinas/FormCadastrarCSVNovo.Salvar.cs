@@ -24,7 +24,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
             {
                 // A zero Monta leaves field 1032 untouched; other values index the TiposMonta
                 // lookup, so an unknown value throws.
-                if (_sinistro.Monta != 0)
+                if (_sinistro.Monta != TipoMonta.ACrescentar)
                     CopiaDadosEspecifico(1032, Negocio.Enums.Enums.TiposMonta()[_sinistro.Monta]);
 
                 CopiaDadosEspecifico(1033, _sinistro.BOSimilar);

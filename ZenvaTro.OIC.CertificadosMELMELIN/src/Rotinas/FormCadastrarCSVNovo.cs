@@ -358,13 +358,13 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
                 imageFotoTraseira = Imagem.ColocarTarjaDentroFoto(imageFotoTraseira, new List<string> { textoTarja, _inspecao.InspecaoMovelCSV.DataHoraAquisicaoLocal.ToString("dd/MM/yyyy HH:mm:ss") },
                        imageFotoTraseira.Width, imageFotoTraseira.Height, Parametro.Instancia.CorTarja);
 
-                var foto = new InspecaoFoto(Imagem.ImageToBytes(imageFotoTraseira), 11);
+                var foto = new InspecaoFoto(Imagem.ImageToBytes(imageFotoTraseira), TipoFoto.Traseira);
                 fotoDimencionadas.Add(foto);
 
                 // The list for the other photo control gets the uncut, unstamped rear and front
                 // photos, while the stamped copy goes only to the CI photo control.
-                var fotoDimencionadas1 = new InspecaoFoto(Imagem.ImageToBytes(_inspecao.InspecaoMovelCSV.FotoTraseira), 11);
-                var fotoMovel1 = new InspecaoFoto(Imagem.ImageToBytes(_inspecao.InspecaoMovelCSV.FotoDianteira), 12);
+                var fotoDimencionadas1 = new InspecaoFoto(Imagem.ImageToBytes(_inspecao.InspecaoMovelCSV.FotoTraseira), TipoFoto.Traseira);
+                var fotoMovel1 = new InspecaoFoto(Imagem.ImageToBytes(_inspecao.InspecaoMovelCSV.FotoDianteira), TipoFoto.Dianteira);
 
                 fotoMovel.Add(fotoDimencionadas1);
                 fotoMovel.Add(fotoMovel1);
