@@ -152,17 +152,17 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Relatorios
                 // _inspecoes[i].
                 for (int i = 0; i < _inspecoes.Count; i++)
                 {
-                    var oficio = _inspecoes.ElementAt(i);
+                    var inspecao = _inspecoes.ElementAt(i);
 
-                    this.gridMestre[columnText1.Index, i].Value = oficio.NumeroCIGlobal;
-                    this.gridMestre[columnTest2.Index, i].Value = oficio.NumeroCIConforme;
-                    this.gridMestre[columnTest3.Index, i].Value = oficio.NumeroCINaoConforme;
-                    this.gridMestre[columnTest4.Index, i].Value = oficio.NumeroCSVNovo;
-                    this.gridMestre[columnTest5.Index, i].Value = oficio.NumeroOS;
-                    this.gridMestre[columnTest6.Index, i].Value = oficio.DataInspecao;
-                    if (oficio.NumeroPlaca != null)
-                        this.gridMestre[columnTest7.Index, i].Value = oficio.NumeroPlaca.Valor;
-                    this.gridMestre[columnTest8.Index, i].Value = oficio.NumeroChassi.Valor;
+                    this.gridMestre[columnText1.Index, i].Value = inspecao.NumeroCIGlobal;
+                    this.gridMestre[columnTest2.Index, i].Value = inspecao.NumeroCIConforme;
+                    this.gridMestre[columnTest3.Index, i].Value = inspecao.NumeroCINaoConforme;
+                    this.gridMestre[columnTest4.Index, i].Value = inspecao.NumeroCSVNovo;
+                    this.gridMestre[columnTest5.Index, i].Value = inspecao.NumeroOS;
+                    this.gridMestre[columnTest6.Index, i].Value = inspecao.DataInspecao;
+                    if (inspecao.NumeroPlaca != null)
+                        this.gridMestre[columnTest7.Index, i].Value = inspecao.NumeroPlaca.Valor;
+                    this.gridMestre[columnTest8.Index, i].Value = inspecao.NumeroChassi.Valor;
 
                     this.gridMestre[_cmnEditar.Index, i].Value = "Editar";
                     this.gridMestre[_cmnImprimir.Index, i].Value = "Imprimir";
@@ -170,7 +170,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Relatorios
                     // value here.
                     this.gridMestre[0, i].Value = false;
 
-                    this.gridMestre[columnTest9.Index, i].Value = Enums.SituacoesCI()[oficio.Situacao];
+                    this.gridMestre[columnTest9.Index, i].Value = Enums.SituacoesCI()[inspecao.Situacao];
                 }
 
                 this.gridMestre.AutoSize = true;

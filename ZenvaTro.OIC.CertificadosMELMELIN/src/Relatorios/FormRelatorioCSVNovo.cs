@@ -230,8 +230,8 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Relatorios
                             return;
                         }
 
-                        var person = new Impressoes.FormImprimirCITV(csv);
-                        person.ShowDialog();
+                        var formCITV = new Impressoes.FormImprimirCITV(csv);
+                        formCITV.ShowDialog();
                     }
                     else if (e.ColumnIndex == _cmnImprimirANTT.Index)
                     {

@@ -154,8 +154,8 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
             MarcaCI();
 
             var emissaoComMotivo = _movimento.Situacao == Negocio.Enums.SituacaoInspecaoMovel.EmitidoComMotivo;
-            var ff = new List<Negocio.InspecaoFoto>();
-            var fa = new List<Negocio.InspecaoFoto>();
+            var fotosCI = new List<Negocio.InspecaoFoto>();
+            var fotosANTT = new List<Negocio.InspecaoFoto>();
 
             // For an emission with a stated reason, the stored vehicle photos are preloaded. The
             // rear photo goes to both the CI list and the ANTT list with code 11, and the front
@@ -164,17 +164,17 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
             {
                 // Each list gets its own InspecaoFoto instance, so the two photo controls never
                 // share an object.
-                var fci1 = new Negocio.InspecaoFoto(Uteis.Imagem.ImageToBytes(_inspecao.InspecaoMovelCSV.FotoTraseira), Negocio.Enums.TipoFoto.Traseira);
-                ff.Add(fci1);
-                var fci2 = new Negocio.InspecaoFoto(Uteis.Imagem.ImageToBytes(_inspecao.InspecaoMovelCSV.FotoTraseira), Negocio.Enums.TipoFoto.Traseira);
-                var fANTT1 = new Negocio.InspecaoFoto(Uteis.Imagem.ImageToBytes(_inspecao.InspecaoMovelCSV.FotoDianteira), Negocio.Enums.TipoFoto.Dianteira);
-                fa.Add(fci2);
-                fa.Add(fANTT1);
+                var fotoTraseiraCI = new Negocio.InspecaoFoto(Uteis.Imagem.ImageToBytes(_inspecao.InspecaoMovelCSV.FotoTraseira), Negocio.Enums.TipoFoto.Traseira);
+                fotosCI.Add(fotoTraseiraCI);
+                var fotoTraseiraANTT = new Negocio.InspecaoFoto(Uteis.Imagem.ImageToBytes(_inspecao.InspecaoMovelCSV.FotoTraseira), Negocio.Enums.TipoFoto.Traseira);
+                var fotoDianteiraANTT = new Negocio.InspecaoFoto(Uteis.Imagem.ImageToBytes(_inspecao.InspecaoMovelCSV.FotoDianteira), Negocio.Enums.TipoFoto.Dianteira);
+                fotosANTT.Add(fotoTraseiraANTT);
+                fotosANTT.Add(fotoDianteiraANTT);
             }
 
             // The final argument differs between the two calls: true for CI and false for ANTT.
-            ucFotosCI.InicializaLocal(Negocio.Enums.Certificado.CI, _inspecao.Codigo, ff, true);
-            ucFotosANTT.InicializaLocal(Negocio.Enums.Certificado.ANTT, _inspecao.Codigo, fa, false);
+            ucFotosCI.InicializaLocal(Negocio.Enums.Certificado.CI, _inspecao.Codigo, fotosCI, true);
+            ucFotosANTT.InicializaLocal(Negocio.Enums.Certificado.ANTT, _inspecao.Codigo, fotosANTT, false);
 
         }
 
@@ -663,7 +663,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
                     dados = Negocio.OrdemServico.ListarOrdemServicoVeiculo(placa, chassi);
                 });
 
-                Negocio.OrdemServico ns = null;
+                Negocio.OrdemServico ordemServico = null;
 
                 //se estiver habilitado a opção de integração e não retornar os dados da OS, abrir tela de cadastro
                 if (Negocio.Parametro.Instancia.PagarOSAposEmissaoLaudo && (dados == null || !dados.Any()))
@@ -672,7 +672,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
                     os.ShowDialog();
                     if (os.DialogResult == DialogResult.OK)
                     {
-                        ns = os.Saida;
+                        ordemServico = os.Saida;
                     }
                 }
                 else
@@ -681,15 +681,15 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
                     os.ShowDialog();
                     if (os.DialogResult == DialogResult.OK)
                     {
-                        ns = os.Saida;
+                        ordemServico = os.Saida;
                     }
                 }
 
-                if (ns != null)
+                if (ordemServico != null)
                 {
                     // The chosen work order may change the owner, so the owner control is
                     // refreshed along with the bindings.
-                    _inspecao.CopiarOrdemServico(ns);
+                    _inspecao.CopiarOrdemServico(ordemServico);
                     bsInspecao.ResetBindings(false);
                     proprietario1.AtualizarProprietario(_inspecao);
                 }

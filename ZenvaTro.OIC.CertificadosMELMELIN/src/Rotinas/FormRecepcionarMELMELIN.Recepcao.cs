@@ -518,8 +518,8 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
 			{
 				var captador = cmbCaptador.SelectedItem as Pessoa;
 				var responsavelTecnico = new UsuarioPortal { Codigo = ((Usuario)cmbResponsavelTecnico.SelectedItem).CodUGC.Value };
-				int teste = WSEnvioUGC.QuantidadeInspecoesRT(responsavelTecnico.Codigo, captador.Codigo);
-				if (teste > 5)
+				int quantidadeInspecoes = WSEnvioUGC.QuantidadeInspecoesRT(responsavelTecnico.Codigo, captador.Codigo);
+				if (quantidadeInspecoes > 5)
 				{
 					string qtdeMsg = "Responsável Técnico possui mais de 5 Inspeções realizadas no mês para este captador!" + Environment.NewLine;
 					Dialogo.MostraAlerta(qtdeMsg);
