@@ -163,7 +163,7 @@ namespace ZenvaTro.OIC.Testes
             };
         }
 
-        /// <summary>Caminho do programa compilado (032).</summary>
+        /// <summary>Caminho do programa compilado (ZenvaTro.OIC.CertificadosMELMELIN).</summary>
         public static string Executavel
         {
             get

@@ -43,8 +43,7 @@ namespace GeradorLinhaInspecao
 			string[] streamIDs;
 			// A null device info renders with the PDF renderer's defaults. Warnings are collected
 			// but not returned.
-			var renderedBytes = localReport.Render("PDF", null, out mimeType, out ecoding, out fileNameExtension, out streamIDs, out warnings);
-			return renderedBytes;
+			return localReport.Render("PDF", null, out mimeType, out ecoding, out fileNameExtension, out streamIDs, out warnings);
 		}
 
 	    public void Gerar(LocalReport localReport, Entrada entradaLinhaInspecao)

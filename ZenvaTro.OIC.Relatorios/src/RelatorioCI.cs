@@ -11,7 +11,7 @@ using InspecaoCI = ZenvaTro.OIC.Negocio.InspecaoCI;
 
 namespace ZenvaTro.OIC.Relatorios
 {
-    /// <summary>Relatório de inspeção (RI/CI): preenche a entrada do gerador da parte 008 e monta o relatório no visualizador.</summary>
+    /// <summary>Relatório de inspeção (RI/CI): preenche a entrada do GeradorCI e monta o relatório no visualizador.</summary>
     public class RelatorioCI
     {
         private readonly InspecaoCI _inspecao;

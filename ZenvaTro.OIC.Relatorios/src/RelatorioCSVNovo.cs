@@ -12,7 +12,7 @@ namespace ZenvaTro.OIC.Relatorios
 {
     /// <summary>
     /// Visualização do CSV do fluxo novo (laudo SISCSV em HTML): preenche a entrada do gerador
-    /// (parte 024) com a inspeção e grava a página na pasta dada.
+    /// (GeradorLaudoSiscsvNovoHtml) com a inspeção e grava a página na pasta dada.
     /// </summary>
     public class RelatorioCSVNovo
     {

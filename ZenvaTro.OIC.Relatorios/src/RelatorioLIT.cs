@@ -324,8 +324,7 @@ namespace ZenvaTro.OIC.Relatorios
             // otherwise the data is built and dropped.
             if (_viewerCertificado != null && !_viewerCertificado.IsDisposed)
             {
-                var Ger = new GeradorLaudoInspecaoTecnica.Gerador();
-                Ger.Gerar(_viewerCertificado.LocalReport, dados);
+                new GeradorLaudoInspecaoTecnica.Gerador().Gerar(_viewerCertificado.LocalReport, dados);
             }
         }
     }

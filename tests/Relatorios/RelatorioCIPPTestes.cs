@@ -12,7 +12,7 @@ using InspecaoCIPP = ZenvaTro.OIC.Negocio.InspecaoCIPP;
 
 namespace ZenvaTro.OIC.Testes.Relatorios
 {
-    /// <summary>Regras do RelatorioCIPP (033): o que vai para cada documento do CIPP e quais documentos saem.</summary>
+    /// <summary>Regras do RelatorioCIPP (ZenvaTro.OIC.Relatorios): o que vai para cada documento do CIPP e quais documentos saem.</summary>
     public class RelatorioCIPPTestes
     {
         private readonly ReportViewer[] _visualizadores = Enumerable.Range(0, 7).Select(i => new ReportViewer()).ToArray();

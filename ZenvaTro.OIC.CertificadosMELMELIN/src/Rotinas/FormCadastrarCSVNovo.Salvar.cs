@@ -150,8 +150,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
 
                 ExecutaMetodo("Gerando visualização do Relatório de Inspeção", () =>
                 {
-                    var relatorioCi = new InspecaoCI(_inspecao);
-                        var relatorio = new RelatorioCI(relatorioCi, rptViewerCI);
+                        var relatorio = new RelatorioCI(new InspecaoCI(_inspecao), rptViewerCI);
                         Viewer.Show(rptViewerCI);
                     });
             }

@@ -838,9 +838,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
         private void Imprimir(int numeroLaudo)
         {
             // The PDF bytes are fetched by laudo number, not taken from the preview.
-            var adobe = InspecaoLaudoDAERRS.ObterBinario(numeroLaudo);
-
-            SalvarCertificado(adobe.Binario);
+            SalvarCertificado(InspecaoLaudoDAERRS.ObterBinario(numeroLaudo).Binario);
         }
 
         /// <summary>
