@@ -201,7 +201,7 @@ namespace GeradorLaudoInspecaoTecnica
             }
 
 
-            // Needed both for the flattening and for the Count read further down.
+            // Needed for the flattening.
             if (entrada.Inconformidades == null)
                 entrada.Inconformidades = new List<GrupoTeste>();
 
@@ -216,7 +216,7 @@ namespace GeradorLaudoInspecaoTecnica
             localReport.Refresh();
 
             entrada.ExibirCaracteristicas = entrada.ExibirCaracteristicas && entrada.Caracteristicas.Count > 0;
-            entrada.ExibirItensInspecionados = entrada.ExibirItensInspecionados && entrada.Inconformidades.Count > 0;
+            entrada.ExibirItensInspecionados = entrada.ExibirItensInspecionados && entrada.ItensInspecionados.Count > 0;
 
 
             // Each name must match a dataset name in rptLIT.rdlc, or rendering fails.

@@ -37,8 +37,8 @@ namespace ZenvaTro.OIC.Testes.Geradores
             Assert.Contains("CorFonteTituloLaudo: #C81E05", texto);
             Assert.Equal(new[] { "Aferido" }, Leitor.Valores(texto, "dbsCaracteristicas", "Descricao"));
             Assert.Equal(new[] { "Cintos de segurança" }, Leitor.Valores(texto, "dbsItemInspecao", "Descricao"));
-            // Sem inconformidades, a seção de itens inspecionados não aparece.
-            Assert.Contains("ExibirItensInspecionados: False", texto);
+            // Com itens inspecionados, a seção deles aparece mesmo sem inconformidades.
+            Assert.Contains("ExibirItensInspecionados: True", texto);
         }
 
         [Theory]

@@ -162,7 +162,7 @@ namespace ZenvaTro.OIC.Testes.Telas
 
         /// <summary>O item é reprovado quando um teste dele é; cada item reprovado é um grupo de inconformidades só com os testes reprovados.</summary>
         [Theory]
-        [InlineData(ResultadoTeste.Conforme, ResultadoTeste.NaoSeAplica, "Aprovado|Aprovado", "", "False")]
+        [InlineData(ResultadoTeste.Conforme, ResultadoTeste.NaoSeAplica, "Aprovado|Aprovado", "", "True")]
         [InlineData(ResultadoTeste.Reprovado, ResultadoTeste.Conforme, "Reprovado|Aprovado", "1 Freios Fluido Vazou", "True")]
         [InlineData(ResultadoTeste.Reprovado, ResultadoTeste.Reprovado, "Reprovado|Reprovado", "1 Freios Fluido Vazou|2 Iluminação Farol", "True")]
         public void ResultadoDosItensEGruposDeInconformidades(ResultadoTeste fluido, ResultadoTeste farol, string itens, string inconformidades, string exibirItens)
