@@ -247,6 +247,23 @@ namespace ZenvaTro.OIC.Testes.Telas
         }
 
         [Fact]
+        public void DataDaInspecaoForaDaFaixaDoBancoNaoSalva()
+        {
+            InspecaoComFotos();
+            string erro = null;
+            var mensagens = PelaJanelaPrincipal(tela =>
+            {
+                Preencher(tela, 1001);
+                Apoio.Campo<TextBox>(tela, "txtOS").Text = "OS-58";
+                Apoio.Campo<DateTimePicker>(tela, "dtpDataInspecao").Value = new DateTime(2080, 1, 2);
+                Apoio.Clicar(tela, "btnSalvarLocalmente");
+                erro = Apoio.Campo<ErrorProvider>(tela, "errorProvider1").GetError(Apoio.Campo<Control>(tela, "dtpDataInspecao"));
+            });
+            Assert.StartsWith("A data da inspeção deve estar compreendida entre", erro);
+            Assert.Equal(new[] { "Verifique o preenchimento do formulário!" }, mensagens);
+        }
+
+        [Fact]
         public void SinistroSemMontaEscolhidaNaoSalva()
         {
             InspecaoComFotos();

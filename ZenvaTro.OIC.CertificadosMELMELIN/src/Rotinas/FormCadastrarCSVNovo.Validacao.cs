@@ -213,10 +213,11 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
             // The time of day is dropped, so an inspection on the last allowed day still passes
             // even late in that day.
             DateTime dataInspecao = new DateTime(_inspecao.DataInspecao.Year, _inspecao.DataInspecao.Month, _inspecao.DataInspecao.Day);
-            // An out-of-range inspection date only sets an error mark. It does not clear oK, so
-            // this date alone never blocks a save.
             if ((dataInspecao < Banco.DataMinima) || (dataInspecao > Banco.DataMaxima))
+            {
+                oK = false;
                 errorProvider1.SetError(dtpDataInspecao, "A data da inspeção deve estar compreendida entre " + Banco.DataMinima.ToShortDateString() + " e " + Banco.DataMaxima.ToShortDateString());
+            }
 
             // The note limit is 2000 characters; null or empty notes are accepted.
             if (!string.IsNullOrEmpty(_inspecao.Observacao) && _inspecao.Observacao.Length > 2000)
