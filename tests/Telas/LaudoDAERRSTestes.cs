@@ -51,6 +51,11 @@ namespace ZenvaTro.OIC.Testes.Telas
                 laudo.NumeroNF = "300";
                 laudo.NumeroCREAARTMultipla = "ART-1";
                 laudo.Inspetor = laudo.Responsavel = Usuario.ListarUsuarioPortalRT().Single();
+                // Uma data da inspeção fora da faixa do banco não deixa salvar.
+                var inspecao = laudo.DataInspecao;
+                laudo.DataInspecao = new System.DateTime(1899, 12, 31);
+                Assert.Equal(new[] { "Verifique o preenchimento do formulário!" }, Apoio.Mensagens(() => Apoio.Clicar(tela, "btnSalvar"), DialogResult.OK, pasta => pasta.Close()));
+                laudo.DataInspecao = inspecao;
                 Assert.Empty(Apoio.Mensagens(() => Apoio.Clicar(tela, "btnSalvar"), DialogResult.OK, Apoio.EscolherPasta(_pasta)));
 
                 string pdf = Leitor.Texto(File.ReadAllBytes(_pasta + "\\" + laudo.Codigo + "-Certificado-LIT-DAER-RS" + laudo.NumeroLaudo + ".pdf"));

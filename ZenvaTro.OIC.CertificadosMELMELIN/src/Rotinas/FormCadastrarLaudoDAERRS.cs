@@ -744,6 +744,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
 
             if ((dataInspecao < Banco.DataMinima) || (dataInspecao > Banco.DataMaxima))
             {
+                ok = false;
                 errorProvider1.SetError(dtpDataInspecao, "A data da inspeção deve estar compreendida entre " + Banco.DataMinima.ToShortDateString() + " e " + Banco.DataMaxima.ToShortDateString());
             }
 
