@@ -47,7 +47,7 @@ namespace ZenvaTro.OIC.Relatorios
             dados.ItensInspecionados = new List<ItenInspecao>();
             // Tests are grouped by their item so each inspected item gets one row; an item is
             // "Reprovado" if any one of its tests failed, otherwise "Aprovado".
-            var itensInspecionados = from t in this._inspecao.Todos group t by t.Teste.Item into i select new { ItemTeste = i.Key, Testes = i};
+            var itensInspecionados = from t in this._inspecao.Todos ?? new List<InspecaoTeste>() group t by t.Teste.Item into i select new { ItemTeste = i.Key, Testes = i};
             foreach (var grupo in itensInspecionados)
             {
                 var item = new ItenInspecao();
