@@ -243,19 +243,16 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas {
                 fotoSelecionada = inspecaoMovelCSV.Fotos.FirstOrDefault(x => x.Descricao == "Traseira");
 
                 if (fotoSelecionada != null) {
-                    // ci.Fotos is read here, so this step relies on the list the Dianteira step
-                    // created; without a front photo it throws before the null check on the next
-                    // line can run.
-                    AtribuirFoto(ci, fotoSelecionada);
                     if (ci.Fotos == null) ci.Fotos = new List<InspecaoFoto>();
+                    AtribuirFoto(ci, fotoSelecionada);
                     AdicionarFotos(fotoSelecionada, ci, TipoCategoriaFoto.CSVVTraseira);
                 }
 
                 fotoSelecionada = inspecaoMovelCSV.Fotos.FirstOrDefault(x => x.Descricao == "Chassi");
 
                 if (fotoSelecionada != null) {
-                    AtribuirFoto(ci, fotoSelecionada);
                     if (ci.Fotos == null) ci.Fotos = new List<InspecaoFoto>();
+                    AtribuirFoto(ci, fotoSelecionada);
                     // The chassis photo is stored under the CSVVTraseira category, the same
                     // category used for the rear photo.
                     AdicionarFotos(fotoSelecionada, ci, TipoCategoriaFoto.CSVVTraseira);
