@@ -123,6 +123,19 @@ namespace ZenvaTro.OIC.Testes.Telas
             Assert.Empty(InspecaoMovelCSV.ListarPendentes());
         }
 
+        [Fact]
+        public void SemFotoDianteiraATelaAbreEORelatorioDeInspecaoLevaATraseira()
+        {
+            int fotos = -1;
+            var mensagens = Abrir(tela =>
+            {
+                Campo<CheckBox>(tela, "chkCI", c => c.Checked = true);
+                fotos = Apoio.Campo<InspecaoCSVSerproCI>(tela, "_ci").Fotos.Count;
+            }, "Traseira");
+            Assert.Empty(mensagens);
+            Assert.Equal(1, fotos);
+        }
+
         [Theory]
         [InlineData("txtIdentificadorCiclomotor", "Digite o número de identificação do ciclomotor.")]
         [InlineData("txtOS", "Digite/Selecione a Ordem de Serviço.")]

@@ -24,6 +24,7 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas {
     public partial class FormCadastrarCSVCiclomotor : FormConfiguracao {
 
         private InspecaoFoto FotoRelatorioInspecao(Image foto, InspecaoMovel inspecao, int tipoFoto) {
+            if (foto == null) return null;
             // The OIA-SV number is padded to four digits, so 12 shows as 0012.
             string dadosOrgao = string.Format("Local: {0} \t OIA-SV: {1}", Orgao.Instancia.NomeFantasia,
             Orgao.Instancia.NumeroOIASV.ToString().PadLeft(4, '0'));

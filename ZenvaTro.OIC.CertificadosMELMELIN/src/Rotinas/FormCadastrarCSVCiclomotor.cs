@@ -616,16 +616,17 @@ namespace ZenvaTro.OIC.CertificadosMELMELIN.Rotinas
         }
 
         /// <summary>
-        /// Adds the rear photo and then the front photo from the mobile inspection, in that order,
-        /// as the local CI photos. The panoramic photo is not included.
+        /// Adds the rear photo and then the front photo from the mobile inspection, in that order and
+        /// each only when the inspection has it, as the local CI photos. The panoramic photo is not
+        /// included.
         /// </summary>
         private void PopularListaCI(List<InspecaoFoto> listaCI)
         {
             var fotoTraseira = FotoRelatorioInspecao(_inspecao.InspecaoMovelCSV.FotoTraseira, _inspecao.InspecaoMovelCSV, TipoFoto.Traseira);
             var fotoDianteira = FotoRelatorioInspecao(_inspecao.InspecaoMovelCSV.FotoDianteira, _inspecao.InspecaoMovelCSV, TipoFoto.Dianteira);
 
-            listaCI.Add(fotoTraseira);
-            listaCI.Add(fotoDianteira);
+            if (fotoTraseira != null) listaCI.Add(fotoTraseira);
+            if (fotoDianteira != null) listaCI.Add(fotoDianteira);
         }
         #endregion
     }
